@@ -1,0 +1,7 @@
+namespace CALNOREN.Card.Reader.Core.Interfaces
+{
+    public interface IBluetoothDevice<out T> : IDevice
+    {
+        T BluetoothDevice { get; }
+    }
+}

@@ -1,0 +1,49 @@
+using CALNOREN.Card.Reader.PAX.Client.Models.Common;
+namespace CALNOREN.Card.Reader.PAX.Client.Models.Commands.Administration
+{
+    [TerminalCommand("A02", typeof(GetVariableResponse))]
+    public class GetVariableRequest : TerminalCommand
+    {
+        [Field(1)]
+        public string EDCType
+        {
+            get;
+            set;
+        }
+        // 0x1C (field separator)
+        [Field(2)]
+        public string VariableName1
+        {
+            get;
+            set;
+        }
+        // 0x1C (field separator)
+        [Field(3)]
+        public string VariableName2
+        {
+            get;
+            set;
+        }
+        // 0x1C (field separator)
+        [Field(4)]
+        public string VariableName3
+        {
+            get;
+            set;
+        }
+        // 0x1C (field separator)
+        [Field(5)]
+        public string VariableName4
+        {
+            get;
+            set;
+        }
+        // 0x1C (field separator)
+        [Field(6)]
+        public string VariableName5
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace CALNOREN.Payments.Printers.Common
+{
+    public enum Alignment
+    {
+        Left,
+        Center,
+        Right
+    }
+}

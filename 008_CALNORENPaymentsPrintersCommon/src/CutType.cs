@@ -1,0 +1,8 @@
+namespace CALNOREN.Payments.Printers.Common
+{
+    public enum CutType
+    {
+        Full,
+        Partial
+    }
+}

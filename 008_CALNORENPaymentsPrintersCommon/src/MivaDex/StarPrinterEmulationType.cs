@@ -1,0 +1,11 @@
+namespace CALNOREN.Payments.Printers.Common.MivaDex
+{
+    public enum StarPrinterEmulationType
+    {
+        EscPosMobile,
+        StarPRNT,
+        StarLine,
+        StarGraphic
+    };
+
+}

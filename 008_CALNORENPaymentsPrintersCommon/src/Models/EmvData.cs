@@ -1,0 +1,11 @@
+namespace CALNOREN.Payments.Printers.Common.Models
+{
+    public class EmvData
+    {
+        public string ApplicationLabel { get; set; }
+
+        public string AID { get; set; }
+
+        public string TC { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace CALNOREN.Payments.Printers.Common.Models
+{
+    public enum PaymentMethodType
+    {
+        Visa,
+        MasterCard,
+        Discover,
+        AmericanExpress,
+        Cash,
+        Check,
+        NotSupported
+    }
+}

@@ -1,0 +1,10 @@
+namespace Xamarin.CommunityToolkit.Initializer
+{
+	sealed class XCTInitCaller
+	{
+		public void CallInit()
+		{
+			Helpers.XCT.Init();
+		}
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Threading.Tasks;
+
+namespace SELROZO.Anywhere.Common
+{
+    public interface IUpdateApp
+    {
+        Version Version { get; }
+
+        Task Update();
+    }
+}

@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.Common.Interfaces
+{
+    public enum ConfirmThreeButtonsResponse
+    {
+        Positive,
+        Negative,
+        Neutral
+    }
+}

@@ -1,0 +1,7 @@
+namespace SELROZO.Anywhere.Common.Interfaces
+{
+    public interface IAssetManager
+    {
+        string ReadAllText(string filename);
+    }
+}

@@ -1,0 +1,7 @@
+namespace SELROZO.Anywhere.Common.Interfaces
+{
+    public interface IDeviceOrientation
+    {
+        DeviceOrientation GetOrientation();
+    }
+}

@@ -1,0 +1,9 @@
+using SELROZO.Anywhere.Common.Pages;
+
+namespace SELROZO.Anywhere.Common.Interfaces
+{
+    public interface IJavascriptCallBackProvider
+    {
+        HybridWebViewPage WebViewPage { get; }
+    }
+}

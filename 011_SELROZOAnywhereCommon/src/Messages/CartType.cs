@@ -1,0 +1,8 @@
+namespace SELROZO.Anywhere.Common.Messages
+{
+    public enum CartType
+    {
+        App,
+        Web
+    };
+}

@@ -1,0 +1,11 @@
+using TinyMessenger;
+
+namespace SELROZO.Anywhere.Common.Messages
+{
+    public class LogoutMessage : TinyMessageBase
+    {
+        public LogoutMessage(object sender) : base(sender)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using TinyMessenger;
+
+namespace SELROZO.Anywhere.Common.Messages
+{
+    public class ProductUpdateMessage: TinyMessageBase
+    {
+        public ProductUpdateMessage(object sender) : base(sender)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using TinyMessenger;
+
+namespace SELROZO.Anywhere.Common.Messages
+{
+    public class UserNameUpdateMessage: TinyMessageBase
+    {
+        public UserNameUpdateMessage(object sender) : base(sender)
+        {
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using SELROZO.Anywhere.Core.Common;
+using System;
+
+namespace SELROZO.Anywhere.Common.Pages
+{
+    public class DeviceOrientationEventArgs : EventArgs
+    {
+        public DeviceOrientationEventArgs(DeviceOrientation orientation)
+        {
+            Orientation = orientation;
+        }
+
+        public DeviceOrientation Orientation { get; }
+    }
+}

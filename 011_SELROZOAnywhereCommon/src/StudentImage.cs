@@ -1,0 +1,8 @@
+#nullable enable
+namespace SELROZO.Anywhere.Common
+{
+    public class StudentImage
+    {
+        public string? Source { get; set; }
+    }
+}

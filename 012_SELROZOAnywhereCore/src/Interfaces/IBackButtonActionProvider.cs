@@ -1,0 +1,9 @@
+using System;
+
+namespace SELROZO.Anywhere.Core.Interfaces
+{
+    public interface IBackButtonActionProvider
+    {
+        Action CustomBackButtonAction { get; set; }        
+    }
+}

@@ -1,0 +1,7 @@
+namespace SELROZO.Anywhere.Core.Interfaces
+{
+    public interface ICustomSequenceItem : ICustomItem
+    {
+        int Sequence { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace SELROZO.Anywhere.Core.Interfaces
+{
+    public interface IHandleEvents
+    {
+        void RegisterEvents();
+        void UnRegisterEvents();
+    }
+}

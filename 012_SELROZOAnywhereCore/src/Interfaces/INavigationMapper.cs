@@ -1,0 +1,7 @@
+namespace SELROZO.Anywhere.Core.Interfaces
+{
+    public interface INavigationMapper
+    {
+        void Register();        
+    }
+}

@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.Core.Interfaces
+{
+
+    public interface IPlatformSetup
+    {
+        void Setup();
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.Core.Messaging
+{
+    public enum CycleEventType
+    {
+        OnStart,
+        OnSleep,
+        OnResume
+    }
+}

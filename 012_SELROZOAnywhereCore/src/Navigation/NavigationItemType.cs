@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.Core.Navigation
+{
+    public enum NavigationItemType
+    {
+        TabItem,
+        MenuItem,
+        Routable
+    }
+}

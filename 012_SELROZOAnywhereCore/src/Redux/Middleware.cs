@@ -1,0 +1,3 @@
+namespace SELROZO.Anywhere.Core.Redux
+{
+}

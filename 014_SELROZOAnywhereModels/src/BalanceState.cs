@@ -1,0 +1,11 @@
+namespace SELROZO.Anywhere.Models
+{
+    public enum BalanceState
+    {
+
+        Low,
+        Medium,
+        High
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace SELROZO.Anywhere.Models
+{
+    public enum FlyoutItemType
+    {
+        MainFlyout = 0
+    }
+}

@@ -1,0 +1,14 @@
+namespace SELROZO.Anywhere.Models
+{
+    public enum LoginStatus
+    {
+        Failed,
+        Success,
+        InCompleteMFA,
+        Locked,
+        ParentAccount,
+        Undefined,
+        MissingUserDetails
+
+    }
+}

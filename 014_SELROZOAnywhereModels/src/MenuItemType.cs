@@ -1,0 +1,14 @@
+namespace SELROZO.Anywhere.Models
+{
+    public enum MenuItemType
+    {
+        Terms,
+        Privacy,
+        TransactionHistory,
+        EndOfDay,
+        Settings,
+        Shift,
+        Acknowledgement,
+        OpenCashDrawer
+    }
+}

@@ -1,0 +1,10 @@
+namespace SELROZO.Anywhere.Models
+{
+    public enum MenuNavigationType
+    {
+        Products,
+        Invoices,
+        MealPayments,
+        PayInPerson
+    }
+}

@@ -1,0 +1,13 @@
+namespace SELROZO.Anywhere.Models
+{
+    public enum PasswordResetStatus
+    {
+        Unknown,
+        Failed,
+        Pending,
+        Sent,
+        Processed,
+        LockedOut,
+        Expired
+    }
+}

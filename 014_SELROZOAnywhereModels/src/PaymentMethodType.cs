@@ -1,0 +1,14 @@
+namespace SELROZO.Anywhere.Models
+{
+    public enum PaymentMethodType
+    {
+        Visa,
+        MasterCard,
+        Discover,
+        AmericanExpress,
+        Cash,
+        Check,
+        NotSupported
+            
+    }
+}

@@ -1,0 +1,14 @@
+namespace SELROZO.Anywhere.Models
+{
+    public enum RefundResult
+    {
+        NotAuthorized = -1,
+        Unknown = 0,
+        Error = 1,
+        Success = 2,
+        AlreadyRefunded = 3,
+        AlreadySettled = 4,
+        Pending = 5
+
+    }
+}

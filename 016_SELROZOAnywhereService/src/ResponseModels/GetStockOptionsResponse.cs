@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using SELROZO.Anywhere.Service.Common.Models;
+
+namespace SELROZO.Anywhere.Service.ResponseModels
+{
+    public class GetStockOptionsResponse : ResponseBase
+    {
+        public IEnumerable<MobileStockOption> StockOptions { get; set; } = new List<MobileStockOption>();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SELROZO.Anywhere.Service.ResponseModels
+{
+    public class UpdateProductSortResponse : ResponseBase
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace SELROZO.Anywhere.Service.Common.Enums
+{
+    public enum EndpointType
+    {
+        Undefined,
+        Local,
+        Quorum,
+        Remote,
+    }
+}

@@ -1,0 +1,6 @@
+using SELROZO.Anywhere.Models;
+namespace SELROZO.Anywhere.Service.Common.Interfaces;
+public interface IDistrictService
+{
+    District GetDistrict();
+}

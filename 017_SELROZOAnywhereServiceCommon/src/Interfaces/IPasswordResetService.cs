@@ -1,0 +1,14 @@
+using SELROZO.Anywhere.Models;
+
+namespace SELROZO.Anywhere.Service.Common.Interfaces;
+
+public interface IPasswordResetService
+{
+    PasswordResetStatus RequestValidationCode(string email, string phone, string deviceID);
+
+    PasswordResetValidationCodeResult ValidateCode(string validationCode, string deviceID);
+
+    PasswordResetStatus ResetPassword(string passwordResetKey, string password, string deviceID);
+
+    PasswordResetKey GetPasswordResetKey(string deviceID);
+}

@@ -1,0 +1,18 @@
+using SELROZO.Anywhere.Models;
+
+namespace SELROZO.Anywhere.Service.Common.Interfaces;
+
+public interface IPaymentService
+{
+    IEnumerable<Transaction> GetPayments(string startDate);
+
+    IEnumerable<Transaction> GetPaymentsByOrderGroupId(string orderGroupId);
+
+    Transaction GetPaymentByOrder(string orderId);
+
+    RefundOrderResult PaymentRefund(Transaction payments, bool refundFullAmount, string refundReason = null, string adminUserName = null, string adminPassword = null);
+
+    ReceiptContactInfo GetReceiptContactInfo(string ccKey);
+
+    ReceiptContactInfo UpdateReceiptContactInfo(string ccKey, string email, string phoneNumber);
+}

@@ -1,0 +1,6 @@
+using SELROZO.Anywhere.Models;
+namespace SELROZO.Anywhere.Service.Common.Interfaces;
+public interface IStudentInvoiceService
+{
+    IEnumerable<MultiLineInvoice> GetStudentInvoices(string studentID);
+}

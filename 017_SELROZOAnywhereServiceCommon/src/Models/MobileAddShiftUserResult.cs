@@ -1,0 +1,16 @@
+namespace SELROZO.Anywhere.Service.Common.Models
+
+{
+    public class MobileAddShiftUserResult
+    {
+        public string ClientPropertyName { get; set; }
+
+        public string Type { get; set; }
+
+        public string Message { get; set; }
+
+        public int Result { get; set; }
+
+        public string Status { get; set; }
+    }
+}

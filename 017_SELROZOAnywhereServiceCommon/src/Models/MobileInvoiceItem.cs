@@ -1,0 +1,13 @@
+namespace SELROZO.Anywhere.Service.Common.Models
+{
+    public class MobileInvoiceItem
+    {
+        public string StudentKey { get; set; }
+        public string BasketItemKey { get; set; }
+        public string Name { get; set; }
+        public string Total { get; set; }
+        public string PaymentType { get; set; }
+        public string InvoiceKey { get; set; }
+        public string ClientKey { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.Service.Common.Models;
+
+public enum MobilePaymentType
+{
+    None=0,
+    CreditCard,
+    Cash,
+    Check
+}

@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.Service.Common.Models
+{
+    public class MobileSwipeData
+    {
+        public MobileSwipeData()
+        {
+        }
+    }
+}

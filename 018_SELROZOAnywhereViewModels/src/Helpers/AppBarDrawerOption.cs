@@ -1,0 +1,7 @@
+namespace SELROZO.Anywhere.ViewModels.Helpers
+{
+    public class AppBarDrawerOption : AppBarButtonOption
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.ViewModels
+{
+    public interface IEndofDayStep
+    {
+        int Step { get; }
+
+        bool IsValid { get; }
+    }
+}

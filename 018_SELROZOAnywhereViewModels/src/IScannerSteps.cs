@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace SELROZO.Anywhere.ViewModels
+{
+    public interface IScannerSteps : IList<IScannerStep>
+    {
+        int TotalSteps { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SELROZO.Anywhere.ViewModels
+{
+    public interface IStep
+    {
+        int Step { get; }
+    }
+}

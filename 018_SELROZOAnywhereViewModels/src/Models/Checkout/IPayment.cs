@@ -1,0 +1,13 @@
+namespace SELROZO.Anywhere.ViewModels.Models.Checkout
+{
+    public interface IPayment
+    {
+        decimal Amount { get; }
+
+        bool IsValid { get; }
+
+        string Image { get; }
+
+        string Description { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.ViewModels.Models.Checkout
+{
+    public enum PaymentErrorType
+    {
+        Regular,
+        Duplicate,
+        MultipleOrders
+    }
+}

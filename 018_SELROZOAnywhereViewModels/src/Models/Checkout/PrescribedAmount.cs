@@ -1,0 +1,9 @@
+namespace SELROZO.Anywhere.ViewModels.Models.Checkout
+{
+    public class PrescribedAmount : CashAmount
+    {
+        public PrescribedAmount(decimal amount) : base(amount)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using SELROZO.Anywhere.Core.Views;
+using SELROZO.Anywhere.ViewModels;
+
+namespace SELROZO.Anywhere.Views {
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AppShell : ShellAppBase<AppShellViewModel> {
+    }
+}

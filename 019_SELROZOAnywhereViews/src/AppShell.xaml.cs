@@ -1,0 +1,52 @@
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using CALNOREN.Card.Reader.Core.Interfaces;
+
+using SELROZO.Anywhere.Common;
+using SELROZO.Anywhere.Common.Settings;
+using SELROZO.Anywhere.Core.Views;
+using SELROZO.Anywhere.ViewModels;
+using SELROZO.Anywhere.ViewModels.Models.Checkout;
+using SELROZO.Anywhere.ViewModels.Models.POS;
+using SELROZO.Anywhere.ViewModels.Models.Shift;
+
+using TinyIoC;
+
+namespace SELROZO.Anywhere.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class AppShell : ShellAppBase<AppShellViewModel>
+    {
+        public AppShell()
+        {
+            InitializeComponent();
+
+            VersionTracking.Track();
+
+            TinyIoCContainer.Current.Register<IMediator>((cont, _) =>
+            {
+                cont.TryResolve(out IReaderProvider readerProvider);
+
+                readerProvider ??= new NoReader();
+
+                var appSession = cont.Resolve<Models.Interfaces.IAppSession>();
+                var appSettings = cont.Resolve<Common.Interfaces.IApplicationSettings>();
+
+                return new Mediator(readerProvider, appSession, appSettings);
+            });
+        }
+
+        protected override void AppShell_OnNavigated(object sender, ShellNavigatedEventArgs e)
+        {
+            base.AppShell_OnNavigated(sender, e);
+        }
+
+        protected override void AppShell_OnNavigating(object sender, ShellNavigatingEventArgs e)
+        {
+            ViewModel?.InitShiftButtons();
+            base.AppShell_OnNavigating(sender, e);
+        }
+    }
+}

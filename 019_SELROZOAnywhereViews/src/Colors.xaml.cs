@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SELROZO.Anywhere.Views
+{
+	[XamlCompilation (XamlCompilationOptions.Compile)]
+	public partial class Colors : ResourceDictionary
+	{
+		public Colors ()
+		{
+			InitializeComponent ();
+		}
+	}
+}

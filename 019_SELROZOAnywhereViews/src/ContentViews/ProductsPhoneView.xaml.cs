@@ -1,0 +1,89 @@
+using System.Collections.ObjectModel;
+using SELROZO.Anywhere.Common.Controls;
+using SELROZO.Anywhere.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
+using Xamarin.Forms.Xaml;
+using ZXing.Net.Mobile.Forms;
+
+namespace SELROZO.Anywhere.Views.ContentViews
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ProductsPhoneView : ContentView
+    {
+        private ObservableCollection<Telerik.XamarinForms.Primitives.TabViewItem> RemovedTabs { get; set; } = new ObservableCollection<Telerik.XamarinForms.Primitives.TabViewItem>();
+
+        public ProductsPhoneView()
+        {
+            InitializeComponent();
+
+            if (Device.RuntimePlatform == Device.iOS)
+            {
+                searchBar.Keyboard = Keyboard.Create(KeyboardFlags.CapitalizeSentence);
+            }
+        }
+
+        #region Overrides
+        protected override void OnParentSet()
+        {
+            SearchBar.PropertyChanged += SearchBar_PropertyChanged;
+            base.OnParentSet();
+        }
+
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+
+            var viewModel = BindingContext as ProductsViewModel;
+
+            if (viewModel != null)
+            {
+                if (viewModel.SearchCommand.CanExecute(new TextChangedEventArgs("", "")))
+                {
+                    viewModel.SearchCommand.Execute(new TextChangedEventArgs("", ""));
+                }
+            }
+            
+            searchBar.On<iOS>().SetSearchBarStyle(UISearchBarStyle.Minimal);
+        }
+        #endregion
+
+        #region Methods
+        private void SearchBar_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // if the property that changed was "IsVisible"
+            if (e.PropertyName == VisualElement.IsVisibleProperty.PropertyName)
+            {
+                // if the searchbar just got visible the we should focus the entry
+                // else we should unfocus it so the the keyboard will hide
+                if (SearchBar.IsVisible)
+                    SearchBar.Focus();
+                else
+                    SearchBar.Unfocus();
+            }
+        }
+
+        
+        private void OnSearchSchoolsTextChanged(object sender, TextChangedEventArgs e)
+        {
+            if (!string.IsNullOrEmpty(SchoolSearchEntry.Text))
+            {
+                if (SchoolSearchEntry.Text.Length > 2)
+                {
+                    SchoolResult.IsVisible = true;
+                }
+                else
+                {
+                    SchoolResult.IsVisible = false;
+                }
+            }
+            else
+            {
+                SchoolResult.IsVisible = false;
+            }
+        }
+
+       
+        #endregion
+    }
+}

@@ -1,0 +1,15 @@
+using SELROZO.Anywhere.Common.Helpers;
+using SELROZO.Anywhere.Common.Interface.ViewModels;
+using Telerik.XamarinForms.Input;
+using Xamarin.Forms;
+
+namespace SELROZO.Anywhere.Views.ContentViews
+{
+    public partial class ReaderStatusView : ContentView
+    {
+        public ReaderStatusView()
+        {
+			InitializeComponent();
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SELROZO.Anywhere.Views
+{
+
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ConverterResources : ResourceDictionary
+    {
+        public ConverterResources()
+        {
+            InitializeComponent();
+        }
+    }
+}

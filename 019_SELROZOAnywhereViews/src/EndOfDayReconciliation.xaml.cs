@@ -1,0 +1,33 @@
+using SELROZO.Anywhere.Common.Pages;
+using SELROZO.Anywhere.Models.Consts;
+using SELROZO.Anywhere.ViewModels;
+using System;
+using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.Essentials;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SELROZO.Anywhere.Views;
+
+[XamlFilePath("EndOfDayReconciliation.xaml")]
+public partial class EndOfDayReconciliation : BaseContentPage<EndOfDayReconciliationViewModel>
+{
+    public EndOfDayReconciliation()
+    {
+        InitializeComponent();
+    }
+
+    private void ShiftUsers_OnSelectedIndexChanged(object sender, EventArgs e)
+    {
+        ((Picker)sender)?.Unfocus();
+    }
+
+    private void CharacterEntry_TextChanged(object sender, TextChangedEventArgs e)
+    {
+        int MaxCharactersAllowed = 1000;
+        if (BindingContext is EndOfDayReconciliationViewModel eodVM)
+        {
+            eodVM.CharacterCount = Convert.ToString(MaxCharactersAllowed - e.NewTextValue?.Length) + " / " + MaxCharactersAllowed.ToString();
+        }
+    }
+}

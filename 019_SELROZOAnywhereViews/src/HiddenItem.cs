@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace SELROZO.Anywhere.Views
+{
+    public class HiddenItem: ShellItem
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using SELROZO.Anywhere.Common.Pages;
+using SELROZO.Anywhere.ViewModels;
+using System;
+using Telerik.XamarinForms.Input;
+using Xamarin.Forms;
+
+namespace SELROZO.Anywhere.Views.Modals
+{
+    public partial class CloseDaySession : BaseContentPage<CloseDaySessionViewModel>
+    {
+        public CloseDaySession()
+        {
+            InitializeComponent();
+        }
+
+        protected override void WireQueryParameters(CloseDaySessionViewModel viewModel)
+        {
+            base.WireQueryParameters(viewModel);
+        }
+
+        private void SuggestionView_Tapped(object sender, EventArgs e)
+        {
+            UserAutoComplete.HideSuggestions();
+            (UserAutoComplete as Xamarin.Forms.VisualElement).Unfocus();
+        }
+    }
+}

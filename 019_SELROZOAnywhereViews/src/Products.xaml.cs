@@ -1,0 +1,15 @@
+using SELROZO.Anywhere.Common.Pages;
+using SELROZO.Anywhere.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SELROZO.Anywhere.Views
+{
+    public partial class Products : BaseContentPage<ProductsViewModel>
+    {
+        public Products()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using SELROZO.Anywhere.Common;
+using SELROZO.Anywhere.Common.Pages;
+using SELROZO.Anywhere.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SELROZO.Anywhere.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class ResetPasswordStep3 : BaseContentPage<ResetPasswordStep3ViewModel>
+    {
+        private readonly Thickness _landscapeThickness = new Thickness(250, 100, 250, 100);
+        private readonly Thickness _portraitThickness = new Thickness(150, 100, 150, 100);
+
+        public ResetPasswordStep3()
+        {
+            InitializeComponent();
+
+            OnOrientationChanged += CustomOnOrientationChanged;
+        }
+
+        protected override void OnSizeAllocated(double width, double height)
+        {
+            base.OnSizeAllocated(width, height);
+
+            if (Device.Idiom == TargetIdiom.Phone)
+            {
+                return;
+            }
+
+            if (width > height)
+            {
+                ContentStack.Padding = _landscapeThickness;
+            }
+            else
+            {
+                ContentStack.Padding = _portraitThickness;
+            }
+        }
+
+        private void CustomOnOrientationChanged(object sender, DeviceOrientationEventArgs e)
+        {
+            if (Device.Idiom == TargetIdiom.Phone)
+            {
+                return;
+            }
+            
+            if (e.Orientation == DeviceOrientation.Landscape)
+            {
+                ContentStack.Padding = _landscapeThickness;
+            }
+            else
+            {
+                ContentStack.Padding = _portraitThickness;
+            }
+        }
+    }
+}

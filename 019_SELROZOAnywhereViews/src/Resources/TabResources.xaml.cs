@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace SELROZO.Anywhere.Views.Resources
+{
+    public partial class TabResources : ResourceDictionary
+    {
+        public TabResources()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using SELROZO.Anywhere.Common.Pages;
+using SELROZO.Anywhere.ViewModels;
+using Xamarin.CommunityToolkit.Extensions;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SELROZO.Anywhere.Views
+{
+    [XamlFilePath("StudentInvoices.xaml")]
+    public partial class StudentInvoices : BaseContentPage<StudentInvoicesViewModel>
+    {
+        public StudentInvoices()
+        {
+            this.__InitComponentRuntime();
+        }
+
+        private void LineItemList_ItemTapped(object sender, ItemTappedEventArgs e)
+        {
+            this.LineItemList.SelectedItem = null;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using SELROZO.Anywhere.Common.Pages;
+using SELROZO.Anywhere.Service.Common;
+using SELROZO.Anywhere.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace SELROZO.Anywhere.Views
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public partial class TransactionHistory : BaseContentPage<TransactionHistoryViewModel>
+	{
+		public TransactionHistory()
+		{
+			InitializeComponent();
+		}
+
+        protected override void OnAppearing()
+        {
+            SyncButton.PropertyChanged += SyncButton_PropertyChanged;
+            base.OnAppearing();
+        }
+
+        private void SyncButton_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(Button.IsEnabled))
+            {
+                var b = sender as Button;
+                if (b?.IsEnabled == false)
+                {
+                    b.IsEnabled = true;
+                }
+            }
+        }
+    }
+}

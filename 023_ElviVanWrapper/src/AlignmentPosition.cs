@@ -1,0 +1,9 @@
+namespace ElviVanWrapper
+{
+    public enum AlignmentPosition
+    {
+        Left,
+        Center,
+        Right
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElviVanWrapper
+{
+    public enum BlackMarkType
+    {
+        Invalid,
+        Valid,
+        ValidWithDetection
+    }
+}

@@ -1,0 +1,10 @@
+namespace ElviVanWrapper
+{
+    public enum CutPaperAction
+    {
+        FullCut,
+        PartialCut,
+        FullCutWithFeed,
+        PartialCutWithFeed
+    }
+}

@@ -1,0 +1,14 @@
+namespace ElviVanWrapper
+{
+    public enum ElviVanExtEmulation
+    {
+        None,
+        StarPRNT,
+        StarLine,
+        StarGraphic,
+        EscPos,
+        EscPosMobile,
+        StarDotImpact,
+        StarPRNTL,
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElviVanWrapper
+{
+    public enum FontStyleType
+    {
+        A,
+        B
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElviVanWrapper
+{
+    public enum InitializationType
+    {
+        Command
+    }
+}

@@ -1,0 +1,10 @@
+namespace ElviVanWrapper
+{
+    public enum LogoSize
+    {
+        Normal,
+        DoubleWidth,
+        DoubleHeight,
+        DoubleWidthDoubleHeight
+    }
+}

@@ -1,0 +1,10 @@
+namespace ElviVanWrapper
+{
+    public enum QrCodeLevel
+    {
+        L,
+        M,
+        Q,
+        H
+    }
+}

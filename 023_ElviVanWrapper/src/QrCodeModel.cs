@@ -1,0 +1,8 @@
+namespace ElviVanWrapper
+{
+    public enum QrCodeModel
+    {
+        No1,
+        No2
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElviVanWrapper
+{
+    public enum SoundChannel
+    {
+        No1,
+        No2
+    }
+}
