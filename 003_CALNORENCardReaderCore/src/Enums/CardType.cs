@@ -33,5 +33,7 @@ public enum CardType
     /// <summary>
     /// American Express card.
     /// </summary>
-    AmericanExpress
+    AmericanExpress,
+    Swipe,
+    Amex = AmericanExpress
 }

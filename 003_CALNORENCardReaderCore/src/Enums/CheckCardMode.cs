@@ -53,5 +53,19 @@ public enum CheckCardMode
     /// <summary>
     /// Tap mode.
     /// </summary>
-    Tap
+    Tap,
+    AllModes,
+    CheckCardDip,
+    Contact,
+    Contactless,
+    ECommerceAndRetail,
+    Edc,
+    Manual,
+    ManualEntryAndSwipeOrInsertOrTap,
+    ManualEntryOnDevice,
+    ManualEntryOnly,
+    SwipeOnly,
+    Swipe_Insert,
+    Swipe_Insert_Tap,
+    Swipe_Tap
 }

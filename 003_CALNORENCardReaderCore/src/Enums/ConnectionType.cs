@@ -33,5 +33,8 @@ public enum ConnectionType
     /// <summary>
     /// Network connection type.
     /// </summary>
-    Network
+    Network,
+    Nfc,
+    Socket,
+    None
 }

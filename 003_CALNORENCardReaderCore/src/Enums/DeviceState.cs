@@ -23,5 +23,7 @@ public enum DeviceState
     /// <summary>
     /// The device is in the process of disconnecting.
     /// </summary>
-    Disconnecting
+    Disconnecting,
+    Available,
+    DoneSuccessfully
 }

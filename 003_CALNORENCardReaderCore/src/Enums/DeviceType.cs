@@ -28,5 +28,7 @@ public enum DeviceType
     /// <summary>
     /// Quest device type.
     /// </summary>
-    Quest
+    Quest,
+    CardReader,
+    Headless
 }

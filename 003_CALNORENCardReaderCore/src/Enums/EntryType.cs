@@ -53,5 +53,12 @@ public enum EntryType
     /// <summary>
     /// Integrated Circuit Card (ICC) entry type.
     /// </summary>
-    ICC
+    ICC,
+    ChipEmv,
+    ContactChip,
+    ContactlessMsd,
+    EMVChip,
+    Emv,
+    Fallback,
+    Tap
 }

@@ -203,5 +203,16 @@ public enum ErrorType
     /// <summary>
     /// Indicates a transaction failure.
     /// </summary>
-    TransactionFailure
+    TransactionFailure,
+    Cancelled,
+    CommunicationError,
+    CommunicationFailure,
+    CommunicationsTimeout,
+    DataReadingError,
+    EmvError,
+    FailedToConnect,
+    FailedToDecryptData,
+    MobileReaderEventError,
+    RemoveCard,
+    Validation
 }

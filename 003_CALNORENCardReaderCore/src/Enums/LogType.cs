@@ -330,5 +330,11 @@ public enum LogType
     /// </summary>
     IllegalState,
 
-    NetworkConnected
+    NetworkConnected,
+    ConnectingError,
+    Error,
+    GeneralInformation,
+    SocketSuccessfullyConnected,
+    StopWaitForCardError,
+    WaitForCardError
 }

@@ -33,5 +33,7 @@ public enum TransactionType
     /// <summary>
     /// Balance inquiry transaction.
     /// </summary>
-    Balance = 31
+    Balance = 31,
+    Sale = Purchase,
+    Return = RefundReturn
 }
