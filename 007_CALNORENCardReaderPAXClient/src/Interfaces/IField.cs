@@ -1,0 +1,6 @@
+namespace CALNOREN.Card.Reader.PAX.Client.Interfaces
+{
+    public interface IField
+    {
+    }
+}
