@@ -87,6 +87,7 @@ namespace CALNOREN.Card.Reader.PAX.Client
                                         
                     if (socket.Connected)
                     {
+                        _onConnected?.Invoke();
                         Stream stream = null;
 
                         if (!_useSsl)

@@ -174,7 +174,6 @@ namespace CALNOREN.Card.Reader.PAX.Client.Extensions
             byte[] separator = new byte[] { 31, 28, 3 };
             if (stream.Peek() == 0x1c)
             {
-                stream.ReadByte();
                 return null;
             }
             
@@ -232,12 +231,6 @@ namespace CALNOREN.Card.Reader.PAX.Client.Extensions
                 {
                     stream.ReadByte();
                 }
-
-                stream.ReadByte();
-            }
-            else
-            {
-                stream.ReadByte();
             }
 
             return obj;

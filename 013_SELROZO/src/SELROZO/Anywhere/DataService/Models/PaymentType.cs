@@ -6,6 +6,7 @@ namespace SELROZO.Anywhere.DataService.Models
         None,
         CreditCard,
         Cash,
-        Check
+        Check,
+        POS
     }
 } // SELROZO.Anywhere.DataService.Models
