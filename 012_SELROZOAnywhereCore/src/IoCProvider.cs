@@ -329,6 +329,19 @@ namespace SELROZO.Anywhere.Core
             throw new Exception($"Popup of type {typeof(TPopup).FullName} bound to ViewModel of type {typeof(TViewModel).FullName} could not be resolved.");
         }
 
+        public TView ResolveView<TView, TViewModel>(TViewModel viewModel)
+            where TView : View
+            where TViewModel : class
+        {
+            if (Resolve<TView>() is TView view)
+            {
+                view.BindingContext = viewModel;
+                return view;
+            }
+
+            throw new Exception($"View of type {typeof(TView).FullName} bound to ViewModel of type {typeof(TViewModel).FullName} could not be resolved.");
+        }
+
         public TPage ResolvePage<TPage, TViewModel>(TViewModel viewModel) 
             where TPage : Page 
             where TViewModel: class

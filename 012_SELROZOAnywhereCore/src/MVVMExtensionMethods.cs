@@ -260,6 +260,14 @@ namespace SELROZO.Anywhere.Core
                 .ToList();
         }
 
+        /// <summary>
+        /// The name of the member that the expression reads, as in () => Name; null for any other body.
+        /// </summary>
+        public static string GetPropertyNameFromExpression<T>(this object source, System.Linq.Expressions.Expression<Func<T>> property)
+        {
+            return (property.Body as System.Linq.Expressions.MemberExpression)?.Member.Name;
+        }
+
         public static bool TryGetAttributes<T>(this Type type, out IEnumerable<T> routable) where T : Attribute
         {
             // Matches T and any subclass of T.

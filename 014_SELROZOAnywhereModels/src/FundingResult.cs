@@ -21,6 +21,21 @@ namespace SELROZO.Anywhere.Models
         TimeoutError = 14,
         Voided = 15,
         VoidPending = 16,
-        Refund = 17
+        Refund = 17,
+        Denied = 18,
+        EBTOutOfBalance = 19,
+        Referral = 20,
+        DoNotHonor = 21,
+        InactiveAccount = 22,
+        ExceedsApprovalAmountLimit = 23,
+        TransactionNotSupported = 24,
+        Allow = 25,
+        PendingDeviceRecord = 26,
+        Approved = Success,
+        InternalError = Error,
+        Duplicate = DuplicateTxn,
+        Declined = TransactionDeclined,
+        CommunicationError = ConnectionError,
+        Timeout = TimeoutError
     }
 }

@@ -8,7 +8,14 @@ namespace SELROZO.Anywhere.Models
         Locked,
         ParentAccount,
         Undefined,
-        MissingUserDetails
+        MissingUserDetails,
+        ConditionalAccess,
+        InvalidLogin = Failed,
+        AccountLocked = Locked,
+        AccountLockedOut = Locked,
+        Mfa = InCompleteMFA,
+        MfaRequired = InCompleteMFA,
+        MfaSendVerificationCodeNeeded = InCompleteMFA
 
     }
 }

@@ -5,6 +5,11 @@ namespace SELROZO.Anywhere.Models
         Products,
         Invoices,
         MealPayments,
-        PayInPerson
+        PayInPerson,
+        ProductCatalog = Products,
+        InvoiceSearch = Invoices,
+        MealManagement = MealPayments,
+        Meals = MealPayments,
+        InPerson = PayInPerson
     }
 }

@@ -8,6 +8,9 @@ namespace SELROZO.Anywhere.Models
         Sent,
         Processed,
         LockedOut,
-        Expired
+        Expired,
+        Undefined = Unknown,
+        Success = Processed,
+        Locked = LockedOut
     }
 }

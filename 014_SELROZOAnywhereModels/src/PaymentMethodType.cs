@@ -8,7 +8,13 @@ namespace SELROZO.Anywhere.Models
         AmericanExpress,
         Cash,
         Check,
-        NotSupported
+        NotSupported,
+        MagneticSwipe,
+        AmEx = AmericanExpress,
+        Amex = AmericanExpress,
+        Mastercard = MasterCard,
+        Unknown = NotSupported,
+        Error = NotSupported
             
     }
 }

@@ -9,6 +9,9 @@ namespace SELROZO.Anywhere.Models
         OptionalInactiveOk,
         Optional,
         RequiredInactiveOk,
-        Required
+        Required,
+        RequiredActive,
+        ScanRequired,
+        RequiredAll = RequiredInactiveOk
     }
 }

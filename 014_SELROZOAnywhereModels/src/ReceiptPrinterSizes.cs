@@ -4,6 +4,8 @@ namespace SELROZO.Anywhere.Models
     {
         None = 0,
         Printer2Inch = 1,
-        Printer3Inch = 2
+        Printer3Inch = 2,
+        TwoInch = Printer2Inch,
+        ThreeInch = Printer3Inch
     }
 }

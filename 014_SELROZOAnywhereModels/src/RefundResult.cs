@@ -8,7 +8,10 @@ namespace SELROZO.Anywhere.Models
         Success = 2,
         AlreadyRefunded = 3,
         AlreadySettled = 4,
-        Pending = 5
+        Pending = 5,
+        PendingDeviceRecord = 6,
+        PendingGatewayResponse = Pending,
+        InvalidLogin = NotAuthorized
 
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SELROZO.Anywhere.Core.Extensions;
 
 namespace SELROZO.Anywhere.Models
 {

@@ -6,6 +6,7 @@ namespace SELROZO.Anywhere.Models
         Visible = 1,
         Encrypted = 2,
         Hidden = 3,
-        HideWhenBlank = 4
+        HideWhenBlank = 4,
+        HideBlank = HideWhenBlank
     }
 }

@@ -20,6 +20,16 @@ namespace SELROZO.Anywhere.Models
         Signature,
         TextArea,
         Text,
-        ShortText
+        ShortText,
+        PopUp,
+        Title,
+        Password,
+        Header,
+        Checkbox = CheckBox,
+        CheckboxLeft = LeftCheckBox,
+        Combo = ComboBox,
+        MultCheckbox = MultiCheckBox,
+        MultListBox = MultiListBox,
+        RadioButton = Radio
     }
 }

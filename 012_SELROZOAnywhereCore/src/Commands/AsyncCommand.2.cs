@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Xamarin.Forms;
 using SELROZO.Anywhere.Core.Interfaces;
 
 namespace SELROZO.Anywhere.Core.Commands

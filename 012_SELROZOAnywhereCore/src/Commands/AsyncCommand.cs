@@ -2,6 +2,7 @@ using SELROZO.Anywhere.Core.Interfaces;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Core.Commands
 {

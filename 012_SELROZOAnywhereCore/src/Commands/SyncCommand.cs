@@ -1,6 +1,7 @@
 using SELROZO.Anywhere.Core.Interfaces;
 using System;
 using System.Windows.Input;
+using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Core.Commands
 {

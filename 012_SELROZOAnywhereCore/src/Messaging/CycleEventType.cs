@@ -4,6 +4,9 @@ namespace SELROZO.Anywhere.Core.Messaging
     {
         OnStart,
         OnSleep,
-        OnResume
+        OnResume,
+        Start = OnStart,
+        Sleep = OnSleep,
+        Resume = OnResume
     }
 }

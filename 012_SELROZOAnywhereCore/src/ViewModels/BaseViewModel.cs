@@ -6,7 +6,6 @@ using OperationResult;
 using TinyIoC;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using Result = OperationResult.Result;
 
 namespace SELROZO.Anywhere.Core.ViewModels
 {

@@ -2,7 +2,6 @@ using SELROZO.Anywhere.Core.Exceptions;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.Core.Messaging;
 using SELROZO.Anywhere.Core.Messaging.Messages;
-using SELROZO.Anywhere.Core.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,7 +73,7 @@ namespace SELROZO.Anywhere.Core.Views
         public virtual void PagePopped()
         {
             //THIS WILL BE EVERY FIRST CALL / INTERCEPT FOR WHEN A PAGE IS POPPED
-            Log.Trace(null);
+            Log.Trace();
         }
 
         /// <summary>
@@ -83,7 +82,7 @@ namespace SELROZO.Anywhere.Core.Views
         public virtual void PagePushed()
         {
             //THIS WILL BE EVERY FIRST CALL / INTERCEPT FOR WHEN A PAGE IS PUSHED
-            Log.Trace(null);
+            Log.Trace();
         }
 
         #endregion
@@ -97,7 +96,7 @@ namespace SELROZO.Anywhere.Core.Views
         protected virtual void WireQueryParameters(T viewModel)
         {
             viewModel.NextRoute = NextRoute;
-            Log.Trace(null);
+            Log.Trace();
         }
 
         /// <inheritdoc />

@@ -6,5 +6,8 @@ namespace SELROZO.Anywhere.Service.Common.Enums
         Local,
         Quorum,
         Remote,
+        DemoMode,
+        Xml,
+        Secondary,
     }
 }

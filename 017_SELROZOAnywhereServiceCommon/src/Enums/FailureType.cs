@@ -7,5 +7,10 @@ namespace SELROZO.Anywhere.Service.Common.Enums
         CommunicationFailure = 2,
         Duplicate = 3,
         UnauthorizedAccess = 4,
+        Success = None,
+        GenericError = Unknown,
+        NotAuthenticated = UnauthorizedAccess,
+        UnauthorizedAccessException = UnauthorizedAccess,
+        Timeout = CommunicationFailure,
     }
 }

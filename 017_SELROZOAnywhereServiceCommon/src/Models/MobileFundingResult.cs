@@ -16,5 +16,7 @@ public enum MobileFundingResult
     InvalidVerificationCode,
     RetryLater,
     ConnectionError,
-    TimeoutError
+    TimeoutError,
+    OrderAccepted = Success,
+    ResponseDeclined = TransactionDeclined
 }

@@ -8,5 +8,8 @@ public enum MobilePasswordResetStatus
     Sent = 3,
     Processed = 4,
     LockedOut = 5,
-    Expired = 6
+    Expired = 6,
+    PinSent = Sent,
+    ValidPin = Processed,
+    Locked = LockedOut
 }

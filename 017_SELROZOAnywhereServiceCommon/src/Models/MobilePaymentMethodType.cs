@@ -10,5 +10,15 @@ public enum MobilePaymentMethodType
     Cash,
     Check,
     MoneyOrder,
-    Other
+    Other,
+    SWIPE,
+    DatacapToken,
+    Identifier,
+    NonCurrentCreditCardNumber,
+    NonCurrentPersonalCheckNumber,
+    ConnectSDKToken,
+    VISA = Visa,
+    MASTERCARD = MasterCard,
+    DISCOVER = Discover,
+    Amex = AMEX
 }

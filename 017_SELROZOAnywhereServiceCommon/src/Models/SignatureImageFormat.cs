@@ -5,5 +5,6 @@ public enum SignatureImageFormat
     JPG = 0,
     PNG = 1,
     BMP = 2,
-    TIF = 3
+    TIF = 3,
+    Default = PNG
 }
