@@ -10,7 +10,7 @@ public sealed class QuestClient
 
     private static HttpClient GetClient()
     {
-        var httpClient = new HttpClient(new StandardSocketsHttpHandler
+        var httpClient = new HttpClient(new SocketsHttpHandler
         {
             PooledConnectionLifetime = TimeSpan.FromMinutes(10),
             PooledConnectionIdleTimeout = TimeSpan.FromMinutes(5),

@@ -176,7 +176,7 @@ namespace CALNOREN.Payments.Printers.Common
             _tabStops = new int[0];
         }
 
-        public void ConfigureHorizontalTabs(int[] tabs)
+        public void ConfigureHorizontalTabs(params int[] tabs)
         {
             _tabStops = tabs;
         }

@@ -55,10 +55,10 @@ public enum EntryType
     /// </summary>
     ICC,
     ChipEmv,
-    ContactChip,
-    ContactlessMsd,
-    EMVChip,
-    Emv,
-    Fallback,
-    Tap
+    Tap,
+    ContactChip = ChipEmv,
+    ContactlessMsd = ContactlessMSR,
+    EMVChip = ChipEmv,
+    Emv = ChipEmv,
+    Fallback = FallbackSwipe
 }

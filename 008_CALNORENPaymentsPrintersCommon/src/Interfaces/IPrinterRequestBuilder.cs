@@ -6,7 +6,7 @@ namespace CALNOREN.Payments.Printers.Common.Interfaces
         int LineWidth { get; set; }
         void Bold(bool enabled);
         void Align(Alignment alignment);
-        void ConfigureHorizontalTabs(int[] tabs);
+        void ConfigureHorizontalTabs(params int[] tabs);
         void ClearHorizontalTabs();
         void Cut(CutType cutType);
         void Append(string value);

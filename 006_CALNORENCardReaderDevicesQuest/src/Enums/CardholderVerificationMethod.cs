@@ -1,0 +1,6 @@
+namespace CALNOREN.Card.Reader.Devices.Quest.Enums;
+
+public enum CardholderVerificationMethod
+{
+    NotSpecified
+}
