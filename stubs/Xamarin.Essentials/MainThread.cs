@@ -10,6 +10,8 @@ namespace Xamarin.Essentials
 
         public static void BeginInvokeOnMainThread(Action action) => Device.BeginInvokeOnMainThread(action);
 
+        public static Task InvokeOnMainThreadAsync(Action action) => Device.InvokeOnMainThreadAsync(action);
+
         public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) => Device.InvokeOnMainThreadAsync(funcTask);
     }
 }
