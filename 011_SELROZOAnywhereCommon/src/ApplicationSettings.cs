@@ -55,6 +55,7 @@ namespace SELROZO.Anywhere.Common
 
         public IApiSettings QuestApiSettings => CurrentEndpoints?.QuestApiSettings;
 
+        [JsonIgnore]
         public IAppCenterSettings AppCenterSettings => AppCenter;
 
         private EnvironmentEndpoints CurrentEndpoints => Endpoints.TryGetValue(Environment, out var endpoints) ? endpoints : null;

@@ -6,7 +6,8 @@ namespace SELROZO.Anywhere.Common
     {
         US,
         CA,
-        AU
+        AU,
+        Australia = AU
     }
 
     public enum DeviceOrientation
@@ -14,6 +15,7 @@ namespace SELROZO.Anywhere.Common
         Unknown,
         Portrait,
         Landscape,
+        Horizontal = Landscape
     }
 
     public enum DisclaimerType
@@ -24,7 +26,15 @@ namespace SELROZO.Anywhere.Common
         InitialTermsAndConditions,
         TermsAndConditions,
         LicensingStatement,
-        OfflineTermsAndConditions
+        OfflineTermsAndConditions,
+        None = Undefined,
+        Contact = ContactUs,
+        Privacy = PrivacyStatement,
+        Terms = InitialTermsAndConditions,
+        Login = InitialTermsAndConditions,
+        TermsAndPrivacy = TermsAndConditions,
+        License = LicensingStatement,
+        OfflineTerms = OfflineTermsAndConditions
     }
 
     public enum EntryMask
@@ -38,7 +48,19 @@ namespace SELROZO.Anywhere.Common
         ExpirationDate,
         AccountNumber,
         CVV,
-        AmexCVV
+        AmexCVV,
+        Default = None,
+        PhoneNumber = Phone,
+        Expiration = ExpirationDate,
+        Ccv = CVV,
+        CheckAccountNumber = AccountNumber,
+        CheckRoutingNumber,
+        Card15,
+        Card16,
+        Decimal,
+        Numeric,
+        Amount,
+        Integer
     }
 
     public enum IconAlignment
@@ -47,16 +69,12 @@ namespace SELROZO.Anywhere.Common
         Right
     }
 
-    public enum IconPosition
-    {
-        Left,
-        Right
-    }
-
     public enum LayoutType
     {
         Linear,
-        Grid
+        Grid,
+        List = Linear,
+        Tile = Grid
     }
 
     public enum PaymentType
@@ -75,25 +93,33 @@ namespace SELROZO.Anywhere.Common
     {
         Star,
         System,
+        Receipt,
+        Zebra,
+        StarPRNT,
+        Generic
     }
 
     public enum AnimationSlideState
     {
         Open,
-        Closed
+        Closed,
+        Out = Open,
+        In = Closed
     }
 
     public enum BluetoothStatus
     {
         Off,
         On,
-        Unauthorized
+        Unauthorized,
+        Connected
     }
 
     public enum VerificationResult
     {
         Finish,
-        Redo
+        Redo,
+        Cancel
     }
 
     public enum ApplicationEnvironment
@@ -103,7 +129,9 @@ namespace SELROZO.Anywhere.Common
         Lab,
         Test,
         Staging,
-        Production
+        Production,
+        Beta,
+        PatriotTest
     }
 
     public enum ReturnKeyTypes
@@ -136,6 +164,7 @@ namespace SELROZO.Anywhere.Common
         [Description("An email")]
         Email,
         OTP,
+        Text = Sms,
     }
 
     public enum PowerState
@@ -154,7 +183,10 @@ namespace SELROZO.Anywhere.Common
         [Description("Meal Orders")]
         MealOrders,
         [Description("SELROZO Tickets")]
-        Tickets
+        Tickets,
+        Card,
+        Water,
+        FundRaising
     }
     
 }

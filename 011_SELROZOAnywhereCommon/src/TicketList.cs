@@ -91,6 +91,17 @@ namespace SELROZO.Anywhere.Common
             UpdateTotals();
         }
 
+        public void RemoveAll<TArg, TTicketListItem>(IEnumerable<TArg> args, Func<TTicketListItem, TArg, bool> func)
+            where TTicketListItem : TicketListItem
+        {
+            var itemsToRemove = this.OfType<TTicketListItem>().Where(item => args.Any(arg => func(item, arg))).ToList();
+            foreach (var item in itemsToRemove)
+            {
+                base.Remove(item);
+            }
+            UpdateTotals();
+        }
+
         public void ClearItems()
         {
             MainThread.BeginInvokeOnMainThread(() => base.ClearItems());

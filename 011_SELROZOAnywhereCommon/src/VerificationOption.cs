@@ -35,6 +35,6 @@ namespace SELROZO.Anywhere.Common
             }
         }
         public VerificationResult ResultType { get; }
-        public (string ResultType, string value) Result { get; }
+        public (string title, string content) Result { get; }
     }
 }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CALNOREN.JsonService.Client.Models;
 using SELROZO.Anywhere.Service.Common.Models;
-using SELROZO.Anywhere.Service.Models.Requests;
-using SELROZO.Anywhere.Service.Models.Responses;
 
 namespace SELROZO.Anywhere.Service
 {

@@ -506,8 +506,8 @@ namespace SELROZO.Anywhere.ViewModels
         IBasketService<ITicketList<TicketListItem>> BasketService { get; }
 
         public bool CashDrawerVisible =>
-            !string.Equals(AppSession.UserSettings.PrinterType, PrinterList.Datecs.GetEnumDescription()) &&
-            !string.Equals(AppSession.UserSettings.PrinterType, PrinterList.Sunmi.GetEnumDescription());
+            !string.Equals(AppSession.UserSettings.PrinterType, PrinterList.Datecs.ToDescription()) &&
+            !string.Equals(AppSession.UserSettings.PrinterType, PrinterList.Sunmi.ToDescription());
 
         public IAsyncCommand OpenCashDrawerCommand
         {

@@ -6,9 +6,6 @@ using SELROZO.Anywhere.Core.Commands;
 using SELROZO.Anywhere.Core.Interfaces;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using SELROZO.Anywhere.Service.Common.Discounts;
-using SELROZO.Anywhere.Service.Common.Cart;
-using SELROZO.Anywhere.Service.Common.Cart.Types;
 using SELROZO.Anywhere.Core;
 
 namespace SELROZO.Anywhere.ViewModels

@@ -153,7 +153,7 @@ namespace SELROZO.Anywhere.ViewModels
                     break;
                 case DisclaimerType.None:
                 default:
-                    throw new MvvmSetupException(err: "The DisclaimerType was not set on the QueryString.");
+                    throw new MvvmSetupException("The DisclaimerType was not set on the QueryString.");
             }
 
             Model = model;

@@ -101,7 +101,7 @@ namespace SELROZO.Anywhere.ViewModels
                 await UpdateTicketListPreview(TicketList.PromoCode);
             }
 
-            var toastOption = new ToastOptions
+            var toastOption = new ToastOptions(SELROZO.Anywhere.Common.Interfaces.ToastType.Success)
             {
                 Margin = new Thickness(0, 10, 0, 75),
             };

@@ -221,7 +221,7 @@ namespace SELROZO.Anywhere.ViewModels
                                    DialogService.Alert(
                                        "Maximum limit reached. Please select up to 5 students.",
                                        title: "Warning",
-                                       buttonLabel: "OK");
+                                       okButton: "OK");
                                    return;
                                }
                                await RaisePropertyChanged(() => IsValid);
@@ -254,7 +254,7 @@ namespace SELROZO.Anywhere.ViewModels
                 DialogService.Alert(
                     "There was a problem selecting student. Please try again.",
                     title: "Error",
-                    buttonLabel: "OK");
+                    okButton: "OK");
             else
             {
                 NavContext.Push(nameof(SelectedStudents), SelectedStudents);
@@ -347,7 +347,7 @@ namespace SELROZO.Anywhere.ViewModels
                 DialogService.Alert(
                     "Unable to capture barcode.  Please try again.",
                     title: "Warning",
-                    buttonLabel: "OK");
+                    okButton: "OK");
                 return;
             }
 
@@ -374,7 +374,7 @@ namespace SELROZO.Anywhere.ViewModels
                         {
                             DialogService.Alert($"Could not find student with ID: {studentId}",
                                 title: "Warning",
-                                buttonLabel: "OK");
+                                okButton: "OK");
                         }
                     })
                     .Finally(() => InvoicesLoading = false);

@@ -7,8 +7,6 @@ using SELROZO.Anywhere.Core.Commands;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.DataService;
 using SELROZO.Anywhere.Models;
-using SELROZO.Anywhere.Models.Storage;
-using SELROZO.Anywhere.Service.Common.Helpers;
 using SELROZO.Anywhere.Service.Common.Interfaces;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using SELROZO.Anywhere.Common.Messages;
 using SELROZO.Anywhere.Core.Commands;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.Models;
-using SELROZO.Anywhere.Services;
 using SELROZO.Anywhere.Service.Common.Interfaces;
 using SELROZO.Anywhere.ViewModels.Helpers;
 using System;

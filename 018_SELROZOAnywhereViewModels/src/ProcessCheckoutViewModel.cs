@@ -106,6 +106,19 @@ namespace SELROZO.Anywhere.ViewModels
             _hub?.Unsubscribe<OrientationChangedMessage>(_orientationToken);
         }
 
+        public void Finish(bool success)
+        {
+            Mediator.UnWire();
+
+            var redirect = Mediator.State?.WebCheckout?.CheckoutPreview?.ReturnToSiteUrl ?? Mediator.State?.WebCheckout?.ReturnToSite;
+            if (!string.IsNullOrEmpty(redirect))
+            {
+                Publish(new CheckoutRedirectMessage(this, redirect));
+            }
+
+            _ = NavigateOnMainThreadAsync("..");
+        }
+
         private void CancelTransaction(CheckoutPreview? preview, string? reason, Exception? ex)
         {
             var redirect = preview?.ReturnToSiteUrl ?? Mediator.State.WebCheckout.ReturnToSite;

@@ -362,7 +362,7 @@ namespace SELROZO.Anywhere.ViewModels
                 {
                     if (response == null) { return; }
                     SelectedStockOption.OriginalBarcode = SelectedStockOption.Barcode;
-                    this.Publish(new InvalidateCacheMessage(this, Product?.ProductKey));
+                    this.Publish(new InvalidateCacheMessage(this, Product?.ProductKey, true));
                 })
                 .SuppressDialogMessages()
                 .OnError(ex =>

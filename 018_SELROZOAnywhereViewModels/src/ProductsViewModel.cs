@@ -12,7 +12,6 @@ using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Common.Messages;
 using SELROZO.Anywhere.Core.Commands;
 using SELROZO.Anywhere.Core.Interfaces;
-using SELROZO.Anywhere.DataService.Interfaces;
 using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.Models.Interfaces;
 using SELROZO.Anywhere.Service;
@@ -844,7 +843,7 @@ namespace SELROZO.Anywhere.ViewModels
             var selectAllStores = AppSession.UserSettings.DefaultStores?.Count() == 0 || AppSession.UserSettings.DefaultStores == null;
 
             if (!storeChanged)
-                await DoWorkAsync(() => _storeService.GetStores())
+                await DoWorkAsync(() => _storeService.GetStores(null))
                     .Then(apiStores =>
                     {
                         AppSession.CurrentStores = apiStores;
@@ -1178,7 +1177,7 @@ namespace SELROZO.Anywhere.ViewModels
                 Log.Error(() => $"[ViewDisappearing]", ex);
                 Microsoft.AppCenter.Crashes.Crashes.TrackError(ex,
                     new Dictionary<string, string>
-                    { { "Class", GetType().Name }, { "Method", $"{nameof(ViewDisappearing)}()" } });
+                    { { "Class", GetType().Name }, { "Method", $"{nameof(ShutDown)}()" } });
             }
 
             return base.ShutDown();

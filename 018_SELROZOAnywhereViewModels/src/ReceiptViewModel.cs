@@ -7,6 +7,7 @@ using AutoMapper;
 using CALNOREN.Payments.Printers.Common.Interfaces;
 using CALNOREN.Payments.Printers.Common.Models;
 using SELROZO.Anywhere.Common;
+using SELROZO.Anywhere.Common.Helpers;
 using SELROZO.Anywhere.Common.Enums;
 using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Core.Commands;
@@ -15,6 +16,8 @@ using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.Service.Common.Interfaces;
 using SELROZO.Anywhere.ViewModels.Helpers;
 using SELROZO.Anywhere.ViewModels.Parameters;
+using Product = CALNOREN.Payments.Printers.Common.Models.Product;
+using PaymentMethodType = CALNOREN.Payments.Printers.Common.Models.PaymentMethodType;
 using System.Text.RegularExpressions;
 using Xamarin.Forms.Internals;
 
@@ -208,7 +211,7 @@ namespace SELROZO.Anywhere.ViewModels
 
         public bool CashDrawerVisible
         {
-            get { return AppSession.UserSettings.PrinterType != PrinterList.CenterPay.GetEnumDescription() && AppSession.UserSettings.PrinterType != PrinterList.MultiTech.GetEnumDescription(); }
+            get { return AppSession.UserSettings.PrinterType != PrinterList.CenterPay.ToDescription() && AppSession.UserSettings.PrinterType != PrinterList.MultiTech.ToDescription(); }
         }
 
         public bool IsPrinterAvailable

@@ -8,7 +8,7 @@ using System.Windows.Input;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms;
 using Xamarin.Essentials;
-using Xamarin.Essentials.Interfaces;
+using DeviceInfo = Xamarin.Essentials.DeviceInfo;
 using TinyIoC;
 using SELROZO.Anywhere.Common;
 using SELROZO.Anywhere.Common.Enums;
@@ -204,11 +204,11 @@ namespace SELROZO.Anywhere.ViewModels
                 string printer;
                 if (DeviceInfo.Platform == DevicePlatform.iOS)
                 {
-                    printer = PrinterList.Stardust.GetEnumDescription();
+                    printer = PrinterList.Stardust.ToDescription();
                 }
                 else
                 {
-                    printer = PrinterList.Socketmobile.GetEnumDescription();
+                    printer = PrinterList.Socketmobile.ToDescription();
                 }
 
                 // The first entry depends on the platform. Its description is the one
@@ -559,8 +559,8 @@ namespace SELROZO.Anywhere.ViewModels
 
                     // Only the Socket Mobile or Stardust description selects StarPRNT; any other
                     // printer name maps to Zebra.
-                    if (string.Equals(PrinterType, PrinterList.Socketmobile.GetEnumDescription()) ||
-                        string.Equals(PrinterType, PrinterList.Stardust.GetEnumDescription()))
+                    if (string.Equals(PrinterType, PrinterList.Socketmobile.ToDescription()) ||
+                        string.Equals(PrinterType, PrinterList.Stardust.ToDescription()))
                     {
                         printerType = SELROZO.Anywhere.Common.PrinterType.StarPRNT;
                     }
@@ -807,8 +807,8 @@ namespace SELROZO.Anywhere.ViewModels
                     AppSession.CloseDayBlindCount = CloseDayBlindCount;
                     var printerType = SELROZO.Anywhere.Common.PrinterType.Zebra;
 
-                    if (string.Equals(PrinterType, PrinterList.Socketmobile.GetEnumDescription()) ||
-                        string.Equals(PrinterType, PrinterList.Stardust.GetEnumDescription()))
+                    if (string.Equals(PrinterType, PrinterList.Socketmobile.ToDescription()) ||
+                        string.Equals(PrinterType, PrinterList.Stardust.ToDescription()))
                     {
                         printerType = SELROZO.Anywhere.Common.PrinterType.StarPRNT;
                     }
@@ -889,7 +889,7 @@ namespace SELROZO.Anywhere.ViewModels
                                 // Subscribers are told before the scanner is unregistered.
                                 await PublishAsync(new ScannerUnregisteredMessage(this));
                                 await ScannerService.UnregisterScanner(RegisteredScanner);
-                                Persister.SetValue(nameof(Settings.PairedScannerId), "");
+                                Persister.SetValue("PairedScannerId", "");
                             }
                             finally
                             {
@@ -1102,7 +1102,7 @@ namespace SELROZO.Anywhere.ViewModels
                 PrinterType = AppSession.UserSettings.PrinterType;
                 AllowOversell = AppSession.AllowOversell;
                 CloseDayBlindCount = AppSession.CloseDayBlindCount;
-                var stores = _storeService.GetStores()
+                var stores = _storeService.GetStores(null)
                     .Select(s => new StoreModel
                     {
                         StoreId = s.StoreId,

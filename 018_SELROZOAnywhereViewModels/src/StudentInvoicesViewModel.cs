@@ -202,7 +202,7 @@ namespace SELROZO.Anywhere.ViewModels
 
                 PendingChanges = false;
 
-                SetRightOptions(this, true);
+                AppBarHelper.SetRightOptions(this, true);
             }));
 
         public override async Task Initialize()
@@ -211,7 +211,7 @@ namespace SELROZO.Anywhere.ViewModels
 
             await LoadInvoices();
 
-            SetLeftOptions(this, new AppBarButtonOption
+            AppBarHelper.SetLeftOptions(this, new AppBarButtonOption
             {
                 ButtonText = "\uf053",
                 ButtonEnabled = true,
@@ -232,11 +232,11 @@ namespace SELROZO.Anywhere.ViewModels
                 }),
                 TextColor = Color.White
             });
-            SetTitleOptions(this, "Invoices", false);
+            AppBarHelper.SetTitleOptions(this, "Invoices", false);
 
             Subscribe<StudentInvoiceUpdateMessage>(OnStudentInvoiceUpdate);
 
-            SetDistrictLabelText(this, string.Empty);
+            AppBarHelper.SetDistrictLabelText(this, string.Empty);
         }
         
         protected internal virtual void OnStudentInvoiceUpdate(StudentInvoiceUpdateMessage obj)
@@ -272,7 +272,7 @@ namespace SELROZO.Anywhere.ViewModels
 
         public override async Task ViewAppearing()
         {
-            SetRightOptions(this, true);
+            AppBarHelper.SetRightOptions(this, true);
 
             await base.ViewAppearing();
         }

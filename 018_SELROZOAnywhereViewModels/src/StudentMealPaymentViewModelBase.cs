@@ -6,11 +6,13 @@ using System.Windows.Input;
 using SELROZO.Anywhere.Common;
 using SELROZO.Anywhere.Common.Enums;
 using SELROZO.Anywhere.Common.Helpers;
+using SELROZO.Anywhere.Core.Commands;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.ViewModels.Models;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using DeviceOrientation = SELROZO.Anywhere.Common.DeviceOrientation;
 
 namespace SELROZO.Anywhere.ViewModels
 {

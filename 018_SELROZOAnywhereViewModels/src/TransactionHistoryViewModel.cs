@@ -23,6 +23,7 @@ using IDialogService = SELROZO.Anywhere.Common.Interfaces.IDialogService;
 using IToastOptions = SELROZO.Anywhere.Common.Interfaces.IToastOptions;
 using ToastOptions = SELROZO.Anywhere.Common.ToastOptions;
 using ToastType = SELROZO.Anywhere.Common.Interfaces.ToastType;
+using PaymentMethod = SELROZO.Anywhere.ViewModels.Models.Checkout.PaymentMethod;
 
 namespace SELROZO.Anywhere.ViewModels
 {
@@ -618,7 +619,7 @@ namespace SELROZO.Anywhere.ViewModels
                     }
                 }
             }
-            catch (Common.Exceptions.PaxCommunicationException)
+            catch (CALNOREN.Card.Reader.PAX.Client.PaxConnectionException)
             {
                 await DialogService.AlertAsync($"We’re sorry, there was a problem connecting to your PAX device." + Environment.NewLine +"Please ensure your WiFi is turned on and try again.", "Warning", "OK");
             }

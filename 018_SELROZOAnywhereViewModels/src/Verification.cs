@@ -35,6 +35,6 @@ namespace SELROZO.Anywhere.ViewModels
         }
 
         public VerificationResult ResultType { get; }
-        public (string traceValue, string linkUri) Result { get; }
+        public (string title, string content) Result { get; }
     }
 }

@@ -4,18 +4,14 @@ using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Common.Enums;
 using SELROZO.Anywhere.Common.Helpers;
 using SELROZO.Anywhere.Common.Messages;
-using SELROZO.Anywhere.Common.Models;
 using SELROZO.Anywhere.Core.Commands;
-using SELROZO.Anywhere.Core.Extensions;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.Core.Messaging.Messages;
 using SELROZO.Anywhere.Core.ViewModels;
-using SELROZO.Anywhere.Core.Models;
 using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.Models.Interfaces;
 using SELROZO.Anywhere.Registrar;
 using SELROZO.Anywhere.Service.Common.Interfaces;
-using SELROZO.Anywhere.Service.Models;
 using SELROZO.Anywhere.ViewModels.Helpers;
 using System;
 using System.Collections.Generic;
@@ -429,6 +425,16 @@ namespace SELROZO.Anywhere.ViewModels
             return new AsyncBuilder(this, DialogService);
         }
 
+        protected AsyncBuilder<T> DoWorkAsync<T>(Func<T> doFunc)
+        {
+            return DoWorkAsync<T>().Do(doFunc);
+        }
+
+        protected AsyncBuilder DoWorkAsync(Action doAction)
+        {
+            return DoWorkAsync().Do(doAction);
+        }
+
         protected async Task CheckDirty(Func<Task> task)
         {
             if (IsDirtyMonitoring && IsDirty)
@@ -489,7 +495,7 @@ namespace SELROZO.Anywhere.ViewModels
         {
             get
             {
-                return (TicketList?.Count > 0 && TicketList?.Where(tli => tli is ProductTicketListItem)?.All(x => x.IsValidQuantity)) == true;
+                return (TicketList?.Count > 0 && TicketList?.Where(tli => tli is ProductTicketListItem)?.All(x => x.IsValidQuantity) == true);
             }
         }
 
@@ -743,7 +749,7 @@ namespace SELROZO.Anywhere.ViewModels
             this.Publish(new ShiftActiveMessage(this, AppSession.UserSettings.ShiftActive, IsLoggedin));
         }
 
-        public void EnableFlyout(bool enabled)
+        public void EnableFlyout(bool enabled = true)
         {
             this.Publish(new FlyoutMessage(this, enabled));
         }
@@ -1134,7 +1140,7 @@ namespace SELROZO.Anywhere.ViewModels
                 }
 
                 var printerType = PrinterType.Receipt;
-                if (string.Equals(printerInStorage, PrinterList.FusionMobile.GetEnumDescription()) || string.Equals(printerInStorage, PrinterList.Hohoonn.GetEnumDescription()))
+                if (string.Equals(printerInStorage, PrinterList.FusionMobile.ToDescription()) || string.Equals(printerInStorage, PrinterList.Hohoonn.ToDescription()))
                 {
                     printerType = PrinterType.Star;
                 }

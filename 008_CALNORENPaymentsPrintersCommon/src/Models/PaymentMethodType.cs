@@ -8,6 +8,7 @@ namespace CALNOREN.Payments.Printers.Common.Models
         AmericanExpress,
         Cash,
         Check,
-        NotSupported
+        NotSupported,
+        CashWithAccountCredit
     }
 }

@@ -6,7 +6,9 @@ namespace SELROZO.Anywhere.Common.Enums
     public enum IconPosition
     {
         Left,
-        Right
+        Right,
+        Start = Left,
+        End = Right
     }
 
     public enum PrinterList
@@ -15,11 +17,20 @@ namespace SELROZO.Anywhere.Common.Enums
         Airprint,
         [Description("Cloud Print")]
         Androidprint,
+        Stardust,
+        Socketmobile,
+        FusionMobile,
+        Hohoonn,
+        Datecs,
+        Sunmi,
+        CenterPay,
+        MultiTech,
     }
     
     public enum ViewType
     {
         Card,
-        List
+        List,
+        FixedAmounts
     }
 }

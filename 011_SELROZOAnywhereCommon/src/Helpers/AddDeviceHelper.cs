@@ -51,7 +51,7 @@ namespace SELROZO.Anywhere.Common.Helpers
 			_eventTracker = TinyIoCContainer.Current.Resolve<IEventTracker>();
 		}
 
-        public static void AddDevice(object device)
+        public static void AddDevice(this object device)
 		{
 			if (string.IsNullOrEmpty(device?.ToString()))
 			{

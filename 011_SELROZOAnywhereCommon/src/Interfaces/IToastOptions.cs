@@ -6,7 +6,8 @@ namespace SELROZO.Anywhere.Common.Interfaces
     {
         Success,
         Warning,
-        Error
+        Error,
+        Info
     }
 
     public enum ToastDuration
@@ -19,7 +20,8 @@ namespace SELROZO.Anywhere.Common.Interfaces
     {
         Top,
         Center,
-        Bottom
+        Bottom,
+        TopCenter = Top
     }
 
     public interface IToastOptions

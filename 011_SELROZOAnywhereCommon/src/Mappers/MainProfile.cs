@@ -2,12 +2,13 @@ using System;
 using AutoMapper;
 using CALNOREN.Card.Reader.Core.Enums;
 using CALNOREN.Card.Reader.Core.Models;
-using Dto = SELROZO.Anywhere.DataService.Models;
-using Models = SELROZO.Anywhere.Models;
-using Service = SELROZO.Anywhere.Service.Common.Models;
 
 namespace SELROZO.Anywhere.Common.Mappers
 {
+    using Dto = SELROZO.Anywhere.DataService.Models;
+    using Models = SELROZO.Anywhere.Models;
+    using Service = SELROZO.Anywhere.Service.Common.Models;
+
     public class MainProfile : Profile
     {
         public MainProfile()

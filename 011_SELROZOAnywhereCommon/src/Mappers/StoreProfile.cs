@@ -12,7 +12,7 @@ using Xamarin.Forms.Internals;
 
 namespace SELROZO.Anywhere.Common.Mappers
 {
-    public class StoreProfile : Profile
+    public class StoreProfile : AutoMapper.Profile
     {
         private readonly IAppSession _appSession;
         private string _apiUrl => Tiny.TinyIoCContainer.Current.Resolve<IApplicationSettings>().ApiSettings.ApiUrl;

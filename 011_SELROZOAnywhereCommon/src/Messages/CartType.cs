@@ -3,6 +3,12 @@ namespace SELROZO.Anywhere.Common.Messages
     public enum CartType
     {
         App,
-        Web
+        Web,
+        Basket = App,
+        Standard = App,
+        WebOrders = Web,
+        PayInPerson = Web,
+        REGISTRATION = Web,
+        StoreForward
     };
 }

@@ -1,4 +1,3 @@
-using SELROZO.Anywhere.Core.Common;
 using System;
 
 namespace SELROZO.Anywhere.Common.Pages

@@ -66,7 +66,7 @@ namespace SELROZO.Anywhere.Service.Helpers
             }
             catch (System.Exception ex)
             {
-                Logger.Error(() => ex.Message, ex, context: "CreateTransactionLog");
+                Logger.Error(() => ex.Message, ex, method: "CreateTransactionLog");
             }
 
         }
@@ -101,7 +101,7 @@ namespace SELROZO.Anywhere.Service.Helpers
             }
             catch (System.Exception ex)
             {
-                Logger.Error(() => ex.Message, ex, context: "UpdateTransactionLog");
+                Logger.Error(() => ex.Message, ex, method: "UpdateTransactionLog");
             }
 
         }
@@ -132,7 +132,7 @@ namespace SELROZO.Anywhere.Service.Helpers
             }
             catch (System.Exception ex)
             {
-                Logger.Error(() => ex.Message, ex, context: "UpdateTransactionLogByID");
+                Logger.Error(() => ex.Message, ex, method: "UpdateTransactionLogByID");
             }
 
         }
@@ -155,7 +155,7 @@ namespace SELROZO.Anywhere.Service.Helpers
             }
             catch (System.Exception ex)
             {
-                Logger.Error(() => ex.Message, ex, context: "DeleteTransactionLog");
+                Logger.Error(() => ex.Message, ex, method: "DeleteTransactionLog");
             }
 
         }

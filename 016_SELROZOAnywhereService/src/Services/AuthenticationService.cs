@@ -2,7 +2,6 @@ using System.Security.Authentication;
 using AutoMapper;
 using CALNOREN.JsonService.Client;
 using SELROZO.Anywhere.Common.Interfaces;
-using SELROZO.Anywhere.Core.Collections;
 using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.Service.Common.Interfaces;
 using SELROZO.Anywhere.Service.Common.Models;
@@ -51,7 +50,11 @@ namespace SELROZO.Anywhere.Service.Services
             return Mapper.Map<MobileLogin, Login>(mobileLogin);
         }
 
-        
+        public IEnumerable<IdentityProvider> GetIdentityProviders(string username)
+        {
+            return Mapper.Map<IEnumerable<MobileIdentityProvider>, IEnumerable<IdentityProvider>>(Endpoint.GetIdentityProviders(username));
+        }
+
         /// <summary>
         /// Local state is cleared before Endpoint.Logout runs, so the cache and the remember-me
         /// flags are already reset even if the server call throws.

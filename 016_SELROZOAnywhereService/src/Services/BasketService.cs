@@ -28,7 +28,7 @@ namespace SELROZO.Anywhere.Service.Services
         public AcceptedPaymentMethods GetAllowedPaymentMethods(ITicketList<TicketListItem> ticketList) 
         {
             var fundingDetails = FundingDetailsHelpers.GetFundingDetails(ticketList);
-            var acceptedPaymentMethods = Endpoint.GetAcceptedPaymentMethods(fundingDetails.phoneFundingDetails, fundingDetails.storeFundingDetails, fundingDetails.mealFundingDetails);
+            var acceptedPaymentMethods = Endpoint.GetAcceptedPaymentMethods(fundingDetails.invoicePayments, fundingDetails.mobilePayments, fundingDetails.mealPayments);
             return new AcceptedPaymentMethods
             {
                 IsVisaAccepted = acceptedPaymentMethods.IsVisaAccepted,
@@ -55,7 +55,7 @@ namespace SELROZO.Anywhere.Service.Services
             else
             {
                 var fundingDetails = FundingDetailsHelpers.GetFundingDetails(ticketList);
-                acceptedPaymentMethods = Endpoint.GetAcceptedPaymentMethods(fundingDetails.phoneFundingDetails, fundingDetails.storeFundingDetails, fundingDetails.mealFundingDetails);
+                acceptedPaymentMethods = Endpoint.GetAcceptedPaymentMethods(fundingDetails.invoicePayments, fundingDetails.mobilePayments, fundingDetails.mealPayments);
             }
 
             return new AcceptedPaymentMethods
@@ -97,8 +97,8 @@ namespace SELROZO.Anywhere.Service.Services
         {
             if (!string.IsNullOrEmpty(cartId))
             {
-                MobilePaymentDetails paymentDetails = Mapper.Map<MobilePaymentDetails>(emvData);
-                return Mapper.Map<Checkout>(Endpoint.Checkout(paymentDetails, correlationId, cartId, location, promoCodeId, shiftKey));
+                MobilePaymentDetails cartPaymentDetails = Mapper.Map<MobilePaymentDetails>(emvData);
+                return Mapper.Map<Checkout>(Endpoint.Checkout(cartPaymentDetails, correlationId, cartId, location, promoCodeId, shiftKey));
             }
 
             // Totals are summed per InvoiceKey. A Total that won't parse counts as zero, so
@@ -149,7 +149,7 @@ namespace SELROZO.Anywhere.Service.Services
         {
             var fundingDetails = FundingDetailsHelpers.GetFundingDetails(transaction);
             MobilePaymentDetails paymentDetails = GetPaymentDetails(swipeData, manualEntryCardData, type, checkNumber);
-            return Mapper.Map<Checkout>(Endpoint.Checkout(fundingDetails.phoneFundingDetails, fundingDetails.storeFundingDetails, fundingDetails.mealFundingDetails, paymentDetails, location, promoCodeId, shiftKey, null));
+            return Mapper.Map<Checkout>(Endpoint.Checkout(fundingDetails.invoicePayments, fundingDetails.mobilePayments, fundingDetails.mealPayments, paymentDetails, location, promoCodeId, shiftKey, null));
         }
 
         public Checkout Checkout(ITicketList<TicketListItem> ticketList, EmvData emvData, PaymentMethodType type, string correlationId = null,

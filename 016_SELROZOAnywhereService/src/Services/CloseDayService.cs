@@ -15,6 +15,11 @@ namespace SELROZO.Anywhere.Service.Services
         {
         }
 
+        public IEnumerable<ShiftUser> GetShiftUsers()
+        {
+            return Mapper.Map<IEnumerable<MobileShiftUser>, IEnumerable<ShiftUser>>(Endpoint.GetShiftUsers());
+        }
+
         public AddShiftUserResult AddShiftUser(ShiftUser shiftUser)
         {
             MobileAddShiftUserResult mobileAddShiftUserResult = Endpoint.AddShiftUser(shiftUser);

@@ -3,7 +3,6 @@ using SELROZO.Anywhere.Common.Extensions;
 using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.Service.Common.Interfaces;
 using SELROZO.Anywhere.Service.Common.Models;
-using Dravilio.Logging.Common.Extensions;
 
 namespace SELROZO.Anywhere.Service.Services
 {

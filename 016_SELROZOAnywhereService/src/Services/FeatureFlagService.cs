@@ -13,6 +13,11 @@ namespace SELROZO.Anywhere.Service.Services
         {
         }
 
+        public IEnumerable<FeatureFlag> GetFeatureFlags(string clientKey = null)
+        {
+            return Mapper.Map<IEnumerable<FeatureFlag>>(Endpoint.GetFeatureFlags(clientKey));
+        }
+
         public FeatureFlag GetFeatureFlag(string featureFlag, string clientKey = null)
         {
             return Mapper.Map<FeatureFlag>(Endpoint.GetFeatureFlag(featureFlag, clientKey));

@@ -42,11 +42,21 @@ namespace SELROZO.Anywhere.Service.Services
             return Endpoint.GetProductCount(searchText, districtWide, barcode, storeIds, schoolIds, grades, homeRooms, productGroups);
         }
 
+        public IEnumerable<StockOption> GetStockOptions(string productRef, string studentId = null, string searchText = null)
+        {
+            return Mapper.Map<IEnumerable<MobileStockOption>, IEnumerable<StockOption>>(Endpoint.GetStockOptions(productRef, studentId, searchText));
+        }
+
         public int GetStockOptionsCount(string productRef, string studentId = null, string searchText = null)
         {
             return Endpoint.GetStockOptionsCount(productRef, studentId, searchText);
         }
         
+        public IEnumerable<WebForm> GetWebForms(string productRef)
+        {
+            return Mapper.Map<IEnumerable<MobileWebForm>, IEnumerable<WebForm>>(Endpoint.GetWebForms(productRef));
+        }
+
          public int GetWebFormCount(string productRef)
         {
             return Endpoint.GetWebFormCount(productRef);
@@ -57,6 +67,17 @@ namespace SELROZO.Anywhere.Service.Services
             var response = Endpoint.UpdateProductImage(product.ProductKey, fileName, name, description, image, enableLinkToViewLargerImage);
             response = _apiSettings?.ApiUrl.TrimEnd('/') + response;
             return ImageSource.FromUri(new Uri(response));
+        }
+
+        public IEnumerable<StockOption> UpdateBarcode(Product product, StockOption stockOption, string barcode)
+        {
+            var stockOptions = Endpoint.UpdateBarcode(product.ProductKey, stockOption.StockOptionID, barcode);
+            return Mapper.Map<IEnumerable<MobileStockOption>, IEnumerable<StockOption>>(stockOptions);
+        }
+
+        public IEnumerable<ProductSort> GetProductSort(string storeKey, string categoryId)
+        {
+            return Mapper.Map<IEnumerable<MobileProductSort>, IEnumerable<ProductSort>>(Endpoint.GetProductSort(storeKey, categoryId));
         }
 
         public bool UpdateProductSort(IList<ProductSummary> products, string storeKey, string categoryId)

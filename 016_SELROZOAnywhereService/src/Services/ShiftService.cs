@@ -17,6 +17,11 @@ namespace SELROZO.Anywhere.Service.Services
             return Mapper.Map<MobileShiftStartEndResult, ShiftStartEndResult>(Endpoint.StartEndShift(mobileShift));
         }
 
+        public IEnumerable<Shift> GetShifts(DateTime startDate, string deviceName)
+        {
+            return Mapper.Map<IEnumerable<MobileShift>, IEnumerable<Shift>>(Endpoint.GetShifts(startDate, deviceName));
+        }
+
         public MobileShiftStartEndResult CloseOutShift(string token, Shift shift)
         {
             var mobileShift = Mapper.Map<Shift, MobileShift>(shift);

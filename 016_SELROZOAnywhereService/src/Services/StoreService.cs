@@ -30,5 +30,30 @@ namespace SELROZO.Anywhere.Service.Services
         {
             return GetPagedStores(searchText, pageIndex: 1, pageSize: 10000);
         }
+
+        public IEnumerable<Store> GetPagedStores(string searchText, int pageIndex, int pageSize)
+        {
+            return Mapper.Map<IEnumerable<MobileStore>, IEnumerable<Store>>(Endpoint.GetPagedStores(searchText, pageIndex, pageSize));
+        }
+
+        public IEnumerable<ProductGroup> GetProductGroups(string searchText, IList<string> storeIds = null, bool invalidateCache = false)
+        {
+            return Mapper.Map<IEnumerable<MobileProductGroup>, IEnumerable<ProductGroup>>(Endpoint.GetProductGroups(searchText, storeIds, invalidateCache));
+        }
+
+        public IEnumerable<ProductGroup> GetPagedProductGroups(string searchText, int page, int rowCount, IList<string> storeIds = null, bool invalidateCache = false)
+        {
+            return Mapper.Map<IEnumerable<MobileProductGroup>, IEnumerable<ProductGroup>>(Endpoint.GetPagedProductGroups(searchText, page, rowCount, storeIds, invalidateCache));
+        }
+
+        public IEnumerable<School> GetSchools(string searchText, int page, int rowCount)
+        {
+            return Mapper.Map<IEnumerable<MobileSchool>, IEnumerable<School>>(Endpoint.GetPagedSchools(searchText, page, rowCount));
+        }
+
+        public IEnumerable<School> GetSchools(string searchText = "")
+        {
+            return Mapper.Map<IEnumerable<MobileSchool>, IEnumerable<School>>(Endpoint.GetSchools(searchText));
+        }
     }
 }

@@ -4,7 +4,7 @@ namespace SELROZO.Anywhere.Service.Common.Interfaces;
 
 public interface IPasswordResetService
 {
-    PasswordResetStatus RequestValidationCode(string email, string phone, string deviceID);
+    PasswordResetStatus RequestValidationCode(string email = null, string phoneNumber = null, string preferredDeviceID = null);
 
     PasswordResetValidationCodeResult ValidateCode(string validationCode, string deviceID);
 

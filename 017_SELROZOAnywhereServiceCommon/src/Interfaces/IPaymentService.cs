@@ -10,7 +10,7 @@ public interface IPaymentService
 
     Transaction GetPaymentByOrder(string orderId);
 
-    RefundOrderResult PaymentRefund(Transaction payments, bool refundFullAmount, string refundReason = null, string adminUserName = null, string adminPassword = null);
+    RefundOrderResult PaymentRefund(Transaction payments, bool selectAllByDefault, string refundReason = null, string adminUserName = null, string adminPassword = null);
 
     ReceiptContactInfo GetReceiptContactInfo(string ccKey);
 

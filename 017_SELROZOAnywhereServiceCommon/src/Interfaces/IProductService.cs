@@ -10,15 +10,15 @@ public interface IProductService
         string searchText = null,
         string barcode = null,
         int page = 1,
-        int rowCount = 10000,
+        int pageSize = 10000,
         bool districtWide = false,
         IList<string> storeIds = null,
         IList<string> schoolIds = null,
         IList<string> grades = null,
         IList<string> homeRooms = null,
-        IList<string> productGroups = null,
+        IList<string> productGroupIds = null,
         bool invalidateCache = false,
-        bool invalidateApiCache = false);
+        bool clearCache = false);
 
     int GetProductCount(
         string searchText,

@@ -15,7 +15,7 @@ namespace SELROZO.Anywhere.ViewModels.Helpers
             vm.LeftBarButtons = new ObservableCollection<IAppBarButtonOption>(options);
         }
 
-        public static void SetRightOptions(this ViewModelBase vm, bool addCart, params IAppBarButtonOption[] options)
+        public static void SetRightOptions(this ViewModelBase vm, bool addCart = true, params IAppBarButtonOption[] options)
         {
             var list = new List<IAppBarButtonOption>();
             if (options == null)

@@ -9,7 +9,6 @@ using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Core;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.Models;
-using SELROZO.Anywhere.Models.Responses;
 
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -207,7 +206,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
     {
         public ApplicationHandler(decimal amount, IMediator mediator) : base(amount, mediator) { }
         private System.Windows.Input.ICommand _nextCommand;
-        public override int Step => (int)Steps.ApplicationSelect;
+        public override int Step => (int)Models.Checkout.Step.ApplicationSelect;
 
         public System.Windows.Input.ICommand NextCommand => _nextCommand ??
             (_nextCommand = new SELROZO.Anywhere.Core.Commands.AsyncCommand(async () => {

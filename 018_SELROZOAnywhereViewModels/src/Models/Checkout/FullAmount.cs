@@ -1,4 +1,3 @@
-using SELROZO.Anywhere.Core.Extensions;
 using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.ViewModels.Models.Checkout

@@ -5,16 +5,15 @@ using System.Threading.Tasks;
 using CALNOREN.Card.Reader.Core.Enums;
 using CALNOREN.Card.Reader.Core.Interfaces;
 using CALNOREN.Card.Reader.Core.Models;
-using CALNOREN.Card.Reader.Platform;
+using PlatformHelpers = CALNOREN.Card.Reader.Platform;
 using SELROZO.Anywhere.Common;
 using SELROZO.Anywhere.Common.Helpers;
 using SELROZO.Anywhere.Common.Interfaces;
-using SELROZO.Anywhere.Common.Logging;
 using SELROZO.Anywhere.Core;
 using SELROZO.Anywhere.DataService.Models;
+using PaymentType = SELROZO.Anywhere.DataService.Models.PaymentType;
 using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.Models.Interfaces;
-using SELROZO.Anywhere.Service.Common.Exceptions;
 using SELROZO.Anywhere.Service.Helpers;
 using SELROZO.Anywhere.ViewModels.Helpers;
 using TinyIoC;
@@ -99,7 +98,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
 			await Notify(state);
 
 			// Log transaction
-			LogTransaction(PaymentType.Pinpad);
+			LogTransaction(PaymentType.POS);
 		}
 		
 		public string MerchantRef { get; private set; }

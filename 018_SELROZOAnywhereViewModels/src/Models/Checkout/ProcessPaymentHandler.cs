@@ -24,6 +24,7 @@ using Dravilio.Logging.Common.Interfaces;
 using TinyIoC;
 using PaymentMethodType = SELROZO.Anywhere.Models.PaymentMethodType;
 using PrinterPaymentMethodType = CALNOREN.Payments.Printers.Common.Models.PaymentMethodType;
+using EmvData = CALNOREN.Payments.Printers.Common.Models.EmvData;
 
 namespace SELROZO.Anywhere.ViewModels.Models.Checkout
 {
@@ -207,7 +208,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                         var paymentInfo = new PaymentInfo
                         {
                             AuthorizationCode = firstOrderItem.AuthorizationCode,
-                            PaymentMethodType = Enum.TryParse(State.EmvData.CardType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType._NONE_, // not all EMV card types are supported
+                            PaymentMethodType = Enum.TryParse(State.EmvData.CardType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType.NotSupported, // not all EMV card types are supported
                             GatewayTxnId = firstOrderItem.GatewayTxnId,
                             CreditCardData = new CreditCardData
                             {
@@ -287,7 +288,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                     }
                 }
             }
-            await AsyncWorker.DoWorkAsync(funcToWorkOn, OnSuccess, null, OnError, OnTimeout, timeoutSecs: _transactionTimeout);
+            await AsyncWorker.DoWorkAsync(funcToWorkOn, OnSuccess, null, OnError, OnTimeout, timeout: _transactionTimeout);
         }
 
         private async Task HandleSwipe()
@@ -370,7 +371,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             var paymentInfo = new PaymentInfo
                             {
                                 AuthorizationCode = firstOrderItem.AuthorizationCode,
-                                PaymentMethodType = Enum.TryParse(State.SwipeData.CardType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType._NONE_, // not all EMV card types are supported
+                                PaymentMethodType = Enum.TryParse(State.SwipeData.CardType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType.NotSupported, // not all EMV card types are supported
                                 GatewayTxnId = firstOrderItem.GatewayTxnId,
                                 CreditCardData = new CreditCardData
                                 {
@@ -417,7 +418,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                     }
                 }
             }
-            await AsyncWorker.DoWorkAsync(funcToWorkOn, OnSuccess, onError: OnError, onTimeout: OnTimeout, timeoutSecs: _transactionTimeout);
+            await AsyncWorker.DoWorkAsync(funcToWorkOn, OnSuccess, onError: OnError, onTimeout: OnTimeout, timeout: _transactionTimeout);
         }
 
         private async Task HandleManualCardCashCheck(PaymentMethodType paymentMethodType)
@@ -557,7 +558,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             var paymentInfo = new PaymentInfo
                             {
                                 AuthorizationCode = firstOrderItem.AuthorizationCode,
-                                PaymentMethodType = Enum.TryParse(State.CreditCardPayment.Type.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType._NONE_,
+                                PaymentMethodType = Enum.TryParse(State.CreditCardPayment.Type.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType.NotSupported,
                                 CreditCardData = new CreditCardData
                                 {
                                     CardHolderName = State.CreditCardPayment.Name,
@@ -584,7 +585,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             var change = paymentMethodType == PaymentMethodType.Cash ? State.CashPayment.Amount - State.Amount : 0m;
                             var paymentInfo = new PaymentInfo
                             {
-                                PaymentMethodType = Enum.TryParse(paymentMethodType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType._NONE_,
+                                PaymentMethodType = Enum.TryParse(paymentMethodType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType.NotSupported,
                                 GatewayTxnId = firstOrderItem.GatewayTxnId,
                                 CashTendered = paymentMethodType == PaymentMethodType.Cash ? State.CashPayment.Amount : State.CheckPayment.Amount,
                                 CashChange = change,
@@ -637,7 +638,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                     }
                 }
             }
-            await AsyncWorker.DoWorkAsync(funcToWorkOn, OnSuccess, onError: OnError, onTimeout: OnTimeout, timeoutSecs: _transactionTimeout);
+            await AsyncWorker.DoWorkAsync(funcToWorkOn, OnSuccess, onError: OnError, onTimeout: OnTimeout, timeout: _transactionTimeout);
         }
 
         private async Task TransitionToError(CardType cardType)

@@ -5,7 +5,6 @@ using CALNOREN.Card.Reader.Core.Interfaces;
 using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Core.Commands;
 using SELROZO.Anywhere.Core.Interfaces;
-using SELROZO.Anywhere.ViewModels.Interfaces;
 using TinyIoC;
 using Xamarin.Essentials;
 using Xamarin.Forms;

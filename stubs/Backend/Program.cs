@@ -1,0 +1,60 @@
+// Stands in for the real back-end server: the mobilepay/3.0 routes that RemoteEndpoint calls, on 127.0.0.1.
+// Options: --port <n> (or BACKEND_PORT, default 5080), --seed <file> (or BACKEND_SEED, default seed.json beside the program).
+using Backend;
+using Newtonsoft.Json;
+
+var port = Option(args, "--port", "BACKEND_PORT") ?? "5080";
+var seedFile = Option(args, "--seed", "BACKEND_SEED") ?? Path.Combine(AppContext.BaseDirectory, "seed.json");
+var state = new State(JsonConvert.DeserializeObject<Seed>(File.ReadAllText(seedFile)));
+
+var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = Array.Empty<string>() });
+builder.Logging.SetMinimumLevel(LogLevel.Warning);
+var app = builder.Build();
+app.Urls.Add($"http://127.0.0.1:{port}");
+
+// One request at a time over the shared state; the body is read first, errors become { Result, Message } answers.
+app.Use(async (context, next) =>
+{
+    context.Items["body"] = await new StreamReader(context.Request.Body).ReadToEndAsync();
+    await State.Gate.WaitAsync();
+    try
+    {
+        var path = context.Request.Path.Value ?? string.Empty;
+        if (path.StartsWith("/mobilepay/", StringComparison.OrdinalIgnoreCase)
+            && !state.Seed.ApiKeys.Contains(context.Request.Headers["apiKey"].ToString()))
+        {
+            throw new ApiError(403, "Unknown API key.");
+        }
+
+        await next(context);
+    }
+    catch (ApiError error)
+    {
+        context.Response.StatusCode = error.Status;
+        context.Response.ContentType = "application/json";
+        await context.Response.WriteAsync(JsonConvert.SerializeObject(new { Result = error.Result, Message = error.Message }));
+    }
+    finally
+    {
+        State.Gate.Release();
+    }
+});
+
+// The app probes the API root with HEAD before a checkout.
+app.MapMethods("/", new[] { "GET", "HEAD" }, () => Results.Ok());
+
+SessionRoutes.Map(app, state);
+CatalogRoutes.Map(app, state);
+StudentRoutes.Map(app, state);
+CheckoutRoutes.Map(app, state);
+PaymentRoutes.Map(app, state);
+ShiftRoutes.Map(app, state);
+
+Console.WriteLine($"Backend listening on http://127.0.0.1:{port}/ (seed {seedFile})");
+app.Run();
+
+static string Option(string[] args, string name, string variable)
+{
+    var index = Array.IndexOf(args, name);
+    return index >= 0 && index + 1 < args.Length ? args[index + 1] : Environment.GetEnvironmentVariable(variable);
+}

@@ -1,0 +1,390 @@
+// Stand-in for the Android user: prints the screen after each step and reads commands from standard input
+// (typed or piped): tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, back,
+// answer <button>, show, quit. A command whose element or dialog isn't there yet waits for it a while.
+using System.Reflection;
+using Xamarin.Forms;
+
+namespace SELROZO.Anywhere.Host
+{
+    public class TextDriver
+    {
+        private readonly MainLoop _loop;
+        private readonly HostPlatform _platform;
+        private readonly Dialogs _dialogs;
+        private readonly Screen _screen;
+        private object _shown;
+
+        public TextDriver(MainLoop loop, HostPlatform platform, Dialogs dialogs)
+        {
+            _loop = loop;
+            _platform = platform;
+            _dialogs = dialogs;
+            _screen = new Screen(platform);
+        }
+
+        /// <summary>
+        /// How long the app must be quiet before the screen is printed.
+        /// </summary>
+        public TimeSpan Settle { get; set; } = TimeSpan.FromMilliseconds(300);
+
+        /// <summary>
+        /// How long a command waits for its element or dialog to appear.
+        /// </summary>
+        public TimeSpan Wait { get; set; } = TimeSpan.FromSeconds(10);
+
+        /// <summary>
+        /// Barcode scanners: `scan` hands the barcode to each.
+        /// </summary>
+        public event Action<string> Scanned;
+
+        /// <summary>
+        /// The activity's own back handling, run before the page's; true when it handled back.
+        /// </summary>
+        public Func<bool> BackPressed { get; set; }
+
+        /// <summary>
+        /// Reads commands on a thread of its own; each runs on the main thread. Returns once quit or input ends.
+        /// </summary>
+        public void Start()
+        {
+            new Thread(ReadCommands) { IsBackground = true, Name = "text driver" }.Start();
+            _loop.PostTimer(WatchScreen);
+        }
+
+        private void ReadCommands()
+        {
+            WaitSettled();
+            Show();
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                line = line.Trim();
+                if (line.Length == 0 || line.StartsWith("#"))
+                {
+                    continue;
+                }
+
+                Console.WriteLine($"> {line}");
+                if (line == "quit")
+                {
+                    break;
+                }
+
+                var done = new TaskCompletionSource<bool>();
+                var until = DateTime.UtcNow + Wait;
+                void Attempt()
+                {
+                    string error;
+                    try
+                    {
+                        error = Execute(line);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = $"failed: {ex}";
+                    }
+
+                    if (error != null && error.StartsWith("?") && DateTime.UtcNow < until)
+                    {
+                        Task.Delay(100).ContinueWith(_ => _loop.Post(Attempt));
+                        return;
+                    }
+
+                    if (error != null)
+                    {
+                        Console.WriteLine($"! {error.TrimStart('?')}");
+                    }
+
+                    done.SetResult(true);
+                }
+
+                _loop.Post(Attempt);
+                done.Task.Wait();
+                WaitSettled();
+                Show();
+            }
+
+            _loop.Quit();
+        }
+
+        private void WaitSettled()
+        {
+            var until = DateTime.UtcNow + Wait;
+            while (!_loop.IsIdleFor(Settle) && DateTime.UtcNow < until)
+            {
+                Thread.Sleep(20);
+            }
+        }
+
+        private void Show()
+        {
+            using var shown = new ManualResetEventSlim();
+            _loop.Post(() =>
+            {
+                Print();
+                shown.Set();
+            });
+            shown.Wait();
+        }
+
+        // Between commands: print again when the page or the open dialog changes by itself.
+        private void WatchScreen()
+        {
+            if (_loop.IsIdleFor(Settle) && !Equals(_shown, (_screen.Page, _dialogs.Current)))
+            {
+                Print();
+            }
+
+            Task.Delay(250).ContinueWith(_ => _loop.PostTimer(WatchScreen));
+        }
+
+        private void Print()
+        {
+            _shown = (_screen.Page, _dialogs.Current);
+            foreach (var line in _screen.Describe())
+            {
+                Console.WriteLine(line);
+            }
+
+            foreach (var line in _dialogs.Current?.Describe() ?? Enumerable.Empty<string>())
+            {
+                Console.WriteLine("!! " + line);
+            }
+        }
+
+        /// <summary>
+        /// Runs one command on the main thread: null when done, an error, or "?..." when what it needs isn't there yet.
+        /// </summary>
+        private string Execute(string line)
+        {
+            var parts = line.Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+            var command = parts[0].ToLowerInvariant();
+            var rest = parts.Length > 1 ? parts[1].Trim() : string.Empty;
+            switch (command)
+            {
+                case "show":
+                    return null;
+                case "answer":
+                    return _dialogs.Current == null ? "?no dialog is open" : _dialogs.Answer(rest);
+                case "back":
+                    return Back();
+                case "scan":
+                    if (Scanned == null)
+                    {
+                        return "no scanner listens";
+                    }
+
+                    Scanned(rest);
+                    return null;
+            }
+
+            if (_dialogs.Current != null)
+            {
+                return "?a dialog is open: answer it or go back";
+            }
+
+            switch (command)
+            {
+                case "tap":
+                    return Tap(rest);
+                case "type":
+                    var typed = rest.Split(' ', 2);
+                    return Type(typed[0], typed.Length > 1 ? typed[1] : string.Empty);
+                case "select":
+                    var selected = rest.Split(' ', 2);
+                    return Select(selected[0], selected.Length > 1 ? selected[1] : string.Empty);
+                default:
+                    return "commands: tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, back, answer <button>, show, quit";
+            }
+        }
+
+        private string Back()
+        {
+            if (_dialogs.Current != null)
+            {
+                _dialogs.Cancel();
+                return null;
+            }
+
+            if (BackPressed?.Invoke() == true || _platform.SendBackButtonPressed())
+            {
+                return null;
+            }
+
+            return "nothing handled back (Android would close the app)";
+        }
+
+        private Element Find(string idOrText, Func<Element, bool> usable)
+        {
+            var elements = _screen.Elements().Where(usable).ToList();
+            return elements.FirstOrDefault(e => Screen.Id(e) == idOrText)
+                ?? elements.FirstOrDefault(e => string.Equals(Screen.Text(e)?.Trim(), idOrText, StringComparison.OrdinalIgnoreCase))
+                ?? elements.FirstOrDefault(e => Screen.Text(e)?.Contains(idOrText, StringComparison.OrdinalIgnoreCase) == true);
+        }
+
+        private string Tap(string target)
+        {
+            var page = _screen.Page;
+            var toolbarItem = page?.ToolbarItems.FirstOrDefault(t => t.AutomationId == target || string.Equals(t.Text, target, StringComparison.OrdinalIgnoreCase));
+            if (toolbarItem != null)
+            {
+                ((IMenuItemController)toolbarItem).Activate();
+                return null;
+            }
+
+            var element = Find(target, e => TapTarget(e) != null);
+            if (element == null)
+            {
+                var shell = _screen.Shell;
+                var shellItem = shell == null ? null : Screen.FlyoutItems(shell).Cast<BaseShellItem>().Concat(shell.CurrentItem?.Items ?? Enumerable.Empty<BaseShellItem>())
+                    .FirstOrDefault(i => i.AutomationId == target || string.Equals(i.Title, target, StringComparison.OrdinalIgnoreCase));
+                return shellItem == null ? $"?nothing to tap called '{target}'" : TapShellItem(shell, shellItem);
+            }
+
+            if (element is VisualElement visual && !visual.IsEnabled)
+            {
+                return $"'{target}' is disabled";
+            }
+
+            TapTarget(element)();
+            return null;
+        }
+
+        // What a touch on the element does, or null when it does nothing: buttons click, switches and check boxes
+        // toggle, and otherwise the nearest view (this one or a parent) with a tap gesture gets it.
+        private static Action TapTarget(Element element)
+        {
+            switch (element)
+            {
+                case Button button:
+                    return ((IButtonController)button).SendClicked;
+                case ImageButton imageButton:
+                    return ((IButtonController)imageButton).SendClicked;
+                case Switch toggle:
+                    return () => toggle.IsToggled = !toggle.IsToggled;
+                case CheckBox checkBox:
+                    return () => checkBox.IsChecked = !checkBox.IsChecked;
+                case View _ when Screen.IsList(element):
+                    return null;
+            }
+
+            var isChecked = element.GetType().GetProperty("IsChecked");
+            if (element is View && isChecked?.PropertyType == typeof(bool) && isChecked.CanWrite)
+            {
+                return () => isChecked.SetValue(element, !(bool)isChecked.GetValue(element));
+            }
+
+            for (var e = element; e is View view; e = e.Parent)
+            {
+                var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+                if (tap != null)
+                {
+                    return () => tap.SendTapped(view);
+                }
+            }
+
+            return null;
+        }
+
+        private static string TapShellItem(Shell shell, BaseShellItem item)
+        {
+            var menuItem = item.GetType().GetProperty("MenuItem", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(item) as MenuItem;
+            if (menuItem != null)
+            {
+                ((IMenuItemController)menuItem).Activate();
+            }
+            else if (item is ShellItem shellItem)
+            {
+                shell.CurrentItem = shellItem;
+            }
+            else if (item is ShellSection section)
+            {
+                shell.CurrentItem.CurrentItem = section;
+            }
+
+            shell.FlyoutIsPresented = false;
+            return null;
+        }
+
+        private string Type(string target, string text)
+        {
+            var element = Find(target, e => e is InputView || e.GetType().GetProperty("Text")?.CanWrite == true && !(e is Label) && !(e is Button));
+            if (element == null)
+            {
+                return $"?no entry called '{target}'";
+            }
+
+            if (element is VisualElement visual && !visual.IsEnabled)
+            {
+                return $"'{target}' is disabled";
+            }
+
+            if (element is InputView input)
+            {
+                input.Text = text;
+            }
+            else
+            {
+                element.GetType().GetProperty("Text").SetValue(element, text);
+            }
+
+            return null;
+        }
+
+        private string Select(string target, string row)
+        {
+            var element = Find(target, e => Screen.IsList(e) || e is Picker);
+            if (element == null)
+            {
+                return $"?no list called '{target}'";
+            }
+
+            if (element is Picker picker)
+            {
+                var index = int.TryParse(row, out var number) && number >= 1 && number <= picker.Items.Count
+                    ? number - 1
+                    : picker.Items.ToList().FindIndex(i => string.Equals(i, row, StringComparison.OrdinalIgnoreCase));
+                if (index < 0)
+                {
+                    return $"?'{target}' has no item '{row}'";
+                }
+
+                picker.SelectedIndex = index;
+                return null;
+            }
+
+            var rows = Screen.Rows(element);
+            var position = int.TryParse(row, out var rowNumber) && rowNumber >= 1 && rowNumber <= rows.Count
+                ? rowNumber - 1
+                : rows.FindIndex(r => Screen.RowText(r.Item, r.View)?.Contains(row, StringComparison.OrdinalIgnoreCase) == true);
+            if (position < 0)
+            {
+                return $"?'{target}' has no row '{row}'";
+            }
+
+            var (item, view) = rows[position];
+            switch (element)
+            {
+                case ListView listView:
+                    listView.NotifyRowTapped(position, (Cell)view);
+                    return null;
+                case SelectableItemsView selectable when selectable.SelectionMode == SelectionMode.Single:
+                    selectable.SelectedItem = item;
+                    break;
+                case SelectableItemsView selectable when selectable.SelectionMode == SelectionMode.Multiple:
+                    if (!selectable.SelectedItems.Remove(item))
+                    {
+                        selectable.SelectedItems.Add(item);
+                    }
+
+                    break;
+            }
+
+            // The row's view (or the first view in it) that has a tap gesture gets the touch.
+            var tapped = view == null ? null : new[] { view }.Concat(((IElementController)view).Descendants()).OfType<View>()
+                .FirstOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
+            tapped?.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(tapped);
+            return null;
+        }
+    }
+}
