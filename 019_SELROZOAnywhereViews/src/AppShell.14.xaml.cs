@@ -7,11 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppShell : Core.Views.ShellAppBase<AppShellViewModel>
     {
-        public AppShell() => InitializeComponent();
-
         private static DataTemplate ShiftModeTemplate => new DataTemplate(CreateShiftModeView);
 
         private static View CreateShiftModeView()

@@ -8,15 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppShell : ShellAppBase<AppShellViewModel>
     {
-        [SuppressMessage("ReSharper", "CommentTypo", Justification = "Poorly structured XML from Xamarin.")]        
-        public AppShell()
-        {
-            InitializeComponent();            
-        }
-
         private View CreateLogOutView()
         {
             var layout = new StackLayout

@@ -7,18 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class AppShell : Core.Views.ShellAppBase<AppShellViewModel>
 	{
-		public AppShell()
-		{
-			InitializeComponent();
-
-			Routing.RegisterRoute($"{nameof(ResultsPage)}/{nameof(ResultsDialog)}", typeof(ResultsDialog));
-			Routing.RegisterRoute($"{nameof(ResultsPage)}/{nameof(OrderAuditOverride)}", typeof(OrderAuditOverride));
-			Routing.RegisterRoute($"{nameof(ResultsPage)}/{nameof(OrderAuditPage)}", typeof(OrderAuditPage));
-		}
-
 		private sealed class CashDrawerTemplate
 		{
 			internal object LoadDataTemplate()

@@ -6,7 +6,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppShell : ShellAppBase<AppShellViewModel>
     {
         private static readonly Color InfoTextColor = Color.FromHex("#A7A7A7");
@@ -57,21 +56,6 @@ namespace SELROZO.Anywhere.Views
             layout.Children.Add(environmentLabel);
 
             return layout;
-        }
-
-        private object FindResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-            {
-                return value;
-            }
-
-            if (Application.Current?.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
-            {
-                return value;
-            }
-
-            throw new KeyNotFoundException($"StaticResource not found for key {key}");
         }
 
         private static double GetInfoFontSize(double tabletSize)

@@ -5,14 +5,8 @@ using SELROZO.Anywhere.ViewModels;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AppShell : ShellAppBase<AppShellViewModel>
     {
-        public AppShell()
-        {
-
-        }
-
         private sealed partial class PrivacyItemTemplate
         {
             internal object LoadDataTemplate()

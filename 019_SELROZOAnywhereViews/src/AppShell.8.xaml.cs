@@ -5,7 +5,6 @@ namespace SELROZO.Anywhere.Views
 	using Xamarin.Forms;
 	using Xamarin.Forms.Xaml;
 
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class AppShell : ShellAppBase<AppShellViewModel>
 	{
 		private StackLayout CreateTransactionHistoryMenuItem()

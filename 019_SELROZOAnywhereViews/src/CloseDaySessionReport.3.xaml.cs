@@ -9,13 +9,6 @@ namespace SELROZO.Anywhere.Views
 {
     public partial class CloseDaySessionReport : BaseContentPage<CloseDaySessionReportViewModel>
     {
-        public CloseDaySessionReport()
-        {
-            InitializeComponent();
-
-            root.BindingContext = ViewModel;
-        }
-
         private ViewCell CreateShiftCell()
         {
             var columnsConverter = new ColumnDefinitionCollectionTypeConverter();

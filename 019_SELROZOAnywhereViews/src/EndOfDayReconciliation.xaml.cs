@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views;
 
-[XamlFilePath("EndOfDayReconciliation.xaml")]
 public partial class EndOfDayReconciliation : BaseContentPage<EndOfDayReconciliationViewModel>
 {
     public EndOfDayReconciliation()

@@ -18,7 +18,6 @@ using SELROZO.Anywhere.Common.Helpers;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlFilePath("FormsApp.xaml")]
     public partial class FormsApp : Application
     {
         readonly ITinyMessengerHub _messenger;

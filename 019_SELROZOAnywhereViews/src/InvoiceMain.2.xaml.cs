@@ -11,18 +11,8 @@ namespace SELROZO.Anywhere.Views
     using Xamarin.Forms.Internals;
     using Xamarin.Forms.Xaml;
 
-    [XamlFilePath("InvoiceMain.xaml")]
     public partial class InvoiceMain : BaseContentPage<InvoiceMainViewModel>
     {
-        private void __InitComponentRuntime()
-        {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(InvoiceMain));
-            InvoicesPage = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::SELROZO.Anywhere.Common.Pages.BaseContentPage<global::SELROZO.Anywhere.ViewModels.InvoiceMainViewModel>>(this, "InvoicesPage");
-            searchBar = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.SearchBar>(this, "searchBar");
-            StudentList = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.CollectionView>(this, "StudentList");
-            NextButton = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Telerik.XamarinForms.Input.RadButton>(this, "NextButton");
-        }
-
         private ControlTemplate CreateBusyContentTemplate()
         {
             return new ControlTemplate(() =>

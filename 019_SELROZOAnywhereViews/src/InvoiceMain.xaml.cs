@@ -7,12 +7,13 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlFilePath("InvoiceMain.xaml")]
     public partial class InvoiceMain : BaseContentPage<InvoiceMainViewModel>
     {
         public InvoiceMain()
         {
             InitializeComponent();
+            StudentList.ItemTemplate = LoadDataTemplate();
+            LoadingIndicator.BusyContentTemplate = CreateBusyContentTemplate();
             if (Device.RuntimePlatform == Device.iOS)
             {
                 searchBar.Keyboard = Keyboard.Create(KeyboardFlags.CapitalizeSentence);

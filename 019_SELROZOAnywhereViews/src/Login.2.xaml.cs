@@ -15,13 +15,6 @@ namespace SELROZO.Anywhere.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Login : BaseContentPage<LoginViewModel>
     {
-        public Login()
-        {
-            InitializeComponent();
-            LoadingIndicator.BusyContentTemplate = CreateBusyContentTemplate();
-            BindingContext = ViewModel = ServiceLocator.Get<LoginViewModel>();
-        }
-
         private static ControlTemplate CreateBusyContentTemplate()
         {
             return new ControlTemplate(() =>

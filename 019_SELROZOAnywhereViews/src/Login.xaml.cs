@@ -13,6 +13,7 @@ namespace SELROZO.Anywhere.Views
         {
             NavigationPage.SetHasNavigationBar(this, false);
             InitializeComponent();
+            LoadingIndicator.BusyContentTemplate = CreateBusyContentTemplate();
 
             // Set command for Keyboard enter. Since Xamarin.Forms not supports binding for this we have to do this in code.
             PasswordText.Completed += async (sender, e) =>

@@ -12,12 +12,6 @@ namespace SELROZO.Anywhere.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class MFA : SELROZO.Anywhere.Common.Pages.BaseContentPage<MFAViewModel>
 	{
-		#region Constructors
-		public MFA()
-		{
-			InitializeComponent();
-		}
-		#endregion
 
 		#region Templates
 		private object LoadVerificationTemplate()

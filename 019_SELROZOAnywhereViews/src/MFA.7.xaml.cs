@@ -7,14 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MFA : BaseContentPage<MFAViewModel>
     {
-        public MFA()
-        {
-	InitializeComponent ();
-        }
-
         private static ControlTemplate CreateBusyContentTemplate()
         {
             return new ControlTemplate(() =>

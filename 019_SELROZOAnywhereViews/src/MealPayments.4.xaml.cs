@@ -11,32 +11,8 @@ namespace SELROZO.Anywhere.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MealPayments : BaseContentPage<MealPaymentViewModel>
     {
-        #region CTor
-
-        public MealPayments()
-        {
-            InitializeComponent();
-
-            NavigationItems.Add(CaseConverter.ProcessStringForCharacterCase(_baseLocalization.NavMenuMessage, 
-                _appStateViewModel.CharacterCaseFilter));
-        }
-
-        #endregion
-
         #region Methods
 
-#if ANDROID
-        protected override bool OnBackButtonPressed()
-        {
-            if (ViewModel.IsPaymentValidationCheckEnabled && ViewModel.CanMakeMealPayment)
-            {
-                ViewModel.ShowLeavingScreenAlertCommand.Execute(null);
-                return true;
-            }
-            else
-                return base.OnBackButtonPressed();
-        }
-#endif
 
         /// <summary>
         /// Builds the list cell that shows one student with school and meal balance.

@@ -8,6 +8,8 @@ namespace SELROZO.Anywhere.Views {
 	public partial class MealPayments : global::SELROZO.Anywhere.Common.Pages.BaseContentPage<global::SELROZO.Anywhere.ViewModels.MealPaymentViewModel> {
 		
 		private sealed partial class az {
+			internal object[] parentValues;
+
 			
 			internal object LoadDataTemplate() {
 				ListViewTemplateCell cell = new ListViewTemplateCell();

@@ -8,6 +8,8 @@ namespace SELROZO.Anywhere.Views
 		public MealPayments()
 		{
 			InitializeComponent();
+			StudentList.ItemTemplate = new Xamarin.Forms.DataTemplate(() => new az { parentValues = new object[] { StudentList, this } }.LoadDataTemplate());
+			LoadingIndicator.BusyContentTemplate = CreateBusyIndicatorTemplate();
 
 			if (Xamarin.Forms.Device.RuntimePlatform == "iOS")
 			{

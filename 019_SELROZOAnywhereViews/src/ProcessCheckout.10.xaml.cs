@@ -11,18 +11,9 @@ using SELROZO.Anywhere.Service.Common.Services;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
     {
         internal static readonly DataTemplate CheckTemplate = new DataTemplate(CreateCheckTemplate);
-
-        public ProcessCheckout() : base(nameof(ProcessCheckout))
-        {
-            Padding = new Thickness(DeviceInfo.Platform == DevicePlatform.iOS ? 0 : 20);
-
-            InitializeComponent();
-            BindingContext = ViewModel;
-        }
 
         private static object CreateCheckTemplate()
         {

@@ -8,18 +8,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
     {
-        #region constructors
-
-        public ProcessCheckout()
-        {
-            InitializeComponent();
-        }
-
-        #endregion constructors
-
         #region templates
 
         private static View CreateCustomAmountTemplate()

@@ -14,6 +14,9 @@ namespace SELROZO.Anywhere.Views
 	{
 		private sealed partial class CashPaymentTemplate
 		{
+			internal object[] parentValues;
+			internal ProcessCheckout root;
+
 			internal object LoadDataTemplate()
 			{
 				var payWithCashGrid = new Grid

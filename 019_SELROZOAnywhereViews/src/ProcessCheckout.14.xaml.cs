@@ -13,7 +13,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
     {
         #region CashPayment9s

@@ -9,14 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
     {
-        public ProcessCheckout()
-        {
-            InitializeComponent();
-        }
-
         // Signature capture panel; its binding context is a SignatureHandler.
         private static View CreateSignaturePadView()
         {

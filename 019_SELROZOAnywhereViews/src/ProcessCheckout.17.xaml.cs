@@ -5,6 +5,9 @@ using Xamarin.Forms;
 namespace SELROZO.Anywhere.Views {
     public partial class ProcessCheckout : global::SELROZO.Anywhere.Common.Pages.BaseContentPage<global::SELROZO.Anywhere.ViewModels.ProcessCheckoutViewModel> {
         private sealed partial class bx {
+            internal object[] parentValues;
+            internal ProcessCheckout root;
+
             internal object LoadDataTemplate() {
                 object FindResource(string key)
                 {

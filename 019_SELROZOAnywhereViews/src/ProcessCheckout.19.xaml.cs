@@ -21,24 +21,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views;
 
-[XamlFilePath("ProcessCheckout.xaml")]
 public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
 {
-    public ProcessCheckout() : base(showToolbar: false)
-    {
-        InitializeComponent();
-    }
-
-    protected override void OnBindingContextChanged()
-    {
-        if (BindingContext == null)
-        {
-            return;
-        }
-
-        base.OnBindingContextChanged();
-    }
-
     private DataTemplate CreateReceiptItemTemplate()
     {
         return new DataTemplate(() =>

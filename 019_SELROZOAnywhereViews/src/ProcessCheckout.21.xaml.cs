@@ -17,36 +17,6 @@ namespace SELROZO.Anywhere.Views
     [XamlFilePath("ProcessCheckout.xaml")]
     public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
     {
-        private bool _errorResolved = false;
-        public ProcessCheckout()
-        {
-            InitializeComponent();
-
-            this.Loaded += OnPageLoaded;
-        }
-
-        private void OnPageLoaded(object sender, EventArgs e)
-        {
-            if (!_errorResolved)
-            {
-                _errorResolved = true;
-                landingBorder.IsVisible = true;
-                errorBorder.IsVisible = false;
-                if (this.BindingContext is ProcessCheckoutViewModel processCheckoutViewModel)
-                {
-                    processCheckoutViewModel.NextOrderFunction();
-                }
-            }
-
-        }
-
-        public ProcessCheckout(ProcessCheckoutViewModel viewModel) : base(viewModel)
-        {
-            InitializeComponent();
-
-            this.Loaded += OnPageLoaded;
-        }
-
         private object LoadErrorTemplate()
         {
             var grid = new Grid

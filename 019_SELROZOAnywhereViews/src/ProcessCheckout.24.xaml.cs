@@ -10,11 +10,6 @@ namespace SELROZO.Anywhere.Views
 {
     public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
     {
-        public ProcessCheckout()
-        {
-            InitializeComponent();
-        }
-
         private static void BindApplicationSelection(RadListView identifierList, Button nextButton)
         {
             identifierList.SetBinding(RadListView.ItemsSourceProperty, nameof(ApplicationHandler.Identifiers));

@@ -19,15 +19,13 @@ using System.Linq;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
     {
-        public ProcessCheckout()
-        {
-        }
-
         private sealed partial class QuestPaymentTemplate
         {
+            internal object[] parentValues;
+            internal ProcessCheckout root;
+
             internal object LoadDataTemplate()
             {
                 var layout = new StackLayout

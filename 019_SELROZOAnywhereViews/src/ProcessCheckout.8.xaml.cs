@@ -24,14 +24,6 @@ namespace SELROZO.Anywhere.Views
     public partial class ProcessCheckout : BaseContentPage<ProcessCheckoutViewModel>
     {
         /// <summary>
-        /// Initializes a new instance of the <see cref="ProcessCheckout"/> class.
-        /// </summary>
-        public ProcessCheckout()
-        {
-            this.InitializeComponent();
-        }
-
-        /// <summary>
         /// Builds the credit card payment template.
         /// </summary>
         private sealed partial class CreditCardTemplate

@@ -12,11 +12,6 @@ namespace SELROZO.Anywhere.Views
 	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class Settings : BaseContentPage<SettingsViewModel>
 	{
-		private void RadCheckBox_OnIsCheckedChanged(object sender, CheckBox.IsCheckedChangedEventArgs e)
-		{
-			(sender as RadCheckBox).IsChecked = e.NewValue;
-		}
-
 		private DataTemplate CreateAutoPrintOptionTemplate()
 		{
 			return new DataTemplate(() =>

@@ -11,6 +11,8 @@ namespace SELROZO.Anywhere.Views
     {
         private sealed partial class CardReaderTemplate
         {
+            internal Settings root;
+
             internal object LoadDataTemplate()
             {
                 var settingsPage = root.FindByName<Element>("SettingsPage");

@@ -9,7 +9,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlFilePath("Settings.xaml")]
     public partial class Settings : BaseContentPage<SettingsViewModel>
     {
         private static object LoadBusyTemplate()

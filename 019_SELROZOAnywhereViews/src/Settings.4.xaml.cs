@@ -13,25 +13,9 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Settings : BaseContentPage<SettingsViewModel>
     {
         #region - Locals -
-
-        #endregion
-
-        #region - Ctor -
-
-        public Settings() : base()
-        {
-            InitializeComponent();
-
-            //Subscribe to BTControl events
-            BTControl.DeviceConnected += BTControl_DeviceConnected;
-            BTControl.DeviceDisconnected += BTControl_DeviceDisconnected;
-            BTControl.DeviceFound += BTControl_DeviceFound;
-            BTControl.DeviceNotFound += BTControl_DeviceNotFound;
-        }
 
         #endregion
 

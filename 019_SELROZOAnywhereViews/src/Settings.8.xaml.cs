@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 namespace SELROZO.Anywhere.Views
 
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Settings : BaseContentPage<SettingsViewModel>
     {
         private DataTemplate CreateDefaultStoreTemplate()

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-	[XamlFilePath("Settings.xaml")]
 	public partial class Settings : BaseContentPage<SettingsViewModel>
 	{
 		private DataTemplate CreateSalesTagOptionTemplate()

@@ -6,14 +6,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlFilePath("StudentInvoices.xaml")]
     public partial class StudentInvoices : BaseContentPage<StudentInvoicesViewModel>
     {
-        public StudentInvoices()
-        {
-            this.__InitComponentRuntime();
-        }
-
         private void LineItemList_ItemTapped(object sender, ItemTappedEventArgs e)
         {
             this.LineItemList.SelectedItem = null;

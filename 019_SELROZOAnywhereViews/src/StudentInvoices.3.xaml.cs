@@ -9,7 +9,6 @@ namespace SELROZO.Anywhere.Views
     /// <summary>
     /// Subclass of <see cref="BaseContentPage{TViewModel}"/> that serves as a base content page for <see cref="StudentInvoicesViewModel"/>.
     /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StudentInvoices : BaseContentPage<StudentInvoicesViewModel>
     {
         /// <summary>

@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StudentInvoices : BaseContentPage<StudentInvoicesViewModel>
     {
         private static DataTemplate CreateKeyCellTemplate()

@@ -8,14 +8,8 @@ using SELROZO.Anywhere.ViewModels;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlCompilation( XamlCompilationOptions.Compile )]
     public partial class TransactionHistory : BaseContentPage<TransactionHistoryViewModel>
     {
-        public TransactionHistory()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateTransactionItemSelectionTemplate()
         {
             return new DataTemplate( () =>

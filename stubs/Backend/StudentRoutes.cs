@@ -9,12 +9,12 @@ namespace Backend
 
         public static void Map(WebApplication app, State state)
         {
-            // The text matches a first, last or full name or a student number; the flags narrow the list.
+            // The text matches a first, last or full name or a student number; the flags narrow the list (whether a student
+            // may buy a product is answered by productstudentdata).
             app.MapGet(Api + "students/search/{searchText?}", (HttpContext context, string searchText) =>
             {
                 context.SignedIn(state);
                 var text = searchText?.Trim() ?? string.Empty;
-                var product = context.Query("productRef") is string productRef ? state.FindProduct(productRef) : null;
                 var schoolNumber = context.Query("schoolNumber");
                 var students = state.Seed.Students
                     .Where(s => text.Length == 0
@@ -26,8 +26,6 @@ namespace Backend
                     .Where(s => !context.QueryBool("activeStudentsOnly") || s.EnrollmentActive)
                     .Where(s => !context.QueryBool("showMealsOnly") || s.CanBeFunded)
                     .Where(s => schoolNumber == null || state.Seed.Schools.Any(x => x.SchoolID == s.SchoolSID && x.SchoolNumber == schoolNumber))
-                    .Where(s => product == null || ((product.AttachedGrades == null || product.AttachedGrades.Count == 0 || product.AttachedGrades.Contains(s.Grade))
-                        && (product.AttachedSchoolKeys == null || product.AttachedSchoolKeys.Count == 0 || product.AttachedSchoolKeys.Contains(s.SchoolSID))))
                     .OrderBy(s => s.LastName).ThenBy(s => s.FirstName)
                     .Select(s => ToWire(state, s))
                     .ToList();

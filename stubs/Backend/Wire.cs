@@ -44,7 +44,7 @@ namespace Backend
             bool.TryParse(context.Query(name), out var value) && value;
 
         public static DateTime? QueryDate(this HttpContext context, string name) =>
-            DateTime.TryParse(context.Query(name), CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal, out var value) ? value : null;
+            DateTime.TryParse(context.Query(name), CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out var value) ? value : null;
 
         public static string Header(this HttpContext context, string name) =>
             context.Request.Headers.TryGetValue(name, out var value) && !string.IsNullOrEmpty(value) ? value.ToString() : null;

@@ -59,7 +59,7 @@ namespace SELROZO.Anywhere.Host
             return exitCode;
         }
 
-        // Android loads all of the app's assemblies at start, so [assembly: Dependency] and renderers are found.
+        // Android loads all of the app's assemblies at start, so Forms finds their [assembly: Dependency] services and effects.
         private static void LoadReferencedAssemblies(Assembly assembly)
         {
             var seen = new HashSet<string>();
@@ -76,6 +76,7 @@ namespace SELROZO.Anywhere.Host
                         }
                         catch (FileNotFoundException)
                         {
+                            // a reference that isn't shipped with the program (never loaded on Android either)
                         }
                     }
                 }

@@ -9,14 +9,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class MainView : ContentView
     {
-        public MainView()
-        {
-            InitializeComponent();
-        }
-
         // Builds the app-bar button with its count badge.
         private View LoadAppBarButtonTemplate()
         {

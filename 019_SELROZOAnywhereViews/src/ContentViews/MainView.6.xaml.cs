@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 
 namespace SELROZO.Anywhere.Views.ContentViews {
-	[XamlFilePath("ContentViews/MainView.xaml")]
 	public partial class MainView : ContentView {
 
 		private sealed class TicketItemTemplate {

@@ -8,6 +8,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
     {
         private sealed partial class CheckboxFieldTemplate
         {
+            internal object[] parentValues;
+
             #region Data templates
             internal object LoadDataTemplate()
             {

@@ -8,11 +8,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProductDetailContentView : ContentView
     {
-        public ProductDetailContentView()
-        {
-            InitializeComponent();
-        }
-
         private object GetStaticResource(string key)
         {
             if (Resources != null && Resources.TryGetValue(key, out var value))

@@ -6,7 +6,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductDetailContentView : global::Xamarin.Forms.ContentView
     {
-        private global::Xamarin.Forms.DataTemplate LoadDataTemplate()
+        private global::Xamarin.Forms.DataTemplate CreateMultiCheckboxItemTemplate()
         {
             return new DataTemplate(() =>
             {

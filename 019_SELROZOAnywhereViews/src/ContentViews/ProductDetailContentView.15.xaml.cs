@@ -6,6 +6,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
     {
         private sealed partial class DatePickerFieldTemplate
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 ContentView templateView = new ContentView();

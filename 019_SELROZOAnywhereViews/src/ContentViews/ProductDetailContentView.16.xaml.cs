@@ -5,11 +5,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductDetailContentView : ContentView
     {
-        public ProductDetailContentView()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateWebFormLabelAndWideLabelTemplate()
         {
             return new DataTemplate(() =>

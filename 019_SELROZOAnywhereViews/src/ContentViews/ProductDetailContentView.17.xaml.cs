@@ -14,17 +14,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProductDetailContentView : ContentView
     {
-        private ProductDetailContentViewModel ContentModel => this.BindingContext as ProductDetailContentViewModel;
-
-
-        public ProductDetailContentView()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateWebFormNumericTemplate()
         {
             return new DataTemplate(() =>
@@ -85,16 +76,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
 
                 return new ContentView { Content = layout };
             });
-        }
-
-        private object FindResource(string key)
-        {
-            if (this.Resources != null && this.Resources.TryGetValue(key, out var value))
-            {
-                return value;
-            }
-
-            return Application.Current?.Resources[key];
         }
     }
 }

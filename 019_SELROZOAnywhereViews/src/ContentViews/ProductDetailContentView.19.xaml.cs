@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlFilePath("ContentViews/ProductDetailContentView.xaml")]
     public partial class ProductDetailContentView : ContentView
     {
         private static ControlTemplate CreateBusyContentTemplate()

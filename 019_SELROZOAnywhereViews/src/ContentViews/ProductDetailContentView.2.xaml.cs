@@ -13,58 +13,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProductDetailContentView : ContentView
     {
-        public string TicketButtonText { get; set; }
-
-        public bool ShowTicketButton { get; set; }
-
-        public static readonly BindableProperty TicketButtonTextProperty =
-            BindableProperty.Create(nameof(TicketButtonText), typeof(string), typeof(StudentInvoiceContentView),
-                "Add To Cart", BindingMode.TwoWay);
-
-        public static readonly BindableProperty ShowTicketButtonProperty =
-            BindableProperty.Create(nameof(ShowTicketButton), typeof(bool), typeof(StudentInvoiceContentView), true,
-                BindingMode.TwoWay);
-
-        private DataTemplate CreateWebFormTemplate()
-        {
-            return new DataTemplate(() =>
-            {
-                var visibilityBinding = new MultiBinding
-                {
-                    Converter = (IMultiValueConverter)FindResource("WebFormVisibilityConverter"),
-                    Bindings =
-                    {
-                        new Binding("Display"),
-                        new Binding("Options")
-                    }
-                };
-
-                var stack = new StackLayout { Padding = new Thickness(5) };
-                stack.SetBinding(IsVisibleProperty, visibilityBinding);
-
-                var grid = new Grid
-                {
-                    RowDefinitions = { new RowDefinition { Height = 50 } },
-                    ColumnDefinitions =
-                    {
-                        new ColumnDefinition { Width = new GridLength(4, GridUnitType.Star) },
-                        new ColumnDefinition { Width = new GridLength(6, GridUnitType.Star) }
-                    }
-                };
-
-                var label = new Label { Text = "" };
-                Grid.SetColumnSpan(label, 2);
-                grid.Children.Add(label);
-
-                stack.Children.Add(grid);
-
-                return new ContentView { Content = stack };
-            });
-        }
-
         private object FindResource(string key)
         {
             if (Resources != null && Resources.TryGetValue(key, out var value))

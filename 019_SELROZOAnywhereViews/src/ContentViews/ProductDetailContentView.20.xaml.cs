@@ -8,11 +8,12 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlFilePath("ContentViews/ProductDetailContentView.xaml")]
     public partial class ProductDetailContentView : ContentView
     {
         private sealed partial class gf
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var grid = new Grid

@@ -5,11 +5,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProductDetailContentView : ContentView
     {
-        public ProductDetailContentView() => InitializeComponent();
-
         private DataTemplate CreateWebFormTemplate()
         {
             return new DataTemplate(() =>

@@ -7,6 +7,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
     {
         private sealed partial class fo
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var fieldLayout = new StackLayout()

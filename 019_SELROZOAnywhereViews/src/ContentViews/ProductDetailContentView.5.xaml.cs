@@ -7,7 +7,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductDetailContentView : ContentView
     {
-        object LoadDataTemplate()
+        object LoadComboAndListBoxTemplate()
         {
             var fieldLabel = new Label { Style = (Style)Application.Current.Resources["FieldLabel"], AutomationId = "WebFormComboBoxandListBoxLabel" };
             fieldLabel.SetBinding(Label.TextProperty, "Label");

@@ -5,7 +5,6 @@ using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-	[global::Xamarin.Forms.Xaml.XamlFilePathAttribute("ContentViews/ProductDetailContentView.xaml")]
     public partial class ProductDetailContentView : global::Xamarin.Forms.ContentView
     {
         private sealed class WebFormTextTemplate

@@ -7,14 +7,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
     /// <summary>
     /// Product detail content view
     /// </summary>
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProductDetailContentView : ContentView
     {
-        public ProductDetailContentView()
-        {
-            this.InitializeComponent();
-        }
-
         /// <summary>
         /// Template for a multi-line text web form field.
         /// </summary>
@@ -108,21 +102,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
             {
                 Content = container,
             };
-        }
-
-        private object FindResource(string key)
-        {
-            if (this.Resources != null && this.Resources.TryGetValue(key, out var value))
-            {
-                return value;
-            }
-
-            if (Application.Current?.Resources != null && Application.Current.Resources.TryGetValue(key, out value))
-            {
-                return value;
-            }
-
-            return null;
         }
     }
 }

@@ -4,10 +4,9 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlFilePath("ContentViews/ProductDetailContentView.xaml")]
     public partial class ProductDetailContentView : ContentView
     {
-        object LoadDataTemplate()
+        object LoadCheckboxRightTemplate()
         {
             var spWebForm = new StackLayout { Padding = new Thickness(5) };
 
@@ -77,20 +76,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
             spWebForm.Children.Add(grid);
 
             return new ContentView { Content = spWebForm };
-        }
-
-        object FindTemplateResource(string key)
-        {
-            for (Element element = this; element != null; element = element.Parent)
-            {
-                if (element is IResourcesProvider provider && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out var value))
-                    return value;
-            }
-
-            if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out var appValue))
-                return appValue;
-
-            return null;
         }
     }
 }

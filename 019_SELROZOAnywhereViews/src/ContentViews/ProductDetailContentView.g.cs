@@ -8,6 +8,9 @@ namespace SELROZO.Anywhere.Views.ContentViews
     {
         private sealed partial class RecentStudentsTemplateLoader
         {
+            internal object[] parentValues;
+            internal ProductDetailContentView root;
+
             internal object LoadDataTemplate()
             {
                 var grid = new Grid();

@@ -9,6 +9,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
 	{
 		private sealed partial class gp
 		{
+			internal object[] parentValues;
+
 			internal object LoadDataTemplate()
 			{
 				var cell = new ListViewTemplateCell();

@@ -5,16 +5,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class ProductsPhoneView : ContentView
 	{
-		public ProductsPhoneView ()
-		{
-			
-			InitializeComponent();
-			BindingContext = DependencyService.Resolve<ProductsPhoneViewModel>(DependencyFetchTarget.NewInstance);
-		}
-
 		private ControlTemplate CreateFilterHeaderTemplate()
 		{
 			return new ControlTemplate(() =>

@@ -8,6 +8,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
     {
         private sealed partial class ProductItemTemplate
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var cell = new ListViewTemplateCell();

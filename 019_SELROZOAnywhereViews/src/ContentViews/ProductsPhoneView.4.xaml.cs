@@ -6,15 +6,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
 
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("ContentViews/ProductsPhoneView.xaml")]
     public partial class ProductsPhoneView : ContentView
     {
-        public ProductsPhoneView()
-        {
-            InitializeComponent();
-        }
-
         // Item template of the product list: a card with the product image and its texts.
         private static ListViewTemplateCell CreateProductItemCell()
         {

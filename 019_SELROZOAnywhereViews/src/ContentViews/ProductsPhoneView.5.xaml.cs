@@ -5,10 +5,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductsPhoneView : ContentView
     {
-        public ProductsPhoneView()
-        {
-        }
-
         private object LoadGroupHeaderTemplate()
         {
             object FindResource(string key)

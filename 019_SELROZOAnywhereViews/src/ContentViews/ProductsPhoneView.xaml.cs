@@ -26,7 +26,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
         #region Overrides
         protected override void OnParentSet()
         {
-            SearchBar.PropertyChanged += SearchBar_PropertyChanged;
+            searchBar.PropertyChanged += SearchBar_PropertyChanged;
             base.OnParentSet();
         }
 
@@ -56,10 +56,10 @@ namespace SELROZO.Anywhere.Views.ContentViews
             {
                 // if the searchbar just got visible the we should focus the entry
                 // else we should unfocus it so the the keyboard will hide
-                if (SearchBar.IsVisible)
-                    SearchBar.Focus();
+                if (searchBar.IsVisible)
+                    searchBar.Focus();
                 else
-                    SearchBar.Unfocus();
+                    searchBar.Unfocus();
             }
         }
 

@@ -12,6 +12,8 @@ namespace SELROZO.Anywhere.Views.ContentViews {
     public partial class ProductsPhoneView : global::Xamarin.Forms.ContentView {
 
         private sealed partial class gm {
+            internal object[] parentValues;
+
 
             internal object LoadDataTemplate() {
                 var templateCell = new ListViewTemplateCell();

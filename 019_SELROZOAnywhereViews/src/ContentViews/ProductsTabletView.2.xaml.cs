@@ -21,17 +21,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
 
         #endregion
 
-        #region Constructor
-
-        public ProductsTabletView()
-        {
-            InitializeComponent();
-
-        }
-
-        #endregion
-
-        #region Templates
 
         private ControlTemplate CreateTabHeaderTemplate()
         {

@@ -6,11 +6,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductsTabletView : ContentView
     {
-        public ProductsTabletView()
-        {
-            InitializeComponent();
-        }
-
         private DataTemplate CreateSchoolItemTemplate()
         {
             return new DataTemplate(() =>

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlFilePath("ContentViews/ProductsTabletView.xaml")]
     public partial class ProductsTabletView : ContentView
     {
         private DataTemplate CreateSchoolFilterTemplate()

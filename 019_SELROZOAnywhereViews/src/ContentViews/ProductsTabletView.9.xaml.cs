@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlFilePath("ContentViews/ProductsTabletView.xaml")]
     public partial class ProductsTabletView : Xamarin.Forms.ContentView
     {
         static object CreateProductItemCell()

@@ -8,6 +8,8 @@ namespace SELROZO.Anywhere.Views.ContentViews {
 
 public partial class ProductsTabletView : Xamarin.Forms.ContentView {
 	private sealed partial class gy {
+		internal object[] parentValues;
+
 		internal object LoadDataTemplate()
 		{
 			var cell = new ListViewTemplateCell ();

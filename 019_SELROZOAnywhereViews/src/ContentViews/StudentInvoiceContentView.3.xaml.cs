@@ -7,14 +7,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StudentInvoiceContentView : ContentView
     {
-        public StudentInvoiceContentView()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds the row template. The factory lambda runs once per cell created, so each row gets
         /// its own grid and labels.

@@ -10,16 +10,8 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StudentMealPaymentView : ContentView
     {
-        public MealCardPopupViewModelCommon.CustomValueChangedType EnteredValueType;
-        public StudentMealPaymentView()
-        {
-            InitializeComponent();
-            EnteredValueType = MealCardPopupViewModelCommon.CustomValueChangedType.NONE;
-        }
-
         private object FindResource(string key)
         {
             if (Resources != null && Resources.TryGetValue(key, out var value))

@@ -9,7 +9,6 @@ namespace SELROZO.Anywhere.Views.ContentViews
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class StudentMealPaymentView : ContentView
     {
-        public string TicketButtonText { get; set; }
         /// <summary>
         /// Unless a binding supplies a caption, this reads "Add To Cart". TwoWay means a caption
         /// changed on this property is written back to the bound source.
@@ -18,11 +17,10 @@ namespace SELROZO.Anywhere.Views.ContentViews
             BindableProperty.Create(
                 propertyName: nameof(TicketButtonText),
                 returnType: typeof(string),
-                declaringType: typeof(StudentInvoiceContentView),
+                declaringType: typeof(StudentMealPaymentView),
                 defaultValue: "Add To Cart",
                 defaultBindingMode: BindingMode.TwoWay);
 
-        public bool ShowTicketButton { get; set; }
         /// <summary>
         /// Defaults to true, so the button is shown unless a binding turns it off.
         /// </summary>
@@ -30,7 +28,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
             BindableProperty.Create(
                 propertyName: nameof(ShowTicketButton),
                 returnType: typeof(bool),
-                declaringType: typeof(StudentInvoiceContentView),
+                declaringType: typeof(StudentMealPaymentView),
                 defaultValue: true,
                 defaultBindingMode: BindingMode.TwoWay);
     }

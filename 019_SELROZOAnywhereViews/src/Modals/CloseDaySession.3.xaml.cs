@@ -7,16 +7,9 @@ using StyleEntry = SELROZO.Anywhere.Views.StyleControls.Entry;
 
 namespace SELROZO.Anywhere.Views.Modals
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Modals/CloseDaySession.xaml")]
     public partial class CloseDaySession : BaseContentPage<CloseDaySessionViewModel>
     {
         private static readonly Color WatermarkColor = Color.FromRgb(0x7F, 0x87, 0x8C);
-
-        public CloseDaySession()
-        {
-            InitializeComponent();
-        }
 
         private DataTemplate CreateAddUserPopupTemplate()
         {

@@ -10,7 +10,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.Modals
 {
-    [XamlFilePath("Modals/EditInvoice.xaml")]
     public partial class EditInvoice : BaseContentPage<EditInvoiceViewModel>
     {
         private void InitializeComponent()

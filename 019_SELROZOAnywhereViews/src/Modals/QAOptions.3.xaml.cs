@@ -11,12 +11,6 @@ namespace SELROZO.Anywhere.Views.Modals
         [GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
         private RadBusyIndicator LoadingIndicator;
 
-        private void __InitComponentRuntime()
-        {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(QAOptions));
-            LoadingIndicator = this.FindByName<RadBusyIndicator>("LoadingIndicator");
-        }
-
         private static object FindTemplateResource(object[] parentValues, string key)
         {
             if (parentValues != null)

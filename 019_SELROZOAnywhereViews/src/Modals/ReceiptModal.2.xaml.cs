@@ -14,12 +14,6 @@ namespace SELROZO.Anywhere.Views.Modals
     [ExcludeFromCodeCoverage]
     public partial class ReceiptModal : BaseContentPage<ReceiptViewModel>
     {
-        public ReceiptModal()
-        {
-            InitializeComponent();
-            this.LoadingIndicator.BusyContentTemplate = new ControlTemplate(this.LoadDataTemplate);
-        }
-        
         private object LoadDataTemplate()
         {
             return new Grid

@@ -9,12 +9,12 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.Modals
 {
-    [XamlFilePath("Modals/ReceiptModal.xaml")]
     public partial class ReceiptModal : BaseContentPage<ReceiptViewModel>
     {
         public ReceiptModal()
         {
             InitializeComponent();
+            this.LoadingIndicator.BusyContentTemplate = new ControlTemplate(this.LoadDataTemplate);
 
             EmailAddressEntry.Completed += OnCompletedEntry;
             PhoneNumberEntry.Completed += OnCompletedEntry;

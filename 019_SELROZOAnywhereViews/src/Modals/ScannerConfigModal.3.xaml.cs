@@ -15,14 +15,6 @@ namespace SELROZO.Anywhere.Views.Modals
 		[GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
 		private BaseContentPage<ScannerConfigViewModel> ScannerConfig;
 
-		
-		private void __InitComponentRuntime()
-		{
-			this.LoadFromXaml(typeof(ScannerConfigModal));
-			
-			ScannerConfig = this.FindByName<BaseContentPage<ScannerConfigViewModel>>("ScannerConfig");
-		}
-
 		private DataTemplate CreateContentPresenterTemplate()
 		{
 			return new DataTemplate(() => new ContentPresenter());

@@ -8,11 +8,6 @@ using Xamarin.Forms;
 
 public partial class ScannerConfigModal : BaseContentPage<ScannerConfigViewModel>
 {
-    public ScannerConfigModal()
-    {
-        InitializeComponent();
-    }
-
     private View CreateBluetoothSettingsView()
     {
         var turnOnLabel = new Label
@@ -74,15 +69,5 @@ public partial class ScannerConfigModal : BaseContentPage<ScannerConfigViewModel
         rootLayout.Children.Add(contentLayout);
 
         return rootLayout;
-    }
-
-    private Style FindStyle(string key)
-    {
-        if (Resources != null && Resources.TryGetValue(key, out var resource))
-        {
-            return (Style)resource;
-        }
-
-        return (Style)Application.Current.Resources[key];
     }
 }

@@ -9,11 +9,6 @@ namespace SELROZO.Anywhere.Views.Modals
 {
     public partial class ScannerConfigModal : BaseContentPage<ScannerConfigViewModel>
     {
-        public ScannerConfigModal()
-        {
-            this.InitializeComponent();
-        }
-
         private View CreateScannerStatusView()
         {
             var loadingIndicator = new RadBusyIndicator

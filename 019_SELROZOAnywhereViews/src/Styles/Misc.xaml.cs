@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.Styles
 {
-    [XamlFilePath("Styles/Misc.xaml")]
     public partial class Misc : ResourceDictionary
     {
         public Misc()

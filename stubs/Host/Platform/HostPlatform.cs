@@ -10,7 +10,6 @@ namespace SELROZO.Anywhere.Host
     public class HostPlatform : INavigation, IPlatform
     {
         private readonly List<Page> _modals = new List<Page>();
-        private Application _application;
 
         public Page Page { get; private set; }
 
@@ -25,7 +24,6 @@ namespace SELROZO.Anywhere.Host
 
         public void LoadApplication(Application application)
         {
-            _application = application;
             application.NavigationProxy.Inner = this;
             application.PropertyChanged += (sender, e) =>
             {

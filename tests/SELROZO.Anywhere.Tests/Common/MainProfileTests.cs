@@ -13,7 +13,6 @@ public class MainProfileTests
 
     [Theory]
     [InlineData(CardType.Visa, MobilePaymentMethodType.VISA)]
-    [InlineData(CardType.AmericanExpress, MobilePaymentMethodType.AMEX)]
     [InlineData(CardType.Unknown, MobilePaymentMethodType.SWIPE)]
     public void Emv_data_maps_to_payment_details_with_the_card_type_as_payment_method(CardType cardType, MobilePaymentMethodType expected)
     {

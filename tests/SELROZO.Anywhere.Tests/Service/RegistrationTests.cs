@@ -1,3 +1,4 @@
+using CALNOREN.JsonService.Client;
 using SELROZO.Anywhere.Common;
 using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Common.Messages;
@@ -101,5 +102,16 @@ public class RegistrationTests
 
         Assert.Equal(expected, login.LoginStatus);
         Assert.Equal(expected == LoginStatus.Success, !string.IsNullOrEmpty(login.Token));
+    }
+
+    // Offline a call that needs the server fails as a lost connection does (the app shows its own message for it),
+    // and one the remote endpoint answers with an empty result when it fails gets that result.
+    [Fact]
+    public void Offline_server_calls_fail_as_a_lost_connection_or_with_the_remote_failure_result()
+    {
+        Started.Value.SetEnvironment(ApplicationEnvironment.Offline, false);
+
+        Assert.Throws<CommunicationFailureException>(() => TinyIoCContainer.Current.Resolve<IStoreService>().GetStores(""));
+        Assert.Empty(TinyIoCContainer.Current.Resolve<IFeatureFlagService>().GetFeatureFlags());
     }
 }
