@@ -11,6 +11,8 @@ namespace SELROZO.Anywhere.Views
         public CloseDaySessionReport()
         {
             InitializeComponent();
+            ShiftList.ItemTemplate = new DataTemplate(CreateShiftCell);
+            LoadingIndicator.BusyContentTemplate = CreateBusyTemplate();
         }
 
         private void ShowNotes(object sender, EventArgs e)

@@ -24,6 +24,8 @@ namespace SELROZO.Anywhere.Views
         public StudentInvoices()
         {
             InitializeComponent();
+            LineItemList.ItemTemplate = new DataTemplate(() => new ViewCell { View = (View)CreateInvoiceLineItemView() });
+            BindableLayout.SetItemTemplate(ScheduleDatesList, CreateInvoiceScheduleDatesTemplate());
 
             RemainingAmountCheckBox.PropertyChanged += async (sender, e) =>
             {

@@ -4,3 +4,8 @@ namespace Telerik.XamarinForms.Common.Data
 {
     internal static class NamespaceAnchor { }
 }
+
+namespace Telerik.XamarinForms.Common.Pagers
+{
+    internal static class NamespaceAnchor { }
+}

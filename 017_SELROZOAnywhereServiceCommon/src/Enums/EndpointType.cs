@@ -7,7 +7,7 @@ namespace SELROZO.Anywhere.Service.Common.Enums
         Quorum,
         Remote,
         DemoMode,
-        Xml,
-        Secondary,
+        Xml = Remote,
+        Secondary = DemoMode,
     }
 }

@@ -27,6 +27,11 @@ namespace SELROZO.Anywhere.Views.ContentViews
         public StudentMealPaymentView()
         {
             InitializeComponent();
+            MealAmountList.ItemTemplate = new TemplateSelectors.MealAmountTemplateSelector
+            {
+                FixedMealAmountTemplate = new DataTemplate(CreateAmountTemplateCell),
+                CustomMealAmountTemplate = new DataTemplate(CreateOtherAmountCell)
+            };
         } 
 
         /// <summary>

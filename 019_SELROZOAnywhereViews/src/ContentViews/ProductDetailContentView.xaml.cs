@@ -35,6 +35,28 @@ namespace SELROZO.Anywhere.Views.ContentViews
         public ProductDetailContentView()
         {
             InitializeComponent();
+            QuantityView.Content = (View)new gf { parentValues = new object[] { QuantityView, this } }.LoadDataTemplate();
+            AutocompleteRemoteSearch.SuggestionViewTemplate = new DataTemplate(() => new RecentStudentsTemplateLoader { parentValues = new object[] { AutocompleteRemoteSearch, this }, root = this }.LoadDataTemplate());
+            BindableLayout.SetItemTemplateSelector(WebFormsList, new Templates.WebFormTemplateSelector
+            {
+                BlankCellProperty = (DataTemplate)Resources["WebFormBlankTemplate"],
+                PhoneCellProperty = (DataTemplate)Resources["WebFormPhoneTemplate"],
+                RadioCellProperty = new DataTemplate(() => new fo { parentValues = new object[] { WebFormsList, this } }.LoadDataTemplate()),
+                TextCellProperty = new DataTemplate(() => new WebFormTextTemplate(this).LoadDataTemplate()),
+                ShortTextCellProperty = new DataTemplate(() => new WebFormTextTemplate(this).LoadDataTemplate()),
+                TextAreaCellProperty = TextAreaFieldTemplate,
+                CheckBoxCellProperty = new DataTemplate(LoadCheckboxRightTemplate),
+                CheckBoxLeftCellProperty = new DataTemplate(() => new CheckboxFieldTemplate { parentValues = new object[] { WebFormsList, this } }.LoadDataTemplate()),
+                ComboBoxCellProperty = new DataTemplate(LoadComboAndListBoxTemplate),
+                ListBoxCellProperty = new DataTemplate(LoadComboAndListBoxTemplate),
+                MultiCheckBoxCellProperty = CreateMultiCheckboxAndMultiListboxTemplate(),
+                MultiListBoxCellProperty = CreateMultiCheckboxAndMultiListboxTemplate(),
+                DateCellProperty = new DataTemplate(() => new DatePickerFieldTemplate { parentValues = new object[] { WebFormsList, this } }.LoadDataTemplate()),
+                LabelCellProperty = CreateWebFormLabelAndWideLabelTemplate(),
+                WideLabelCellProperty = CreateWebFormLabelAndWideLabelTemplate(),
+                NumericCellProperty = CreateWebFormNumericTemplate(),
+                HtmlCellProperty = CreateWebFormTemplate()
+            });
 
             BarcodeEntry.Completed += async (sender, e) =>
             {

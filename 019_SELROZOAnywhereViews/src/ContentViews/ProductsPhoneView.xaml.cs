@@ -16,6 +16,11 @@ namespace SELROZO.Anywhere.Views.ContentViews
         public ProductsPhoneView()
         {
             InitializeComponent();
+            ProductsList.ItemTemplate = new DataTemplate(CreateProductItemCell);
+            StoreList.ItemTemplate = new DataTemplate(() => new gl { parentValues = new object[] { StoreList, this } }.LoadDataTemplate());
+            CategoryList.ItemTemplate = new DataTemplate(() => new gm { parentValues = new object[] { CategoryList, this } }.LoadDataTemplate());
+            GradeFilterList.ItemTemplate = new DataTemplate(() => new gp { parentValues = new object[] { GradeFilterList, this } }.LoadDataTemplate());
+            BindableLayout.SetItemTemplate(SchoolFilterStack, new DataTemplate(LoadDataTemplate));
 
             if (Device.RuntimePlatform == Device.iOS)
             {

@@ -30,6 +30,12 @@ namespace SELROZO.Anywhere.Views.ContentViews
         public ProductsTabletView()
         {
             InitializeComponent();
+            ProductsList.ItemTemplate = new DataTemplate(() => new gy { parentValues = new object[] { ProductsList, this } }.LoadDataTemplate());
+            StoreList.ItemTemplate = new DataTemplate(() => new gt().LoadDataTemplate());
+            GradeFilterList.ItemTemplate = new DataTemplate(() => new gx { parentValues = new object[] { GradeFilterList, this } }.LoadDataTemplate());
+            SchoolResult.ItemTemplate = CreateSchoolItemTemplate();
+            BindableLayout.SetItemTemplate(SchoolFilterStack, CreateSchoolFilterTemplate());
+            LoadingIndicator.BusyContentTemplate = new ControlTemplate(LoadDataTemplate);
             if (Device.RuntimePlatform == Device.iOS)
             {
                 searchBar.Keyboard = Keyboard.Create(KeyboardFlags.CapitalizeSentence);
@@ -69,7 +75,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 });
             }
 
-            StoreCatTabLayout.SlideInAndOut("StoreCatTabLayout",_nextState );
+            StoreCatTabLayout.SlideInAndOut("StoreCatTabLayout",_nextState, 250);
            GridLayoutPortrait.SpanCount = _nextState == AnimationSlideState.Out ? 3 : 4;
             GridLayoutLandscape.SpanCount = _nextState == AnimationSlideState.Out ? 4 : 6;
 

@@ -11,6 +11,13 @@ namespace SELROZO.Anywhere.Views.Modals
         public CloseDaySession()
         {
             InitializeComponent();
+            UserAutoComplete.SuggestionItemTemplate = CreateSuggestionItemTemplate();
+            ShiftModeSlideView.ItemTemplateSelector = new TemplateSelectors.ShiftModeTemplateSelector
+            {
+                AddShiftUserTemplate = CreateAddUserPopupTemplate(),
+                AdminAuthenticationTemplate = new DataTemplate(CreateAdminAuthenticationView)
+            };
+            LoadingIndicator.BusyContentTemplate = CreateBusyOverlayTemplate();
         }
 
         protected override void WireQueryParameters(CloseDaySessionViewModel viewModel)
