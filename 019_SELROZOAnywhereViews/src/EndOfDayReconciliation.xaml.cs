@@ -14,6 +14,14 @@ public partial class EndOfDayReconciliation : BaseContentPage<EndOfDayReconcilia
     public EndOfDayReconciliation()
     {
         InitializeComponent();
+        BindableLayout.SetItemTemplate(BillDetailsList, new DataTemplate(LoadBillDetailsTemplate));
+        StepsSlideView.ItemTemplateSelector = new TemplateSelectors.EndOfDayTemplateSelector
+        {
+            StepOne = new DataTemplate(() => new SetupStepTemplate().LoadDataTemplate()),
+            StepTwo = new DataTemplate(CreateBlindCountSummaryView),
+            StepThree = new DataTemplate(() => EndOfDayCountPage),
+            StepFour = (DataTemplate)Resources["SummaryStepTemplate"]
+        };
     }
 
     private void ShiftUsers_OnSelectedIndexChanged(object sender, EventArgs e)

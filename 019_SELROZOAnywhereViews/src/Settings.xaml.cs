@@ -24,6 +24,7 @@ namespace SELROZO.Anywhere.Views
 		public Settings ()
 		{
 			InitializeComponent();
+			ApplyBindings();
 
 			CustomBackButtonAction = async () =>
             {
