@@ -2,13 +2,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SELROZO.Anywhere.ViewModels;
 using SELROZO.Anywhere.Core.Views;
-using SELROZO.Anywhere.Core.Helpers;
-using SELROZO.Anywhere.Models.Enums;
-using SELROZO.Anywhere.Models.Helpers;
 using SELROZO.Anywhere.Core.ViewModels;
 using Xamarin.CommunityToolkit.Helpers;
-using SELROZO.Anywhere.Service.Common.Service;
-using SELROZO.Anywhere.Service.Common.Service.Interfaces;
 
 namespace SELROZO.Anywhere.Views
 {

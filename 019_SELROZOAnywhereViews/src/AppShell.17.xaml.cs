@@ -28,7 +28,7 @@ namespace SELROZO.Anywhere.Views
                 : 20d;
             landscapeTrigger.Setters.Add(new Setter
             {
-                Property = Layout.PaddingProperty,
+                Property = Xamarin.Forms.Layout.PaddingProperty,
                 Value = new Thickness(landscapePadding)
             });
             layout.Triggers.Add(landscapeTrigger);
@@ -40,7 +40,7 @@ namespace SELROZO.Anywhere.Views
             };
             portraitTrigger.Setters.Add(new Setter
             {
-                Property = Layout.PaddingProperty,
+                Property = Xamarin.Forms.Layout.PaddingProperty,
                 Value = new Thickness(40d)
             });
             layout.Triggers.Add(portraitTrigger);

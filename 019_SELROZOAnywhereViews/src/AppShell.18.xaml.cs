@@ -21,7 +21,7 @@ namespace SELROZO.Anywhere.Views
 						ForPlatform(new Thickness(0, 20, 0, 0), new Thickness(0, 10, 10, 0)))
 				};
 
-				var nameScope = new NameScope();
+				INameScope nameScope = new NameScope();
 				NameScope.SetNameScope(cashDrawerLayout, nameScope);
 
 				cashDrawerLayout.SetBinding(VisualElement.IsVisibleProperty, new Binding("BindingContext.CashDrawerVisible"));

@@ -5,12 +5,9 @@ using Xamarin.Forms.Xaml;
 using CALNOREN.Card.Reader.Core.Interfaces;
 
 using SELROZO.Anywhere.Common;
-using SELROZO.Anywhere.Common.Settings;
 using SELROZO.Anywhere.Core.Views;
 using SELROZO.Anywhere.ViewModels;
 using SELROZO.Anywhere.ViewModels.Models.Checkout;
-using SELROZO.Anywhere.ViewModels.Models.POS;
-using SELROZO.Anywhere.ViewModels.Models.Shift;
 
 using TinyIoC;
 

@@ -1,6 +1,4 @@
-using SELROZO.Anywhere.Common.Managers;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Common.Templates;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.ViewModels;

@@ -1,13 +1,8 @@
 namespace SELROZO.Anywhere.Views
 {
     using System.Xml.Serialization;
-    using SELROZO.Anywhere.Common.Models;
     using SELROZO.Anywhere.Common.Pages;
-    using SELROZO.Anywhere.Common.ViewModels.Layout.Input;
-    using SELROZO.Anywhere.Common.Wrappers;
     using SELROZO.Anywhere.ViewModels;
-    using Telerik.XamarinForms.DataControlsPrimitives;
-    using Telerik.XamarinForms.InputPrimitives;
     using Xamarin.Forms;
     using Xamarin.Forms.PlatformConfiguration;
 

@@ -1,5 +1,4 @@
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Models.Consts;
 using SELROZO.Anywhere.ViewModels;
 using System;
 using Xamarin.CommunityToolkit.Extensions;

@@ -14,7 +14,6 @@ namespace SELROZO.Anywhere.Views
    using TinyMessenger;
    using Xamarin.Essentials;
    using Xamarin.Forms;
-   using Xamarin.Forms.PancakeView;
 
 #pragma warning disable OC004 // Missing xaml.cs code behind class
    public partial class IPCMain : BaseContentPage<IPCMainViewModel>

@@ -5,7 +5,6 @@ namespace SELROZO.Anywhere.Views
 {
     using SELROZO.Anywhere.Common.Pages;
     using SELROZO.Anywhere.ViewModels;
-    using SELROZO.Anywhere.Views.Animations;
     using System.CodeDom.Compiler;
     using Telerik.XamarinForms.Input;
     using Xamarin.Forms.Internals;

@@ -1,7 +1,5 @@
-using SELROZO.Anywhere.Controls;
 using SELROZO.Anywhere.Service;
 using SELROZO.Anywhere.Core.Services;
-using SELROZO.Anywhere.Core.Animation;
 using SELROZO.Anywhere.ViewModels;
 using SELROZO.Anywhere.Common.Pages;
 using Xamarin.Forms;

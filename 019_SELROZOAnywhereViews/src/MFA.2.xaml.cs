@@ -114,7 +114,7 @@ namespace SELROZO.Anywhere.Views
             };
             AbsoluteLayout.SetLayoutFlags(relativeLayout, AbsoluteLayoutFlags.All);
             AbsoluteLayout.SetLayoutBounds(relativeLayout, new Rectangle(0, 0, 1, 1));
-            relativeLayout.Children.Add(scrollView);
+            ((Layout<View>)relativeLayout).Children.Add(scrollView);
             absoluteLayout.Children.Add(relativeLayout);
 
             AbsoluteLayout.SetLayoutFlags(loadingIndicator, AbsoluteLayoutFlags.PositionProportional);

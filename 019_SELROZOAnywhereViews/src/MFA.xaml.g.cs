@@ -12,7 +12,7 @@ namespace SELROZO.Anywhere.Views {
     [global::Xamarin.Forms.Xaml.XamlFilePathAttribute("MFA.xaml")]
     public partial class MFA : global::SELROZO.Anywhere.Common.Pages.BaseContentPage<global::SELROZO.Anywhere.ViewModels.MFAViewModel> {
         
-        private object LoadDataTemplate() {
+        private object LoadOptionTemplate() {
             var shadow = new RadShadow {
                 Color = (Color)LookupResource("PrimaryBlackColor"),
                 ShadowOpacity = 0.12,

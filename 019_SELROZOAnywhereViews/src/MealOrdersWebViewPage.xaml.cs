@@ -1,5 +1,4 @@
 using FFImageLoading.Svg.Forms;
-using SELROZO.Anywhere.Common.Converters;
 using SELROZO.Anywhere.Common.Enums;
 using SELROZO.Anywhere.Core.Services;
 using SELROZO.Anywhere.Common.Interfaces;

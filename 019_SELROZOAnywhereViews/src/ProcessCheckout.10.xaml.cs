@@ -7,7 +7,6 @@ using SELROZO.Anywhere.ViewModels;
 using Telerik.XamarinForms.Primitives;
 using Telerik.XamarinForms.Input;
 using Telerik.XamarinForms.DataControls.ListView;
-using SELROZO.Anywhere.Service.Common.Services;
 
 namespace SELROZO.Anywhere.Views
 {

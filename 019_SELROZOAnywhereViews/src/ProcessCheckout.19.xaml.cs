@@ -1,14 +1,10 @@
 using CALNOREN.Card.Reader;
 using CALNOREN.Card.Reader.Core;
-using CALNOREN.Card.Reader.Core.Models.Request;
 using SELROZO.Anywhere.Common;
-using SELROZO.Anywhere.Common.Constants;
 using SELROZO.Anywhere.Common.Enums;
 using SELROZO.Anywhere.Common.Messages;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Core.Extensions;
 using SELROZO.Anywhere.Core.Interfaces;
-using SELROZO.Anywhere.Models.Commands.Request;
 using SELROZO.Anywhere.ViewModels;
 using SELROZO.Anywhere.ViewModels.Models.Checkout;
 using SELROZO.Anywhere.Views.ContentViews;

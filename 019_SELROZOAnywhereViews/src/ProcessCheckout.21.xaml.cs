@@ -1,12 +1,8 @@
 using System;
 using FFImageLoading.Svg.Forms;
-using CALNOREN.Card.Reader.Core.Models.EventArgs;
 using Microsoft.AppCenter.Analytics;
-using SELROZO.Anywhere.Common.Analytics;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Common.Services.Interfaces;
 using SELROZO.Anywhere.ViewModels;
-using SELROZO.Anywhere.ViewModels.Extensions;
 using SELROZO.Anywhere.ViewModels.Models.Checkout;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
@@ -127,16 +123,6 @@ namespace SELROZO.Anywhere.Views
             grid.Children.Add(buttonLayout);
 
             return grid;
-        }
-
-        private object FindStaticResource(string key)
-        {
-            if (Resources != null && Resources.TryGetValue(key, out var value))
-            {
-                return value;
-            }
-
-            return Application.Current.Resources[key];
         }
     }
 }

@@ -1,16 +1,12 @@
 using CALNOREN.Card.Reader.Core;
 using SELROZO.Anywhere.ViewModels;
 using SELROZO.Anywhere.ViewModels.Models.Checkout;
-using WorkflowOptions = CALNOREN.Card.Reader.Core.Models.WorkflowOptions;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.ViewModels.Events;
 using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 using SELROZO.Anywhere.Common.Controls;
-using SELROZO.Anywhere.ViewModels.Model;
-using SELROZO.Anywhere.ViewModels.Models.Loans;
 using SELROZO.Anywhere.Service.Common.Models;
 using Telerik.XamarinForms.DataControls.ListView;
 using Telerik.XamarinForms.Input;

@@ -2,16 +2,10 @@ namespace SELROZO.Anywhere.Views
 {
     using System;
     using SELROZO.Anywhere.Common;
-    using SELROZO.Anywhere.Common.Check;
-    using SELROZO.Anywhere.Common.Constants;
     using SELROZO.Anywhere.Common.Enums;
     using SELROZO.Anywhere.Common.Pages;
-    using SELROZO.Anywhere.Core.Providers;
     using SELROZO.Anywhere.Models;
-    using SELROZO.Anywhere.Models.Events;
-    using SELROZO.Anywhere.Models.Models;
     using SELROZO.Anywhere.ViewModels;
-    using SELROZO.Anywhere.ViewModels.Messages;
     using SELROZO.Anywhere.ViewModels.Models.Checkout;
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;
@@ -216,7 +210,7 @@ namespace SELROZO.Anywhere.Views
                 var expirationEntry = new StyleControls.Entry();
                 Grid.SetColumn(expirationEntry, 0);
                 Grid.SetRow(expirationEntry, 2);
-                expirationEntry.SetValue(Layout.PaddingProperty, new Thickness(0, 0, 0, 10));
+                expirationEntry.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 0, 0, 10));
                 expirationEntry.SetValue(StyleControls.Entry.EntryMaskProperty, EntryMask.ExpirationDate);
                 expirationEntry.SetBinding(StyleControls.Entry.TextProperty, new Binding("CreditCardPayment.ExpirationField.Value", BindingMode.TwoWay));
                 expirationEntry.SetValue(StyleControls.Entry.WatermarkTextProperty, "Expiration Date");
@@ -229,7 +223,7 @@ namespace SELROZO.Anywhere.Views
                 var securityCodeEntry = new StyleControls.Entry();
                 Grid.SetColumn(securityCodeEntry, 1);
                 Grid.SetRow(securityCodeEntry, 2);
-                securityCodeEntry.SetValue(Layout.PaddingProperty, new Thickness(0, 0, 0, 10));
+                securityCodeEntry.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 0, 0, 10));
                 securityCodeEntry.SetBinding(StyleControls.Entry.EntryMaskProperty, new Binding("CreditCardPayment.EntryMask"));
                 securityCodeEntry.SetBinding(StyleControls.Entry.TextProperty, new Binding("CreditCardPayment.CodeField.Value", BindingMode.TwoWay));
                 securityCodeEntry.SetValue(StyleControls.Entry.WatermarkTextProperty, "Security Code");
@@ -245,7 +239,7 @@ namespace SELROZO.Anywhere.Views
                 Grid.SetRow(zipEntry, 2);
                 zipEntry.SetValue(StyleControls.Entry.EntryMaskProperty, EntryMask.ZipCode);
                 zipEntry.SetBinding(StyleControls.Entry.MaxLengthProperty, new Binding("BindingContext.ZipcodeMaxLength", source: pageSource));
-                zipEntry.SetValue(Layout.PaddingProperty, new Thickness(0, 0, 0, 10));
+                zipEntry.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(0, 0, 0, 10));
                 zipEntry.SetBinding(StyleControls.Entry.TextProperty, new Binding("CreditCardPayment.ZipField.Value", BindingMode.TwoWay));
                 zipEntry.SetValue(StyleControls.Entry.KeyboardProperty, Keyboard.Numeric);
                 zipEntry.SetBinding(StyleControls.Entry.WatermarkTextProperty, new Binding("BindingContext.ZipWaterMarkText", source: pageSource));
@@ -292,7 +286,7 @@ namespace SELROZO.Anywhere.Views
                     VerticalOptions = LayoutOptions.End,
                 };
                 Grid.SetRow(readerStatus, 3);
-                readerStatus.SetValue(Layout.PaddingProperty, new Thickness(20, 0));
+                readerStatus.SetValue(Xamarin.Forms.Layout.PaddingProperty, new Thickness(20, 0));
                 readerStatus.SetBinding(
                     VisualElement.IsVisibleProperty,
                     new Binding("Hide", converter: (IValueConverter)Application.Current.Resources["BooleanNegationConverter"]));

@@ -1,9 +1,6 @@
 using SELROZO.Anywhere.Common;
 using SELROZO.Anywhere.Common.Enums;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Common.Statics;
-using SELROZO.Anywhere.Core.Enums;
-using SELROZO.Anywhere.Core.Statics;
 using SELROZO.Anywhere.ViewModels;
 using Telerik.XamarinForms.DataControls.ListView;
 using Xamarin.Forms;

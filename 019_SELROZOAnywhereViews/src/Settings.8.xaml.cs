@@ -1,6 +1,4 @@
-using SELROZO.Anywhere.Common.Constants;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Views.Common;
 using SELROZO.Anywhere.ViewModels;
 using SELROZO.Anywhere.ViewModels.Models;
 using Telerik.XamarinForms.Primitives;

@@ -12,7 +12,6 @@ using SELROZO.Anywhere.Common.Pages;
 using SELROZO.Anywhere.Models;
 using SELROZO.Anywhere.Models.Interfaces;
 using SELROZO.Anywhere.ViewModels;
-using SELROZO.Anywhere.Common.Interfaces.Service;
 using SELROZO.Anywhere.Views.Behaviors;
 
 namespace SELROZO.Anywhere.Views

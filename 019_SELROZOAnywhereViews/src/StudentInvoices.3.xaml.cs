@@ -1,6 +1,5 @@
 using SELROZO.Anywhere.Common.Pages;
 using SELROZO.Anywhere.ViewModels;
-using SELROZO.Anywhere.Views.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

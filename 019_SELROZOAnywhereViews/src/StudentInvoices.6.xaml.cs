@@ -1,5 +1,4 @@
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Common.Services.Interface;
 using SELROZO.Anywhere.ViewModels;
 using Telerik.XamarinForms.Primitives;
 using Xamarin.Forms;

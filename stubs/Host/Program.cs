@@ -1,6 +1,15 @@
 // Stand-in for 009's MainActivity (the Android head can't run here): `dotnet run --project stubs/Host` sets
 // Xamarin.Forms up on this machine, starts the app as MainActivity.OnCreate does, and drives it through text
-// (see TextDriver). Options: --idiom Phone|Tablet (sets DEVICE_IDIOM for Xamarin.Essentials.DeviceInfo).
+// (see TextDriver). Options: --idiom Phone|Tablet (sets DEVICE_IDIOM for Xamarin.Essentials.DeviceInfo);
+// --environment Demo|Offline|Lab|Test|Staging|Production|... (sets APP_ENVIRONMENT: the environment the app starts
+// in, in place of appSettings.json's).
+using SELROZO.Anywhere.Common.Interfaces;
+using SELROZO.Anywhere.Core;
+using SELROZO.Anywhere.Core.Configuration;
+using SELROZO.Anywhere.Core.Interfaces;
+using SELROZO.Anywhere.Host.Services;
+using SELROZO.Anywhere.Registrar;
+using TinyIoC;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
@@ -16,6 +25,11 @@ namespace SELROZO.Anywhere.Host
                 {
                     System.Environment.SetEnvironmentVariable(DeviceInfo.IdiomVariable, args[i + 1]);
                 }
+
+                if (args[i] == "--environment")
+                {
+                    System.Environment.SetEnvironmentVariable(DesktopSetup.EnvironmentVariable, args[i + 1]);
+                }
             }
 
             return HostRunner.Run(StartApp);
@@ -23,16 +37,63 @@ namespace SELROZO.Anywhere.Host
 
         private static Application StartApp()
         {
-            // ---- MainActivity.OnCreate steps go here, in its order, once 019 compiles: ----
-            // CALNOREN.Card.Reader.Platform.Init stand-in;
-            // new DesktopSetup(new RegistrationBuilder(new IoCProvider(TinyIoCContainer.Current))).Setup()
-            //   (a CommonSetup registering what 009's PlatformSetup does, with stand-ins);
-            // new Registration().Init();
-            // IEventTracker.Init(null, "unknown"); IRemoteConfigurationService.SetDefaults() then FetchAndActivateAsync();
+            // CALNOREN.Card.Reader.Platform.Init: the card reader library's platform permissions.
+            CALNOREN.Card.Reader.Platform.Permissions = new DesktopPermissions();
+            var platformSetup = new DesktopSetup(new RegistrationBuilder(new IoCProvider(TinyIoCContainer.Current)));
+            platformSetup.Setup();
+
+            new Registration().Init();
+
+            if (TinyIoCContainer.Current.TryResolve<IEventTracker>(out var tracker))
+            {
+                tracker.Init(null, "unknown");
+            }
+            if (TinyIoCContainer.Current.TryResolve<IRemoteConfigurationService>(out var configService))
+            {
+                configService.SetDefaults().ContinueWith<Task>(async t =>
+                {
+                    if (!t.IsFaulted)
+                        await configService.FetchAndActivateAsync();
+                });
+            }
+
+            HostRunner.Driver.BackPressed = OnBackPressed;
+            HostRunner.Driver.Scanned += barcode =>
+            {
+                if (TinyIoCContainer.Current.TryResolve<IScannerService>(out var scanners))
+                {
+                    (scanners.RegisteredScanner as TextDriverScanner)?.Scan(barcode);
+                }
+            };
+
             // return new FormsApp();
-            // plus the back button (HostRunner.Driver.BackPressed: IBackButtonActionProvider) and `scan`
-            // (HostRunner.Driver.Scanned: the registered scanner's OnScan).
-            throw new NotSupportedException("The app's start-up (MainActivity.OnCreate) is not wired into the host yet.");
+            throw new NotSupportedException("The app's views (019, FormsApp) are not in the build yet.");
+        }
+
+        // MainActivity.OnBackPressed: the top modal's, else the top page's, custom back action; false lets the page
+        // handle back (base.OnBackPressed).
+        private static bool OnBackPressed()
+        {
+            IBackButtonActionProvider provider = Xamarin.Forms.Application.Current.MainPage.Navigation.ModalStack.LastOrDefault() as IBackButtonActionProvider;
+            if (provider != null)
+            {
+                if (provider.CustomBackButtonAction != null)
+                {
+                    provider.CustomBackButtonAction();
+                    return true;
+                }
+
+                return false;
+            }
+
+            IBackButtonActionProvider providerb = Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.LastOrDefault() as IBackButtonActionProvider;
+            if (providerb?.CustomBackButtonAction != null)
+            {
+                providerb.CustomBackButtonAction();
+                return true;
+            }
+
+            return false;
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using SELROZO.Anywhere.Core.CrossServices;
 using Telerik.XamarinForms.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;

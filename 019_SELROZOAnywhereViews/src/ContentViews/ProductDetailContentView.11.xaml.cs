@@ -1,5 +1,6 @@
 using Telerik.XamarinForms.DataControls;
 using Telerik.XamarinForms.DataControls.ListView;
+using SelectionMode = Telerik.XamarinForms.DataControls.ListView.SelectionMode;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,4 +1,3 @@
-using SELROZO.Anywhere.Views.Constants;
 using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Views.ContentViews

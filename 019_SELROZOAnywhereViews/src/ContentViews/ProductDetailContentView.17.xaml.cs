@@ -1,7 +1,5 @@
 using SELROZO.Anywhere.Common;
-using SELROZO.Anywhere.Common.Models;
 using SELROZO.Anywhere.Core.Services;
-using SELROZO.Anywhere.Models.Enums;
 using SELROZO.Anywhere.Service.Common;
 using SELROZO.Anywhere.Service.Common.Interfaces;
 using SELROZO.Anywhere.ViewModels;

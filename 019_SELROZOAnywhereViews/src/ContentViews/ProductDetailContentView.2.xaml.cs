@@ -1,11 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using SELROZO.Anywhere.Common;
-using SELROZO.Anywhere.Common.Classes;
-using SELROZO.Anywhere.Common.RestClient.Models.Students;
-using SELROZO.Anywhere.Common.RestClient.Models.Waivers;
-using SELROZO.Anywhere.Common.RestClient.Models.Webforms;
-using SELROZO.Anywhere.Service.Common.Services.Eventbus;
 using SELROZO.Anywhere.ViewModels;
 using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;

@@ -1,5 +1,6 @@
 using Xamarin.Forms;
 using SELROZO.Anywhere.Common.Controls;
+using RadioButtonGroup = SELROZO.Anywhere.Common.Controls.RadioButtonGroup;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {

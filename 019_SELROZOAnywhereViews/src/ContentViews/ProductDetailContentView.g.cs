@@ -60,6 +60,22 @@ namespace SELROZO.Anywhere.Views.ContentViews
             {
                 internal object[] parentValues;
                 internal ProductDetailContentView root;
+
+                // One recent student: tapping it selects the student (SuggestionSelectedCommand) and closes the suggestions.
+                internal object LoadDataTemplate()
+                {
+                    var nameLabel = new Label { TextColor = Color.Black, Margin = new Thickness(10, 5), AutomationId = "RecentStudentName" };
+                    nameLabel.SetBinding(Label.TextProperty, "FullName");
+
+                    var tap = new TapGestureRecognizer();
+                    tap.SetBinding(TapGestureRecognizer.CommandProperty,
+                        new Binding("BindingContext.SuggestionSelectedCommand", source: root.FindByName<object>("ProductDetailContextView")));
+                    tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+                    tap.Tapped += root.SuggestionView_Tapped;
+                    nameLabel.GestureRecognizers.Add(tap);
+
+                    return new Telerik.XamarinForms.DataControls.ListView.ListViewTemplateCell { View = nameLabel };
+                }
             }
         }
     }

@@ -5,7 +5,6 @@ using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using SELROZO.Anywhere.ViewModels;
-using SELROZO.Anywhere.Views.Popups;
 using ZXing;
 using Telerik.XamarinForms.Primitives;
 using Telerik.XamarinForms.Input;

@@ -1,9 +1,5 @@
-using CALNOREN.Base.ThreadInterfaces;
-using CALNOREN.Framework.ViewModels;
-using CALNOREN.Framework.Views.ContentViews;
 using Microsoft.AppCenter.Analytics;
 using SELROZO.Anywhere.ViewModels;
-using SELROZO.Anywhere.ViewModels.Enum;
 using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Views.ContentViews

@@ -2,6 +2,7 @@ using System.Collections.ObjectModel;
 using SELROZO.Anywhere.Common.Controls;
 using SELROZO.Anywhere.ViewModels;
 using Xamarin.Forms;
+using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 using ZXing.Net.Mobile.Forms;
@@ -57,7 +58,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
         private void SearchBar_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             // if the property that changed was "IsVisible"
-            if (e.PropertyName == VisualElement.IsVisibleProperty.PropertyName)
+            if (e.PropertyName == Xamarin.Forms.VisualElement.IsVisibleProperty.PropertyName)
             {
                 // if the searchbar just got visible the we should focus the entry
                 // else we should unfocus it so the the keyboard will hide

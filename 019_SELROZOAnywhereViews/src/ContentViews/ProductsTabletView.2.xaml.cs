@@ -2,9 +2,6 @@ using Microsoft.AppCenter.Analytics;
 using SELROZO.Anywhere.Common;
 using SELROZO.Anywhere.Common.Controls;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Common.Utils;
-using SELROZO.Anywhere.ViewModels.ContentViewModels;
-using SELROZO.Anywhere.ViewModels.Interfaces;
 using SELROZO.Anywhere.Core;
 using SELROZO.Anywhere.Models;
 using Telerik.XamarinForms.Input;
@@ -21,6 +18,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 
         #endregion
 
+        #region Templates
 
         private ControlTemplate CreateTabHeaderTemplate()
         {

@@ -47,7 +47,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
-            SearchBar.SetSearchBarStyle(searchBar.On<iOS>(), UISearchBarStyle.Minimal);
+            Xamarin.Forms.PlatformConfiguration.iOSSpecific.SearchBar.SetSearchBarStyle(searchBar.On<iOS>(), UISearchBarStyle.Minimal);
         }
 
         #region Events
@@ -60,7 +60,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 ? AnimationSlideState.In
                 : AnimationSlideState.Out;
 
-            if (sender is VisualElement vs)
+            if (sender is Xamarin.Forms.VisualElement vs)
             {
                 _ = Task.Run(async () =>
                 {

@@ -1,5 +1,4 @@
 using SELROZO.Anywhere.Common.Helpers;
-using SELROZO.Anywhere.Common.Interface.ViewModels;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
 

@@ -1,9 +1,7 @@
 using SELROZO.Anywhere.Common.Controls;
 using SELROZO.Anywhere.Common.Enums;
 using SELROZO.Anywhere.Models;
-using SELROZO.Anywhere.Models.RemoteConfiguration;
 using SELROZO.Anywhere.Service.Common;
-using SELROZO.Anywhere.Service.ProcessStatus;
 using SELROZO.Anywhere.ViewModels;
 using Telerik.XamarinForms.Primitives;
 using Xamarin.Forms;

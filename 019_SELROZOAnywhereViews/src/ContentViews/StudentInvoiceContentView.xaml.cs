@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using SELROZO.Anywhere.ViewModels.Resources;
 using Telerik.XamarinForms.Primitives;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;

@@ -98,11 +98,11 @@ namespace SELROZO.Anywhere.Views.ContentViews
             otherAmountEntry.SetValue(RadEntry.BorderStyleProperty, entryBorderStyle);
 
             var minMaxPopup = new RadPopup();
-            minMaxPopup.SetValue(PopupBase.PlacementProperty, PlacementMode.Bottom);
-            minMaxPopup.SetBinding(PopupBase.IsOpenProperty, new Binding("Parent.BindingContext.MinMaxVisible", source: this));
-            minMaxPopup.SetValue(PopupBase.AnimationTypeProperty, PopupAnimationType.Fade);
+            minMaxPopup.SetValue(RadPopup.PlacementProperty, PlacementMode.Bottom);
+            minMaxPopup.SetBinding(RadPopup.IsOpenProperty, new Binding("Parent.BindingContext.MinMaxVisible", source: this));
+            minMaxPopup.SetValue(RadPopup.AnimationTypeProperty, PopupAnimationType.Fade);
             minMaxPopup.PropertyChanged += MinMaxPopup_PropertyChanged;
-            minMaxPopup.SetValue(PopupBase.IsModalProperty, false);
+            minMaxPopup.SetValue(RadPopup.IsModalProperty, false);
 
             var minMaxBorder = new RadBorder
             {
@@ -160,7 +160,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
             minMaxLayout.Children.Add(maxLayout);
 
             minMaxBorder.Content = minMaxLayout;
-            minMaxPopup.SetValue(PopupBase.ContentProperty, minMaxBorder);
+            minMaxPopup.SetValue(RadPopup.ContentProperty, minMaxBorder);
             otherAmountEntry.SetValue(RadPopup.PopupProperty, minMaxPopup);
 
             var entryLayout = new StackLayout();

@@ -1,5 +1,3 @@
-using SELROZO.Anywhere.Models.Models;
-using SELROZO.Anywhere.ViewModels.ContentViews;
 using Telerik.XamarinForms.Common.Data;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,7 +1,5 @@
 using CALNOREN.Card.Reader.Core.Enums;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Models.Enums;
-using SELROZO.Anywhere.Models.Settings;
 using SELROZO.Anywhere.ViewModels;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -27,7 +27,7 @@ namespace SELROZO.Anywhere.Views.Modals
             root.SetBinding(SafeArea.HasSafeAreaProperty, new Binding("HasSafeArea"));
             root.SetValue(SafeArea.IgnoreBottomPaddingProperty, false);
             root.Triggers.Add(LandscapeTrigger(typeof(FlexLayout),
-                new Setter { Property = Layout.PaddingProperty, Value = Idiom(new Thickness(0), new Thickness(0, 20, 0, 0)) }));
+                new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = Idiom(new Thickness(0), new Thickness(0, 20, 0, 0)) }));
 
             // Demo mode banner
             var demoHeader = new HeaderTemplate

@@ -1,5 +1,3 @@
-using Telerik.XamarinForms.DataGridInternal;
-using Telerik.XamarinForms.InputControls;
 using Xamarin.Forms;
 using SELROZO.Anywhere.ViewModels;
 using SELROZO.Anywhere.Common.Pages;

@@ -37,7 +37,7 @@ namespace SELROZO.Anywhere.Views.Modals
             mainLayout.SetBinding(SafeArea.HasSafeAreaProperty, "HasSafeArea");
             mainLayout.SetValue(SafeArea.IgnoreBottomPaddingProperty, false);
             mainLayout.Triggers.Add(LandscapeTrigger(typeof(FlexLayout),
-                new Setter { Property = Layout.PaddingProperty, Value = Idiom<Thickness>(0, new Thickness(0, 20, 0, 0)) }));
+                new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = Idiom<Thickness>(0, new Thickness(0, 20, 0, 0)) }));
 
             // Header
             var iconLabel = new Label

@@ -47,7 +47,7 @@ namespace SELROZO.Anywhere.Views.Modals
                 typeof(FlexLayout),
                 new Setter
                 {
-                    Property = Layout.PaddingProperty,
+                    Property = Xamarin.Forms.Layout.PaddingProperty,
                     Value = ByIdiom(
                         Device.RuntimePlatform == Device.iOS ? new Thickness(0, 0, 0, 20) : new Thickness(0),
                         new Thickness(0, 20, 0, 0))

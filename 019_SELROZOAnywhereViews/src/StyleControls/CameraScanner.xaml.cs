@@ -1,6 +1,7 @@
 using System.Windows.Input;
 using Xamarin.CommunityToolkit.Behaviors;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views.StyleControls
 {

@@ -2,6 +2,7 @@
 // properties, and AddBehavior/RemoveBehavior, which the EntryMask and IsCanada callbacks call.
 using System.Windows.Input;
 using SELROZO.Anywhere.Common;
+using SELROZO.Anywhere.Common.Enums;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

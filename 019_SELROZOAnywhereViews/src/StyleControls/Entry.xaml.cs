@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Input;
 using SELROZO.Anywhere.Common;
+using SELROZO.Anywhere.Common.Enums;
 using SELROZO.Anywhere.Views.Behaviors;
 using Telerik.XamarinForms.Input;
 using Xamarin.Forms;

@@ -2,7 +2,6 @@ using Xamarin.Forms;
 
 using SELROZO.Anywhere.Common.Extensions;
 using SELROZO.Anywhere.Models;
-using static SELROZO.Anywhere.Common.Keys;
 
 namespace SELROZO.Anywhere.Views.Templates
 {

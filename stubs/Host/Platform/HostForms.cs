@@ -25,7 +25,7 @@ namespace SELROZO.Anywhere.Host
             Device.SetFlowDirection(FlowDirection.LeftToRight);
             DependencyService.Register<IDispatcherProvider, HostDispatcher>();
             DependencyService.Register<ISystemResourcesProvider, HostSystemResources>();
-            Registrar.RegisterAll(new[] { typeof(ExportFontAttribute) });
+            Xamarin.Forms.Internals.Registrar.RegisterAll(new[] { typeof(ExportFontAttribute) });
 
             MessagingCenter.Subscribe<Page, AlertArguments>(dialogs, Page.AlertSignalName, (page, arguments) => dialogs.Open(new AlertDialog(arguments)));
             MessagingCenter.Subscribe<Page, ActionSheetArguments>(dialogs, Page.ActionSheetSignalName, (page, arguments) => dialogs.Open(new ActionSheetDialog(arguments)));

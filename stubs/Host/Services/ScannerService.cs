@@ -35,14 +35,6 @@ namespace SELROZO.Anywhere.Host.Services
 
         public event EventHandler ScannerRegistered;
 
-        /// <summary>
-        /// Hands a barcode to the scanners: the one that is open reports it.
-        /// </summary>
-        public void Scan(string barcode)
-        {
-            _bonded.ForEach(scanner => scanner.Scan(barcode));
-        }
-
         public IReadOnlyList<IBarcodeScanner> GetAvailableScanners()
         {
             return new ReadOnlyCollection<IBarcodeScanner>(_bonded.Cast<IBarcodeScanner>().ToList());

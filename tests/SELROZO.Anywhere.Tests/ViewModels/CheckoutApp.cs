@@ -22,32 +22,46 @@ namespace SELROZO.Anywhere.Tests.ViewModels;
 
 // The app started headless as the host starts it: the platform's services (here answering with defaults), the
 // platform setup on CommonSetup with the service assembly, Registration.Init in the Demo environment of the shipped
-// settings, and the IMediator registration of AppShell. The Forms main thread is the calling thread.
+// settings, and the IMediator registration of AppShell. Without a Forms platform, the calling thread is the main thread.
 public sealed class CheckoutApp
 {
     public CheckoutApp()
     {
-        Device.PlatformServices = new InlinePlatformServices();
-        Device.SetIdiom(TargetIdiom.Phone);
+        try
+        {
+            _ = Device.PlatformServices;
+        }
+        catch (InvalidOperationException)
+        {
+            Device.PlatformServices = new InlinePlatformServices();
+        }
 
         var container = TinyIoCContainer.Current;
-        string Asset(string name) => Path.Combine(AppContext.BaseDirectory, "Assets", name);
-        using (var appSettings = File.OpenRead(Asset("appSettings.json")))
-        using (var endpoints = File.OpenRead(Asset("endpoints.json")))
-        using (var payInPerson = File.OpenRead(Asset("payInPerson.json")))
+        if (!container.CanResolve<IApplicationSettings>(ResolveOptions.FailUnregisteredOnly))
         {
+            string Asset(string name) => Path.Combine(AppContext.BaseDirectory, "Assets", name);
+            using var appSettings = File.OpenRead(Asset("appSettings.json"));
+            using var endpoints = File.OpenRead(Asset("endpoints.json"));
+            using var payInPerson = File.OpenRead(Asset("payInPerson.json"));
             container.Register<IApplicationSettings>(ApplicationSettings.ReadSettings(appSettings, endpoints, payInPerson));
         }
 
-        container.Register(Defaults<IPersist>.Create());
-        container.Register(Defaults<IPlatformInfo>.Create());
-        container.Register(Defaults<IDialogService>.Create());
-        container.Register(Defaults<IDeviceOrientation>.Create());
-        container.Register(Defaults<IScannerService>.Create());
-        container.Register(Defaults<IEventTracker>.Create());
+        Platform<IPersist>();
+        Platform<IPlatformInfo>();
+        Platform<IDialogService>();
+        Platform<IDeviceOrientation>();
+        Platform<IScannerService>();
+        Platform<IEventTracker>();
 
-        new PlatformSetup(new RegistrationBuilder(new IoCProvider(container))).Setup();
-        new Registration().Init();
+        // Other tests of this process may have started the app already (Registration keeps the first settings it
+        // resolves): then only the environment is set back to Demo.
+        if (!container.CanResolve<IAppSession>(ResolveOptions.FailUnregisteredOnly))
+        {
+            new PlatformSetup(new RegistrationBuilder(new IoCProvider(container))).Setup();
+            new Registration().Init();
+        }
+
+        new Registration().SetEnvironment(ApplicationEnvironment.Demo, false);
 
         container.Register<IMediator>((c, _) =>
         {
@@ -78,6 +92,14 @@ public sealed class CheckoutApp
         var vm = TinyIoCContainer.Current.Resolve<ProcessCheckoutViewModel>();
         await Until(() => vm.Mediator.Step == (int)Step.PaymentMethods);
         return vm;
+    }
+
+    private static void Platform<T>() where T : class
+    {
+        if (!TinyIoCContainer.Current.CanResolve<T>(ResolveOptions.FailUnregisteredOnly))
+        {
+            TinyIoCContainer.Current.Register(Defaults<T>.Create());
+        }
     }
 
     public static async Task Until(Func<bool> condition)
