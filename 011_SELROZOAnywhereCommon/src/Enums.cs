@@ -54,7 +54,7 @@ namespace SELROZO.Anywhere.Common
         Expiration = ExpirationDate,
         Ccv = CVV,
         CheckAccountNumber = AccountNumber,
-        CheckRoutingNumber,
+        CheckRoutingNumber = AmexCVV + 1,
         Card15,
         Card16,
         Decimal,

@@ -41,7 +41,7 @@ namespace SELROZO.Anywhere.Views
                                 new Label
                                 {
                                     AutomationId = "Acknowledgement",
-                                    Text = Resources.DelieveryAcknowledgement,
+                                    Text = Common.Properties.Resources.DelieveryAcknowledgement,
                                     TextColor = (Color) Application.Current.Resources["PrimaryBlueColor"],
                                     FontFamily = (string)Application.Current.Resources["RegularFont"],
                                     HorizontalTextAlignment = TextAlignment.Center,

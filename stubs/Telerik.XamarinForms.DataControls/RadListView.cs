@@ -26,6 +26,8 @@ namespace Telerik.XamarinForms.DataControls
 
         public event EventHandler<ItemTapEventArgs> ItemTapped;
         public event EventHandler<NotifyCollectionChangedEventArgs> SelectionChanged;
+        // Raised by a swipe, which needs a touch renderer; with none it is never raised.
+        public event EventHandler<ItemSwipeCompletedEventArgs> ItemSwipeCompleted;
 
         public IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
         public DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }

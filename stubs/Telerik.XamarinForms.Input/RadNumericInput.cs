@@ -4,8 +4,10 @@ using System.Globalization;
 using System.Windows.Input;
 using Xamarin.Forms;
 
-namespace Telerik.XamarinForms.Input.NumericInput
+namespace Telerik.XamarinForms.Input
 {
+    using Telerik.XamarinForms.Input.NumericInput;
+
     public enum ValueChangeMode
     {
         OnKeystroke,
@@ -32,7 +34,7 @@ namespace Telerik.XamarinForms.Input.NumericInput
             IncreaseCommand = new Command(() => Value = (Value ?? 0) + Step, () => !IsReadOnly);
             var decrease = new NumericInputButton { Text = "-", Command = DecreaseCommand };
             var increase = new NumericInputButton { Text = "+", Command = IncreaseCommand };
-            _entry.SetBinding(InputView.IsReadOnlyProperty, new Binding(nameof(IsEditable), source: this, converter: new NotConverter()));
+            _entry.SetBinding(RadEntry.IsReadOnlyProperty, new Binding(nameof(IsEditable), source: this, converter: new NotConverter()));
             _entry.TextChanged += (s, e) => { if (ValueChangeMode == ValueChangeMode.OnKeystroke) ReadEntry(); };
             _entry.Unfocused += (s, e) => ReadEntry();
             _entry.Completed += (s, e) => ReadEntry();
@@ -76,18 +78,18 @@ namespace Telerik.XamarinForms.Input.NumericInput
         }
     }
 
+    public class RadNumericUpDown : RadNumericInput
+    {
+    }
+}
+
+namespace Telerik.XamarinForms.Input.NumericInput
+{
     public class NumericInputButton : RadButton
     {
     }
 
     public class NumericInputEntry : RadEntry
-    {
-    }
-}
-
-namespace Telerik.XamarinForms.Input
-{
-    public class RadNumericUpDown : NumericInput.RadNumericInput
     {
     }
 }

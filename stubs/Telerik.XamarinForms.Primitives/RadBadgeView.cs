@@ -45,7 +45,7 @@ namespace Telerik.XamarinForms.Primitives
         public Easing BadgeAnimationEasing { get => (Easing)GetValue(BadgeAnimationEasingProperty); set => SetValue(BadgeAnimationEasingProperty, value); }
         public string BadgeFontFamily { get => _badge.FontFamily; set => _badge.FontFamily = value; }
         public double BadgeFontSize { get => _badge.FontSize; set => _badge.FontSize = value; }
-        public double BadgeCornerRadius { get; set; }
+        public Thickness BadgeCornerRadius { get; set; }
         public double BadgeOffsetX { get => _badge.TranslationX; set => _badge.TranslationX = value; }
         public double BadgeMinimumWidth { get => _badge.MinimumWidthRequest; set => _badge.MinimumWidthRequest = value; }
         public double BadgeMinimumHeight { get => _badge.MinimumHeightRequest; set => _badge.MinimumHeightRequest = value; }

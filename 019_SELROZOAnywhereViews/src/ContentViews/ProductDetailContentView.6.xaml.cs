@@ -68,7 +68,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 entry.VerticalOptions = LayoutOptions.End;
                 entry.Keyboard = Keyboard.Text;
                 entry.AutomationId = "WebFormText";
-                entry.Behaviors.Add(new FilterUTF16Behavior());
+                entry.Behaviors.Add(new RadFilterUTF16Behavior());
                 grid.Children.Add(entry);
 
                 container.Children.Add(grid);
