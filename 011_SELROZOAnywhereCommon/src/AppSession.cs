@@ -18,7 +18,7 @@ namespace SELROZO.Anywhere.Common
 
         public District CurrentDistrict { get; set; }
 
-        public IUserSettings UserSettings { get; set; }
+        public IUserSettings UserSettings { get; set; } = new UserSettings();
 
         public IEnumerable<Store> CurrentStores { get; set; }
 

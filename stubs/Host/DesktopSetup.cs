@@ -3,11 +3,14 @@
 // assets shipped beside this program; the APP_ENVIRONMENT environment variable (the host's --environment option),
 // when set, picks the environment in place of appSettings.json's.
 using FFImageLoading;
+using CALNOREN.Card.Reader.Core.Enums;
 using CALNOREN.Card.Reader.Core.Interfaces;
 using CALNOREN.Card.Reader.Core.Models;
+using CALNOREN.Card.Reader.Devices.C2X;
 using CALNOREN.Card.Reader.Devices.PAX;
 using CALNOREN.Card.Reader.Devices.Quest;
 using SELROZO.Anywhere.Common;
+using SELROZO.Anywhere.Common.Helpers;
 using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Core;
 using SELROZO.Anywhere.Core.Interfaces;
@@ -59,8 +62,8 @@ namespace SELROZO.Anywhere.Host
 
             builder.Register(appSettings);
 
-            // ---- IBluetoothService: Android registers the C2X reader here (builder.Register<IBluetoothService>(C2XReader.Instance)).
-            // ---- Its device stand-in comes with a later issue; until then nothing is registered for it.
+            //Register that you want the C2X device discoverable by the IBluetoothService interface
+            builder.Register<IBluetoothService>(C2XReader.Instance);
             PAXReaderProvider.Instance.RegisterSocketHandler<TcpSocketClient>();
 
             IApplicationSettings applicationSettings = TinyIoCContainer.Current.Resolve<IApplicationSettings>();
@@ -110,8 +113,80 @@ namespace SELROZO.Anywhere.Host
             }
             else
             {
-                // ---- "C2X/C3X" (Bluetooth/audio C2X reader) goes here, as Android adds it before "PAX EMV":
-                // ---- its device stand-in comes with a later issue.
+                supportedCardReaders.Add(new SupportedCardReader
+                {
+                    Name = "C2X/C3X",
+                    IsExternal = false,
+                    IsBluetooth = true,
+                    FactoryMethod = async cardReader =>
+                    {
+                        try
+                        {
+                            builder.Register<IReaderProvider>(C2XReader.Instance)
+                                .Register<ISwipeProvider>(C2XReader.Instance)
+                                .Register<IEmvProvider>(C2XReader.Instance)
+                                .Register<IUpdateOverAir>(C2XReader.Instance)
+                                .Register<ITransactionProvider<ITransaction>>(null);
+
+                            OtaUpdateChecker.DeviceConnected = null;
+                            C2XReader.Instance.Init("lorbetix1", "lorbetix1", "lorbetix2", "lorbetix2", "https://api.emms.lorbetix.com/");
+                            C2XReader.Instance.OnLog += Logger;
+                            C2XReader.Instance.OnBluetoothConnected += device =>
+                            {
+                                OtaUpdateChecker.DeviceConnected?.Invoke();
+                            };
+
+                            if (!string.IsNullOrEmpty(cardReader.BluetoothName) && cardReader.IsBluetooth)
+                            {
+                                if (!C2XReader.Instance.IsConnected())
+                                {
+                                    TimeSpan totalTimeToRetry = TimeSpan.FromSeconds(2);
+                                    bool result = await RetryHelper.RetryOnOutcome(3, totalTimeToRetry, true, () =>
+                                    {
+                                        var c2XDevice = new C2XDevice
+                                        {
+                                            Name = cardReader.BluetoothName,
+                                            ConnectionType = ConnectionType.Bluetooth,
+                                        };
+                                        return C2XReader.Instance.ConnectBluetoothDevice(c2XDevice);
+                                    });
+
+                                    if (result)
+                                    {
+                                        //When app is cold start and device is connected, begin check for updates
+                                        OtaUpdateChecker.RunOtaUpdateChecker();
+                                        SetDevice(cardReader, C2XReader.Instance.CurrentDevice);
+                                    }
+                                }
+                                else
+                                {
+                                    //When app has been going, but device is already connected
+                                    OtaUpdateChecker.RunOtaUpdateChecker();
+                                    SetDevice(cardReader, C2XReader.Instance.CurrentDevice);
+                                }
+
+                                //If the app comes back from the background with the device connected
+                                OtaUpdateChecker.DeviceConnected += () =>
+                                {
+                                    OtaUpdateChecker.RunOtaUpdateChecker();
+                                };
+                            }
+                            else
+                            {
+                                await C2XReader.Instance.ConnectAudioDevice(new C2XDevice
+                                {
+                                    Name = cardReader.BluetoothName,
+                                    ConnectionType = ConnectionType.Audio
+                                });
+                                SetDevice(cardReader, C2XReader.Instance.CurrentDevice);
+                            }
+                        }
+                        catch (Exception)
+                        {
+
+                        }
+                    }
+                });
 
                 supportedCardReaders.Add(new SupportedCardReader
                 {

@@ -9,6 +9,7 @@ using SELROZO.Anywhere.Core.Configuration;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.Host.Services;
 using SELROZO.Anywhere.Registrar;
+using SELROZO.Anywhere.Views;
 using TinyIoC;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -66,8 +67,7 @@ namespace SELROZO.Anywhere.Host
                 }
             };
 
-            // return new FormsApp();
-            throw new NotSupportedException("The app's views (019, FormsApp) are not in the build yet.");
+            return new FormsApp();
         }
 
         // MainActivity.OnBackPressed: the top modal's, else the top page's, custom back action; false lets the page

@@ -1,0 +1,111 @@
+using System.Diagnostics;
+using System.Text;
+
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Starts the app headless as `dotnet run --project stubs/Host` does: the host program (referenced, so it lies beside
+// the tests) in a process of its own, as the app's state (container, Forms) is one per process, with a fresh data
+// folder (first run), driven by the text driver's commands on its input.
+public sealed class HostApp : IDisposable
+{
+    private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(60);
+    private readonly Process _process;
+    private readonly StringBuilder _output = new();
+    private int _mark;
+
+    private HostApp(string environment)
+    {
+        DataDirectory = Directory.CreateTempSubdirectory("host-app-").FullName;
+        var dotnet = System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet";
+        var start = new ProcessStartInfo(dotnet)
+        {
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            RedirectStandardError = true,
+            UseShellExecute = false,
+        };
+        start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "SELROZO.Anywhere.Host.dll"));
+        start.ArgumentList.Add("--environment");
+        start.ArgumentList.Add(environment);
+        start.Environment["APP_DATA_DIRECTORY"] = DataDirectory;
+        _process = new Process { StartInfo = start };
+        _process.OutputDataReceived += (sender, e) => Append(e.Data);
+        _process.ErrorDataReceived += (sender, e) => Append(e.Data);
+        _process.Start();
+        _process.BeginOutputReadLine();
+        _process.BeginErrorReadLine();
+    }
+
+    public string DataDirectory { get; }
+
+    public static HostApp Start(string environment) => new HostApp(environment);
+
+    /// <summary>
+    /// Sends a text driver command; WaitFor then reads what follows it.
+    /// </summary>
+    public void Send(string command)
+    {
+        lock (_output)
+        {
+            _mark = _output.Length;
+        }
+
+        _process.StandardInput.WriteLine(command);
+    }
+
+    /// <summary>
+    /// Waits until the output since the last command holds the text; returns that output.
+    /// </summary>
+    public string WaitFor(string text)
+    {
+        var until = DateTime.UtcNow + Timeout;
+        while (true)
+        {
+            string since;
+            lock (_output)
+            {
+                since = _output.ToString(_mark, _output.Length - _mark);
+            }
+
+            if (since.Contains(text))
+            {
+                return since;
+            }
+
+            if (DateTime.UtcNow > until || _process.HasExited)
+            {
+                throw new TimeoutException($"'{text}' did not show; the app printed:{System.Environment.NewLine}{since}");
+            }
+
+            Thread.Sleep(50);
+        }
+    }
+
+    private void Append(string line)
+    {
+        if (line == null)
+        {
+            return;
+        }
+
+        lock (_output)
+        {
+            _output.AppendLine(line);
+        }
+    }
+
+    public void Dispose()
+    {
+        if (!_process.HasExited)
+        {
+            _process.StandardInput.WriteLine("quit");
+            if (!_process.WaitForExit(10000))
+            {
+                _process.Kill(true);
+            }
+        }
+
+        _process.Dispose();
+        Directory.Delete(DataDirectory, true);
+    }
+}
