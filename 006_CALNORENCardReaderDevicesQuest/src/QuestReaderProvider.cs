@@ -194,6 +194,7 @@ public sealed class QuestReaderProvider : ISwipeProvider, ITransactionProvider<I
         {
             throw new QuestNotInitializedException();
         }
+        QuestClient.ApplyApiKeyHeader(QuestClient.Instance.Client, Guid.NewGuid().ToString());
         return await QuestClient.Instance.Client.GetFromJsonAsync<IEnumerable<ResponseModels.Transaction>>("transactions");
     }
 

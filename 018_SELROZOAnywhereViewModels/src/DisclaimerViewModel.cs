@@ -168,7 +168,7 @@ namespace SELROZO.Anywhere.ViewModels
                 return;
             }
 
-            _parameter = NavContext.Pop(query["key"]) as Tuple<DisclaimerType, string>;
+            _parameter = NavContext.Pop(query["key"], true) as Tuple<DisclaimerType, string> ?? _parameter;
         }
         #endregion
 

@@ -19,6 +19,8 @@ namespace SELROZO.Anywhere.Views
         public AppShell()
         {
             InitializeComponent();
+            SetMenuItemTemplate(NeedHelpMenuItem, LoadDataTemplate());
+            SetMenuItemTemplate(AppInfoMenuItem, new DataTemplate(CreateAppInfoView));
 
             VersionTracking.Track();
 

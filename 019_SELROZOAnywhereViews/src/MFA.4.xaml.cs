@@ -40,7 +40,7 @@ namespace SELROZO.Anywhere.Views
 				HorizontalOptions = LayoutOptions.EndAndExpand,
 				BackgroundColor = (Color)Application.Current.Resources["PrimaryLightBlueSelectedItemBGColor"],
 				TextColor = (Color)Application.Current.Resources["PrimaryDarkBlueTextColor"],
-				FontFamily = (string)Application.Current.Resources["IconsFont"],
+				FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["IconsFont"],
 				Text = "\uF00D"
 			};
 			Grid.SetColumn(closeButton, 1);
@@ -92,7 +92,7 @@ namespace SELROZO.Anywhere.Views
 			switchAccountText.Spans.Add(new Span
 			{
 				Text = "\uF2F1",
-				FontFamily = (string)Application.Current.Resources["IconsFont"]
+				FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["IconsFont"]
 			});
 			switchAccountText.Spans.Add(new Span { Text = "  Switch Account" });
 

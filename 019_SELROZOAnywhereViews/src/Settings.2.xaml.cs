@@ -116,6 +116,12 @@ namespace SELROZO.Anywhere.Views
             var recordLocationLabel = new Label();
             recordLocationLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.RecordLocationEnabled), BindingMode.TwoWay);
 
+            // Card readers
+            var cardReaderList = new StackLayout { AutomationId = "CardReaderList" };
+            cardReaderList.SetBinding(BindableLayout.ItemsSourceProperty, nameof(SettingsViewModel.CardReaderOptions));
+            BindableLayout.SetItemTemplate(cardReaderList, new DataTemplate(() => new CardReaderTemplate { root = this }.LoadDataTemplate()));
+
+            UserSettingsStack.Children.Add(cardReaderList);
             UserSettingsStack.Children.Add(devicePopup);
             UserSettingsStack.Children.Add(demoModeLabel);
             UserSettingsStack.Children.Add(firstTimeLabel);

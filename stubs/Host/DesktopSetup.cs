@@ -1,7 +1,7 @@
 // Stand-in for 009's PlatformSetup (the Android platform's registrations): the same registrations, in the same order,
 // with this machine's services (stubs/Host/Services) in place of the Android ones. The settings are the Android
 // assets shipped beside this program; the APP_ENVIRONMENT environment variable (the host's --environment option),
-// when set, picks the environment in place of appSettings.json's.
+// when set, picks the environment in place of appSettings.json's; API_URL, when set, replaces that environment's ApiUrl.
 using FFImageLoading;
 using CALNOREN.Card.Reader.Core.Enums;
 using CALNOREN.Card.Reader.Core.Interfaces;
@@ -58,6 +58,11 @@ namespace SELROZO.Anywhere.Host
             if (!string.IsNullOrWhiteSpace(environment))
             {
                 appSettings.Environment = Enum.Parse<ApplicationEnvironment>(environment.Trim(), true);
+            }
+
+            if (System.Environment.GetEnvironmentVariable("API_URL") is string apiUrl && apiUrl.Length > 0)
+            {
+                ((ApplicationSettings.ApiSettingsEntry)appSettings.ApiSettings).ApiUrl = apiUrl;
             }
 
             builder.Register(appSettings);

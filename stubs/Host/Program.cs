@@ -3,6 +3,7 @@
 // (see TextDriver). Options: --idiom Phone|Tablet (sets DEVICE_IDIOM for Xamarin.Essentials.DeviceInfo);
 // --environment Demo|Offline|Lab|Test|Staging|Production|... (sets APP_ENVIRONMENT: the environment the app starts
 // in, in place of appSettings.json's).
+using CALNOREN.Card.Reader.Devices.C2X;
 using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Core;
 using SELROZO.Anywhere.Core.Configuration;
@@ -65,6 +66,15 @@ namespace SELROZO.Anywhere.Host
                 {
                     (scanners.RegisteredScanner as TextDriverScanner)?.Scan(barcode);
                 }
+            };
+
+            HostRunner.Driver.CardPresented = (how, card) =>
+            {
+                var parts = card.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                var taken = how == "swipe" ? C2XReader.Instance.PresentSwipe(parts[0])
+                    : how == "dip" ? C2XReader.Instance.PresentChip(parts[0], parts.Length > 1 ? parts[1].Split(',') : null)
+                    : C2XReader.Instance.PresentTap(parts[0]);
+                return taken ? null : $"the C2X reader took no {how} (false: not connected or not waiting for one)";
             };
 
             return new FormsApp();

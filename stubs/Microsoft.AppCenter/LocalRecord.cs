@@ -9,7 +9,7 @@ namespace Microsoft.AppCenter
     {
         private static readonly object Lock = new object();
 
-        internal static string Folder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "AppCenter");
+        internal static string Folder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "AppCenter");
 
         internal static void Append(string logName, Dictionary<string, object> entry)
         {

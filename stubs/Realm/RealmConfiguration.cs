@@ -7,7 +7,7 @@ namespace Realms
         /// (where the app's files live on a phone; the personal folder may be unset on a desktop).</param>
         public RealmConfiguration(string optionalPath = null)
         {
-            DatabasePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), optionalPath ?? "default.realm");
+            DatabasePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), optionalPath ?? "default.realm");
         }
 
         public string DatabasePath { get; }

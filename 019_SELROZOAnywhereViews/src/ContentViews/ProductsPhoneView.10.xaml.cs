@@ -35,7 +35,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
             {
                 AutomationId = "PhoneSchoolFilterListRemoveButtonIcon",
                 Text = "\uF00D",
-                FontFamily = (string)Application.Current.Resources["IconsFont"],
+                FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["IconsFont"],
                 VerticalTextAlignment = TextAlignment.Center,
                 HorizontalOptions = LayoutOptions.End,
                 VerticalOptions = LayoutOptions.Center,

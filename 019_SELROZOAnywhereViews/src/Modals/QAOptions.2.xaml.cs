@@ -117,7 +117,7 @@ namespace SELROZO.Anywhere.Views.Modals
             Grid.SetColumn(selectLabel, 1);
             environmentGrid.Children.Add(selectLabel);
 
-            var environmentsView = new RepeaterView();
+            var environmentsView = new RepeaterView { AutomationId = "QAEnvironmentList" };
             environmentsView.SetBinding(RepeaterView.ItemsSourceProperty, "Environments");
             Grid.SetRow(environmentsView, 1);
             Grid.SetColumn(environmentsView, 1);

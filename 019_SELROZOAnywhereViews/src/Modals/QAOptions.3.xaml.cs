@@ -52,7 +52,7 @@ namespace SELROZO.Anywhere.Views.Modals
                 var label = new Label
                 {
                     VerticalTextAlignment = TextAlignment.Center,
-                    Style = (Style)FindTemplateResource(parentValues, "RegularFont")
+                    FontFamily = (OnPlatform<string>)FindTemplateResource(parentValues, "RegularFont")
                 };
                 label.SetBinding(Label.TextProperty, "ApplicationEnvironment");
                 label.FontSize = Device.Idiom == TargetIdiom.Phone

@@ -200,6 +200,16 @@ namespace SELROZO.Anywhere.Host
                     yield return "flyout: " + string.Join(" | ", flyout);
                 }
 
+                // a flyout menu item drawn by its own template (bound to the menu item): what it shows
+                foreach (var menuItem in FlyoutItems(shell).Select(i => i.GetType().GetProperty("MenuItem", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(i)).OfType<MenuItem>())
+                {
+                    if (Shell.GetMenuItemTemplate(menuItem)?.CreateContent() is View view)
+                    {
+                        view.BindingContext = menuItem;
+                        yield return $"flyout {Id(menuItem) ?? "-"}: {RowText(menuItem, view)}";
+                    }
+                }
+
                 var tabs = shell.CurrentItem?.Items.Where(s => s.IsVisible).ToList();
                 if (tabs?.Count > 1)
                 {

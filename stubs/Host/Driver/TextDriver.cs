@@ -1,6 +1,6 @@
 // Stand-in for the Android user: prints the screen after each step and reads commands from standard input
 // (typed or piped): tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, back,
-// answer <button>, show, quit. A command whose element or dialog isn't there yet waits for it a while.
+// answer <button>, show, quit; a card at the card reader: swipe <card>, dip <card> [app1,app2], tap <card number>. A command whose element or dialog isn't there yet waits for it a while.
 using System.Reflection;
 using Xamarin.Forms;
 
@@ -41,6 +41,11 @@ namespace SELROZO.Anywhere.Host
         /// The activity's own back handling, run before the page's; true when it handled back.
         /// </summary>
         public Func<bool> BackPressed { get; set; }
+
+        /// <summary>
+        /// The card reader: (swipe|dip|tap, card and its applications) gives null when the reader took the card, else why not.
+        /// </summary>
+        public Func<string, string, string> CardPresented { get; set; }
 
         /// <summary>
         /// Reads commands on a thread of its own; each runs on the main thread. Returns once quit or input ends.
@@ -176,6 +181,10 @@ namespace SELROZO.Anywhere.Host
 
                     Scanned(rest);
                     return null;
+                case "swipe":
+                case "dip":
+                case "tap" when rest.Length > 0 && rest.All(char.IsDigit):
+                    return CardPresented == null ? "no card reader listens" : CardPresented(command, rest);
             }
 
             if (_dialogs.Current != null)
@@ -194,7 +203,7 @@ namespace SELROZO.Anywhere.Host
                     var selected = rest.Split(' ', 2);
                     return Select(selected[0], selected.Length > 1 ? selected[1] : string.Empty);
                 default:
-                    return "commands: tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, back, answer <button>, show, quit";
+                    return "commands: tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, swipe <card>, dip <card> [app1,app2], tap <card>, back, answer <button>, show, quit";
             }
         }
 
@@ -308,7 +317,11 @@ namespace SELROZO.Anywhere.Host
 
         private string Type(string target, string text)
         {
-            var element = Find(target, e => e is InputView || e.GetType().GetProperty("Text")?.CanWrite == true && !(e is Label) && !(e is Button));
+            Func<Element, bool> usable = e => e is InputView || e.GetType().GetProperty("Text")?.CanWrite == true && !(e is Label) && !(e is Button);
+            // an entry shown in a list's row (the first visible one of that id)
+            var element = Find(target, usable) ?? _screen.Elements().Where(Screen.IsList).SelectMany(Screen.Rows).Where(r => r.View != null)
+                .SelectMany(r => ((IElementController)r.View).Descendants().Where(e => Screen.Id(e) == target && usable(e) && ShownIn(e, r.View)))
+                .FirstOrDefault();
             if (element == null)
             {
                 return $"?no entry called '{target}'";
@@ -329,6 +342,19 @@ namespace SELROZO.Anywhere.Host
             }
 
             return null;
+        }
+
+        private static bool ShownIn(Element element, Element row)
+        {
+            for (var e = element; e != null && e != row.Parent; e = e.Parent)
+            {
+                if (e is VisualElement visual && !visual.IsVisible)
+                {
+                    return false;
+                }
+            }
+
+            return true;
         }
 
         private string Select(string target, string row)

@@ -56,6 +56,8 @@ namespace SELROZO.Anywhere.Host
             if (page is Shell shell)
             {
                 shell.Navigated += (sender, e) => ShowShellContent(shell);
+                // as the renderer does when another item or tab comes on screen (Shell sends Navigated once that page is there)
+                shell.PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(Shell.CurrentState)) ShowShellContent(shell); };
                 ShowShellContent(shell);
             }
 

@@ -13,7 +13,7 @@ public sealed class HostApp : IDisposable
     private readonly StringBuilder _output = new();
     private int _mark;
 
-    private HostApp(string environment)
+    private HostApp(string environment, IDictionary<string, string> variables)
     {
         DataDirectory = Directory.CreateTempSubdirectory("host-app-").FullName;
         var dotnet = System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet";
@@ -28,6 +28,11 @@ public sealed class HostApp : IDisposable
         start.ArgumentList.Add("--environment");
         start.ArgumentList.Add(environment);
         start.Environment["APP_DATA_DIRECTORY"] = DataDirectory;
+        foreach (var variable in variables ?? new Dictionary<string, string>())
+        {
+            start.Environment[variable.Key] = variable.Value;
+        }
+
         _process = new Process { StartInfo = start };
         _process.OutputDataReceived += (sender, e) => Append(e.Data);
         _process.ErrorDataReceived += (sender, e) => Append(e.Data);
@@ -38,7 +43,10 @@ public sealed class HostApp : IDisposable
 
     public string DataDirectory { get; }
 
-    public static HostApp Start(string environment) => new HostApp(environment);
+    /// <summary>
+    /// Starts the host; variables (e.g. API_URL) are set in its environment.
+    /// </summary>
+    public static HostApp Start(string environment, IDictionary<string, string> variables = null) => new HostApp(environment, variables);
 
     /// <summary>
     /// Sends a text driver command; WaitFor then reads what follows it.

@@ -213,7 +213,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                 if (SelectedIdentifier is null) return;
 
                 State.SelectedIdentifier = SelectedIdentifier;
-                await Mediator.TransitionTo<ProcessPaymentHandler>(State);
+                TinyIoC.TinyIoCContainer.Current.Resolve<CALNOREN.Card.Reader.Core.Interfaces.IEmvProvider>().SelecteApplication(SelectedIdentifier);
             }));
 
         private System.Collections.Generic.IList<CALNOREN.Card.Reader.Core.Models.ApplicationIdentifier> _identifiers = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Empty<CALNOREN.Card.Reader.Core.Models.ApplicationIdentifier>());

@@ -74,6 +74,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                 case PaymentMethodHandler _ when state.EmvData != null:
 
                 case CreditCardHandler _ when state.EmvData != null:
+                case ApplicationHandler _ when state.EmvData != null:
                     await HandleEmv();
                     break;
 

@@ -1,0 +1,134 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Issue 8, the app on its RemoteEndpoint (Production) against the back-end stand-in (stubs/Backend, its own process
+// on a free port of 127.0.0.1): a clerk logs in and the settings list the server's own stores; a user with MFA gets
+// the verification step.
+public class RemoteTests
+{
+    [Fact]
+    public void A_clerk_logs_in_through_the_server_and_sees_its_stores_in_the_settings()
+    {
+        using var backend = BackendProcess.Start();
+        using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+
+        app.Send("type UsernameText clerk");
+        app.Send("type PasswordText clerk123");
+        app.Send("tap LoginButton");
+        app.WaitFor("(DisclaimerModal DisclaimerModal)");
+        app.Send("tap AcceptOrCloseButton");
+        app.WaitFor("== page: Settings");
+
+        // the seed has three stores (the demo endpoint has six)
+        var shown = string.Empty;
+        for (var i = 0; i < 40 && !shown.Contains("#3 SELROZO.Anywhere.Models.StoreModel"); i++)
+        {
+            Thread.Sleep(100);
+            app.Send("show");
+            shown = app.WaitFor("SaveSettingsButton");
+        }
+
+        Assert.Contains("#3 SELROZO.Anywhere.Models.StoreModel", shown);
+        Assert.DoesNotContain("#4 SELROZO.Anywhere.Models.StoreModel", shown);
+    }
+
+    [Fact]
+    public void A_user_the_server_asks_for_a_code_is_taken_to_the_two_step_verification()
+    {
+        using var backend = BackendProcess.Start();
+        using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+
+        app.Send("type UsernameText mfauser");
+        app.Send("type PasswordText mfa123");
+        app.Send("tap LoginButton");
+
+        Assert.Contains("(MFA MFAModal)", app.WaitFor("2-Step Verification"));
+    }
+
+    // The back-end stand-in in a process of its own on a free port; its console (the codes it "sends") is kept.
+    private sealed class BackendProcess : IDisposable
+    {
+        private readonly Process _process;
+        private readonly StringBuilder _output = new();
+
+        private BackendProcess()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Url = $"http://127.0.0.1:{port}/";
+
+            var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Backend.dll"));
+            start.ArgumentList.Add("--port");
+            start.ArgumentList.Add(port.ToString());
+            _process = new Process { StartInfo = start };
+            _process.OutputDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
+            _process.ErrorDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
+            _process.Start();
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+        }
+
+        public string Url { get; }
+
+        public static BackendProcess Start()
+        {
+            var backend = new BackendProcess();
+            backend.WaitFor("Backend listening");
+            return backend;
+        }
+
+        public string WaitFor(string text)
+        {
+            var until = DateTime.UtcNow.AddSeconds(30);
+            while (true)
+            {
+                string output;
+                lock (_output)
+                {
+                    output = _output.ToString();
+                }
+
+                if (output.Contains(text))
+                {
+                    return output;
+                }
+
+                if (DateTime.UtcNow > until || _process.HasExited)
+                {
+                    throw new TimeoutException($"the back-end did not print '{text}':{System.Environment.NewLine}{output}");
+                }
+
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!_process.HasExited)
+            {
+                _process.Kill(true);
+                _process.WaitForExit(10000);
+            }
+
+            _process.Dispose();
+        }
+    }
+}
