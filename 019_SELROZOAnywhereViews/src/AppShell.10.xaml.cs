@@ -56,7 +56,7 @@ namespace SELROZO.Anywhere.Views
                 var icon = new Label
                 {
                     Text = "\uF017",
-                    FontFamily = (string)(Application.Current.Resources["IconsFont"]),
+                    FontFamily = (string)(OnPlatform<string>)(Application.Current.Resources["IconsFont"]),
                     HorizontalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Start"),
                     VerticalTextAlignment = (TextAlignment)new TextAlignmentConverter().ConvertFromInvariantString("Center"),
                     FontSize = new OnPlatform<double>

@@ -43,7 +43,7 @@ namespace SELROZO.Anywhere.Views
                                     AutomationId = "Acknowledgement",
                                     Text = Common.Properties.Resources.DelieveryAcknowledgement,
                                     TextColor = (Color) Application.Current.Resources["PrimaryBlueColor"],
-                                    FontFamily = (string)Application.Current.Resources["RegularFont"],
+                                    FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["RegularFont"],
                                     HorizontalTextAlignment = TextAlignment.Center,
                                     FontSize = Device.Idiom == TargetIdiom.Phone ? 15 : Device.Idiom == TargetIdiom.Tablet ? 18 : (double)Label.FontSizeProperty.DefaultValue,
                                 }

@@ -120,7 +120,7 @@ namespace SELROZO.Anywhere.Views
                                                     {
                                                         new Label
                                                         {
-                                                            Text = "Close Out", TextColor = Color.FromRgb(71, 42, 4), FontAttributes = FontAttributes.Bold, FontFamily = (string)Application.Current.Resources["MediumFont"],
+                                                            Text = "Close Out", TextColor = Color.FromRgb(71, 42, 4), FontAttributes = FontAttributes.Bold, FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["MediumFont"],
                                                             Padding = new Thickness(20, 10, 0, 0),
                                                             FontSize = new OnIdiom<double> { Phone = 24, Tablet = 26 },
                                                             HorizontalOptions = LayoutOptions.Start,
@@ -150,7 +150,7 @@ namespace SELROZO.Anywhere.Views
                                                             Orientation = StackOrientation.Vertical,
                                                             Children =
                                                             {
-                                                                InColumn(new Label{Text = "Close Out Entire Day", TextColor = (Color)Application.Current.Resources["PrimaryBlackTextColor"], FontAttributes = FontAttributes.Bold, FontFamily = (string)Application.Current.Resources["MediumFont"],
+                                                                InColumn(new Label{Text = "Close Out Entire Day", TextColor = (Color)Application.Current.Resources["PrimaryBlackTextColor"], FontAttributes = FontAttributes.Bold, FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["MediumFont"],
                                                                     FontSize = 16, Padding = new Thickness(10, 0, 0, 0), VerticalTextAlignment = TextAlignment.Center}, 1),
                                                                 InColumn(new Label{Text = "All transactions and shifts", TextColor = (Color)Application.Current.Resources["ThirdTextColor"], FontFamily = "GlobalLightItalic", FontSize = 16, FontAttributes=FontAttributes.Italic, Padding = new Thickness(10, 0, 0, 0), VerticalTextAlignment = TextAlignment.Center}, 1)
                                                             }
@@ -218,7 +218,7 @@ namespace SELROZO.Anywhere.Views
                                                                     Text = "Select a shift to continue",
                                                                     FontSize = 14,
                                                                     TextColor = (Color)Application.Current.Resources["ThirdTextColor"],
-                                                                    FontFamily = (string)Application.Current.Resources["RegularFont"],
+                                                                    FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["RegularFont"],
                                                                     Triggers =
                                                                     {
                                                                         new DataTrigger(typeof(Label))

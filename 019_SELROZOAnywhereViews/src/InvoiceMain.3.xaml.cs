@@ -24,7 +24,7 @@ namespace SELROZO.Anywhere.Views
 					Style = (Style)Application.Current.Resources["StudentInfoLabel"],
 					LineBreakMode = LineBreakMode.TailTruncation,
 					FontAttributes = FontAttributes.Bold,
-					FontFamily = (String)Application.Current.Resources["HeavyFont"],
+					FontFamily = (String)(OnPlatform<string>)Application.Current.Resources["HeavyFont"],
 					AutomationId = "InvoiceMainStudentName",
 				};
 				studentNameLabel.SetBinding(Label.TextProperty, "FullName");
@@ -32,7 +32,7 @@ namespace SELROZO.Anywhere.Views
 				var studentNumberLabel = new Label
 				{
 					FontSize = new OnIdiom<double> { Phone = 13, Tablet = 15 },
-					FontFamily = (String)Application.Current.Resources["MediumFont"],
+					FontFamily = (String)(OnPlatform<string>)Application.Current.Resources["MediumFont"],
 					TextColor = Color.Black,
 					AutomationId = "InvoiceMainStudentNumber",
 				};
@@ -162,7 +162,7 @@ namespace SELROZO.Anywhere.Views
 						VerticalOptions = LayoutOptions.Center,
 						HorizontalOptions = LayoutOptions.Center,
 						FontSize = 18,
-						FontFamily = (String)Application.Current.Resources["IconsFont"],
+						FontFamily = (String)(OnPlatform<string>)Application.Current.Resources["IconsFont"],
 						TextColor = Color.White,
 						Text = "\uf00c",
 					}

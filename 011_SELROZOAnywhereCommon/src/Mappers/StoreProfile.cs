@@ -182,8 +182,7 @@ namespace SELROZO.Anywhere.Common.Mappers
             if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(url))
             {
                 url = url.Trim('/');
-                var uri = new Uri($"{url}{key}");
-                source = _isDemo ? ImageSource.FromFile(key) : ImageSource.FromUri(uri);
+                source = _isDemo ? ImageSource.FromFile(key) : ImageSource.FromUri(new Uri($"{url}{key}"));
             }
             else
             {

@@ -80,7 +80,7 @@ namespace SELROZO.Anywhere.Views.ContentViews {
 					TextColor = Color.White,
 					HorizontalOptions = LayoutOptions.CenterAndExpand,
 					VerticalOptions = LayoutOptions.CenterAndExpand,
-					FontFamily = (string)Application.Current.Resources["IconsFont"],
+					FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["IconsFont"],
 					AutomationId = "ItemQuantity"
 				};
 				if (Device.Idiom == TargetIdiom.Phone) {

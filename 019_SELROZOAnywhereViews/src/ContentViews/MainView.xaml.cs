@@ -18,6 +18,10 @@ namespace SELROZO.Anywhere.Views.ContentViews
         public MainView()
         {
             InitializeComponent();
+            BindableLayout.SetItemTemplate(LeftBarButtons, new DataTemplate(LoadDataTemplate));
+            BindableLayout.SetItemTemplate(RightBarButtons, new DataTemplate(LoadAppBarButtonTemplate));
+            BindableLayout.SetItemTemplate(TicketListView, new DataTemplate(new TicketItemTemplate().LoadDataTemplate));
+            LoadingIndicator.BusyContentTemplate = new ControlTemplate(LoadBusyContentTemplate);
 
             PromoCodeEntry.Focused += (s, e) => SetLayoutPosition(true);
             PromoCodeEntry.Unfocused += (s, e) => SetLayoutPosition(false);

@@ -76,7 +76,7 @@ namespace SELROZO.Anywhere.Views.Modals
                 HorizontalOptions = LayoutOptions.Center,
                 VerticalOptions = LayoutOptions.Center
             };
-            deleteLabel.FontFamily = (string)iconsFont;
+            deleteLabel.FontFamily = (string)(OnPlatform<string>)iconsFont;
             deleteLabel.Text = "\uf2ed"; // Remove
             container.Children.Add(deleteLabel);
 
