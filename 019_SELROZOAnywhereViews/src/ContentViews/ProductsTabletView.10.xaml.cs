@@ -128,7 +128,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                     VerticalOptions = LayoutOptions.CenterAndExpand,
                     HorizontalTextAlignment = TextAlignment.Start,
                     VerticalTextAlignment = TextAlignment.Center,
-                    FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["IconsFont"],
+                    FontFamily = (string)Application.Current.Resources["IconsFont"],
                     FontSize = new OnIdiom<double> { Phone = 14, Tablet = 18 },
                     TextColor = Color.Black,
                     AutomationId = "ProductListExpandCollapseIcon"
@@ -159,7 +159,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                     HorizontalTextAlignment = TextAlignment.Start,
                     VerticalTextAlignment = TextAlignment.Center,
                     FontAttributes = FontAttributes.Bold,
-                    FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["MediumFont"],
+                    FontFamily = (string)Application.Current.Resources["MediumFont"],
                     TextColor = Color.Black,
                     AutomationId = "ProductListExpandCollapseLabel"
                 };
