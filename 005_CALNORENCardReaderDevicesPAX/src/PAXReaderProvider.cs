@@ -143,7 +143,7 @@ public sealed class PAXReaderProvider : IReaderProvider, ISwipeProvider, INetwor
                     ErrorMessage = creditResponse?.ResponseMessage ?? "Unknown error",
                     ErrorType = ErrorType.DataReadingError
                 });
-                return false;
+                return true;
             }
 
             var data = new EmvSwipeData()

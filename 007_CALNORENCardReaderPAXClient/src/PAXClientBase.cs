@@ -54,13 +54,12 @@ namespace CALNOREN.Card.Reader.PAX.Client
         public async Task<object> SendRequest(TerminalCommand request)
         {
             var requestBytes = request.Serialize();
+            var respAttribute = request.GetType().GetTypeInfo().GetCustomAttribute<TerminalCommandAttribute>(true);
 
-            var responseBytes = await SendRequestBytesToTerminal(requestBytes);
+            var responseBytes = await SendRequestBytesToTerminal(requestBytes, respAttribute.ResponseType != null);
 
             if (responseBytes != null)
             {
-                var respAttribute = request.GetType().GetTypeInfo().GetCustomAttribute<TerminalCommandAttribute>(true);
-
                 return ProcessResponse(responseBytes, respAttribute.ResponseType);
             }
 
@@ -72,7 +71,7 @@ namespace CALNOREN.Card.Reader.PAX.Client
             return bytes.Deserialize(responseType) as ResponseCommand;
         }
 
-        private async Task<byte[]> SendRequestBytesToTerminal(byte[] message)
+        private async Task<byte[]> SendRequestBytesToTerminal(byte[] message, bool expectsResponse)
         {
             try
             {
@@ -101,6 +100,9 @@ namespace CALNOREN.Card.Reader.PAX.Client
                         }                                                                        
 
                         await stream.WriteBytes(message, 6, 3000, 3);
+
+                        if (!expectsResponse)
+                            return null;
 
                         byte[] responseData = await stream.ReadAllBytes(3000, 10, this.ValidateLRC, () =>
                         {

@@ -39,10 +39,21 @@ public class TestSetup : CommonSetup
     protected override void BuildRegistration(IRegistrationBuilder builder) => Builds++;
 }
 
-// RegistrationBuilder registers its IoCProvider in TinyIoCContainer.Current: tests that use Current share this collection.
+// RegistrationBuilder registers its IoCProvider in TinyIoCContainer.Current: tests that use Current share this collection,
+// and the started app's provider (its services resolve through it) is put back after each test.
 [Collection("TinyIoCContainer.Current")]
-public class RegistrationTests
+public class RegistrationTests : IDisposable
 {
+    private readonly IIoCProvider _started = TinyIoCContainer.Current.TryResolve(out IIoCProvider provider) ? provider : null;
+
+    public void Dispose()
+    {
+        if (_started != null)
+        {
+            TinyIoCContainer.Current.Register(_started);
+        }
+    }
+
     private static (RegistrationBuilder, IoCProvider) NewBuilder()
     {
         var ioc = new IoCProvider(new TinyIoCContainer());

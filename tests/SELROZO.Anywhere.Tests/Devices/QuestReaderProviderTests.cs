@@ -9,12 +9,34 @@ using CALNOREN.Card.Reader.Devices.Quest.Exceptions;
 
 namespace SELROZO.Anywhere.Tests.Devices;
 
-public class QuestReaderProviderTests
+// QuestClient keeps one HttpClient for the process, its address and x-api-key fixed at its first call: every test that
+// calls the Quest API serves this address (and stops serving it when done) and sets the reader up with these values.
+internal static class QuestAddress
 {
-    // QuestClient keeps one HttpClient for the process, so one fake Quest API serves every test here.
-    private static readonly FakeQuestApi Api = new();
+    public const string ApiKey = "KEY-1", TerminalId = "TERM-7";
 
-    static QuestReaderProviderTests() => QuestReaderProvider.Instance.Init(Api.BaseUrl, "KEY-1", "TERM-7");
+    public static readonly string BaseUrl = FreeUrl();
+
+    private static string FreeUrl()
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+        probe.Stop();
+        return url;
+    }
+}
+
+public class QuestReaderProviderTests : IClassFixture<QuestReaderProviderTests.FakeQuestApi>
+{
+    // one fake Quest API serves every test here
+    private readonly FakeQuestApi Api;
+
+    public QuestReaderProviderTests(FakeQuestApi api)
+    {
+        Api = api;
+        QuestReaderProvider.Instance.Init(QuestAddress.BaseUrl, QuestAddress.ApiKey, QuestAddress.TerminalId);
+    }
 
     [Fact]
     public async Task A_pending_sale_is_polled_until_approved_and_raises_OnSwipe_with_the_card_details()
@@ -74,25 +96,21 @@ public class QuestReaderProviderTests
         await Assert.ThrowsAsync<QuestNotInitializedException>(() => new QuestReaderProvider().WaitForCard(120, 1m));
     }
 
-    private sealed class FakeQuestApi
+    public sealed class FakeQuestApi : IDisposable
     {
         private readonly HttpListener _listener = new();
         private Func<string, string, string> _respond;
-
-        public string BaseUrl { get; }
 
         public List<(string Request, string Body, string ApiKey, string Idempotency)> Requests { get; } = new();
 
         public FakeQuestApi()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            BaseUrl = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
-            probe.Stop();
-            _listener.Prefixes.Add(BaseUrl);
+            _listener.Prefixes.Add(QuestAddress.BaseUrl);
             _listener.Start();
             _ = Task.Run(Serve);
         }
+
+        public void Dispose() => _listener.Close();
 
         public void Start(Func<string, string, string> respond)
         {
@@ -102,9 +120,11 @@ public class QuestReaderProviderTests
 
         private async Task Serve()
         {
-            while (true)
+            while (_listener.IsListening)
             {
-                var context = await _listener.GetContextAsync();
+                HttpListenerContext context;
+                try { context = await _listener.GetContextAsync(); }
+                catch (Exception) when (!_listener.IsListening) { return; }
                 var body = await new StreamReader(context.Request.InputStream).ReadToEndAsync();
                 var request = context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath;
                 Requests.Add((request, body, context.Request.Headers["x-api-key"], context.Request.Headers["x-idempotency-key"]));

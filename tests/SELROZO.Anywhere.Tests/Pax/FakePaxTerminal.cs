@@ -7,6 +7,7 @@ namespace SELROZO.Anywhere.Tests.Pax;
 
 // A PAX terminal on 127.0.0.1 for the tests: reads a request frame up to ETX+LRC, ACKs it (or NAKs),
 // answers with the reply the test gives for the request body, waits for the client's ACK and ends with EOT.
+// With badLrc the reply's LRC is wrong and the terminal sends nothing more, so the client gives up reading it.
 internal sealed class FakePaxTerminal : IDisposable
 {
     public const string FS = "\u001c", US = "\u001f";
@@ -14,15 +15,20 @@ internal sealed class FakePaxTerminal : IDisposable
     private readonly TcpListener _listener = new(IPAddress.Loopback, 0);
     private readonly Func<string, string> _reply;
     private readonly bool _ack;
+    private readonly bool _badLrc;
 
     public ConcurrentQueue<byte[]> Requests { get; } = new();
 
+    // the client's answer to each reply (ACK or NAK)
+    public ConcurrentQueue<int> Answers { get; } = new();
+
     public int Port => ((IPEndPoint)_listener.LocalEndpoint).Port;
 
-    public FakePaxTerminal(Func<string, string> reply, bool ack = true)
+    public FakePaxTerminal(Func<string, string> reply, bool ack = true, bool badLrc = false)
     {
         _reply = reply;
         _ack = ack;
+        _badLrc = badLrc;
         _listener.Start();
         _ = Task.Run(AcceptLoop);
     }
@@ -63,8 +69,17 @@ internal sealed class FakePaxTerminal : IDisposable
             stream.WriteByte(_ack ? (byte)0x06 : (byte)0x15);
             var body = _ack ? _reply(Encoding.ASCII.GetString(request.ToArray(), 1, request.Count - 3)) : null;
             if (body == null) return;
-            await stream.WriteAsync(Frame(body));
-            stream.ReadByte();
+            var frame = Frame(body);
+            if (_badLrc)
+            {
+                frame[^1] ^= 0x7F;
+                await stream.WriteAsync(frame);
+                client.Client.Shutdown(SocketShutdown.Send);
+                Answers.Enqueue(stream.ReadByte());
+                return;
+            }
+            await stream.WriteAsync(frame);
+            Answers.Enqueue(stream.ReadByte());
             stream.WriteByte(0x04);
         }
     }

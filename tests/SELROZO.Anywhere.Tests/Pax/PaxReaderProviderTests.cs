@@ -50,7 +50,8 @@ public class PaxReaderProviderTests
         provider.OnTimeout = () => timedOut = true;
         provider.OnSwipe = _ => Assert.Fail("no swipe expected");
 
-        Assert.False(await provider.WaitForCard(60, 5m, "REF9"));
+        // a reported decline ends the wait (true: the checkout retries a false one, a timeout, with a new sale)
+        Assert.Equal(!timeout, await provider.WaitForCard(60, 5m, "REF9"));
 
         Assert.Equal(timeout, timedOut);
         Assert.Equal(timeout ? null : $"{message} {ErrorType.DataReadingError}", error == null ? null : $"{error.ErrorMessage} {error.ErrorType}");

@@ -6,6 +6,7 @@ using SELROZO.Anywhere.Core;
 using SELROZO.Anywhere.Core.Configuration;
 using SELROZO.Anywhere.Core.Interfaces;
 using SELROZO.Anywhere.Models;
+using SELROZO.Anywhere.Models.Interfaces;
 using SELROZO.Anywhere.Registrar;
 using SELROZO.Anywhere.Service;
 using SELROZO.Anywhere.Service.Common.Interfaces;
@@ -18,7 +19,7 @@ namespace SELROZO.Anywhere.Tests.Service;
 // Started as the host starts the app: a platform setup that adds the service assembly and registers the shipped
 // settings, a persister and the platform info, then Registration.Init.
 [Collection("TinyIoCContainer.Current")]
-public class RegistrationTests
+public class RegistrationTests : IDisposable
 {
     private class FakePlatformInfo : IPlatformInfo
     {
@@ -62,14 +63,30 @@ public class RegistrationTests
         }
     }
 
-    // Registration keeps the first settings it resolves, so the app is started once for these tests.
+    // Registration keeps the first settings it resolves (and the view models the first cart and session), so the app
+    // is started once in the process: here, unless another test class started it already.
     private static readonly Lazy<Registration> Started = new(() =>
     {
-        new TestPlatformSetup().Setup();
         var registration = new Registration();
-        registration.Init();
+        if (!TinyIoCContainer.Current.CanResolve<IAppSession>(ResolveOptions.FailUnregisteredOnly))
+        {
+            new TestPlatformSetup().Setup();
+            registration.Init();
+        }
+
         return registration;
     });
+
+    // The environment the other tests of the process work in is set back after each test.
+    private readonly ApplicationEnvironment _environment;
+
+    public RegistrationTests()
+    {
+        _ = Started.Value;
+        _environment = TinyIoCContainer.Current.Resolve<IApplicationSettings>().Environment;
+    }
+
+    public void Dispose() => Started.Value.SetEnvironment(_environment, false);
 
     [Theory]
     [InlineData(ApplicationEnvironment.Demo, new[] { typeof(DemoModeEndpoint), typeof(OfflineEndpoint) })]

@@ -82,6 +82,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                 case CreditCardHandler _ when state.SwipeData != null:
                 case SignatureHandler _ when state.SwipeData != null:
                 case IPaymentMethodHandler _ when state.SwipeData != null:
+                case QuestPaymentHandler _ when state.SwipeData != null:
                     await HandleSwipe();
                     break;
 
