@@ -24,7 +24,7 @@ namespace SELROZO.Anywhere.Service
         // The shift log lives in the local data service, kept the same way as in demo mode.
         private readonly DemoModeEndpoint _localShifts = new DemoModeEndpoint();
 
-        private static CommunicationFailureException NotAvailableOffline() => new CommunicationFailureException();
+        private static CommunicationFailureException NotAvailableOffline() => new CommunicationFailureException(OfflineMessage, null);
 
         public MobileLogin Login(string userName, string password) => throw NotAvailableOffline();
 

@@ -21,6 +21,7 @@ namespace SELROZO.Anywhere.Views
             InitializeComponent();
             SetMenuItemTemplate(NeedHelpMenuItem, LoadDataTemplate());
             SetMenuItemTemplate(AppInfoMenuItem, new DataTemplate(CreateAppInfoView));
+            SetMenuItemTemplate(ShiftMenuItem, ShiftModeTemplate);
 
             VersionTracking.Track();
 

@@ -54,7 +54,7 @@ namespace SELROZO.Anywhere.Views
                 Text = "\uF05A",
                 BackgroundColor = Color.Transparent,
                 FontSize = 20,
-                FontFamily = FindResource<string>("IconsFont"),
+                FontFamily = (OnPlatform<string>)FindResource<object>("IconsFont"),
                 AutomationId = "ShowNotesIcon"
             };
             notesButton.SetValue(RadButton.HorizontalContentAlignmentProperty, TextAlignment.Start);

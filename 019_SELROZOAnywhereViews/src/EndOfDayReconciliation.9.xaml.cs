@@ -28,7 +28,7 @@ namespace SELROZO.Anywhere.Views
 
 			var billValueLabel = new global::Xamarin.Forms.Label {
 				TextColor = textColor,
-				FontFamily = (string)FindTemplateResource ("MediumFont"),
+				FontFamily = (string)(global::Xamarin.Forms.OnPlatform<string>)FindTemplateResource ("MediumFont"),
 				FontSize = 14,
 			};
 			billValueLabel.SetBinding (global::Xamarin.Forms.Label.TextProperty, new global::Xamarin.Forms.Binding ("BillValue", stringFormat: "{0:C} Bills"));
@@ -99,6 +99,7 @@ namespace SELROZO.Anywhere.Views
 				HeightRequest = 34,
 				BackgroundColor = global::Xamarin.Forms.Color.Transparent,
 				Style = (global::Xamarin.Forms.Style)FindTemplateResource ("CountEntryStyle"),
+				AutomationId = "BillCountEntry",
 			};
 			countEntry.SetBinding (global::Telerik.XamarinForms.Input.RadEntry.TextProperty, new global::Xamarin.Forms.Binding ("BillCount", global::Xamarin.Forms.BindingMode.TwoWay));
 			global::Xamarin.Forms.Grid.SetColumn (countEntry, 1);

@@ -22,7 +22,7 @@ namespace SELROZO.Anywhere.Views {
             };
 
             var tapGesture = new TapGestureRecognizer();
-            tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.NextCommand", source: this.FindByName<Element>("OptionsStack")));
+            tapGesture.SetBinding(TapGestureRecognizer.CommandProperty, new Binding("BindingContext.NextCommand", source: new RelativeBindingSource(RelativeBindingSourceMode.FindAncestor, typeof(StackLayout))));
             tapGesture.SetBinding(TapGestureRecognizer.CommandParameterProperty, ".");
             shadow.GestureRecognizers.Add(tapGesture);
 

@@ -40,7 +40,7 @@ namespace SELROZO.Anywhere.Views
 					FontAttributes = FontAttributes.Bold
 				};
 				label.SetBinding(Label.TextProperty, nameof(AutoPrintModel.Name));
-				label.FontFamily = (string)FindResource("MediumFont");
+				label.FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont");
 				label.FontSize = new OnIdiom<double> { Phone = 14, Tablet = 16 };
 				label.AutomationId = "Checkbox1and2Labels";
 				layout.Children.Add(label);

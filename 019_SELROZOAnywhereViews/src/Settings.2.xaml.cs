@@ -44,14 +44,14 @@ namespace SELROZO.Anywhere.Views
             firstTimeLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.FirstTime), BindingMode.TwoWay);
 
             // Side menu
-            var menuList = new CollectionView();
+            var menuList = new CollectionView { AutomationId = "EnabledMenuItems", ItemTemplate = new DataTemplate(new MenuItemTemplateLoader().LoadDataTemplate) };
             menuList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SettingsViewModel.MenuOptions), BindingMode.TwoWay);
 
             // Default home
             var defaultHomeSwitch = new Switch();
             defaultHomeSwitch.SetBinding(Switch.IsToggledProperty, nameof(SettingsViewModel.ShowDefaultHome), BindingMode.TwoWay);
 
-            var preferredHomeList = new CollectionView { SelectionMode = SelectionMode.Single };
+            var preferredHomeList = new CollectionView { SelectionMode = SelectionMode.Single, AutomationId = "PreferredHomePage", ItemTemplate = (DataTemplate)Resources["PreferredHomePageItemTemplate"] };
             preferredHomeList.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.ShowDefaultHome), BindingMode.TwoWay);
             preferredHomeList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SettingsViewModel.PreferredHomeOptions), BindingMode.TwoWay);
 
@@ -71,7 +71,7 @@ namespace SELROZO.Anywhere.Views
             var searchStoreButton = new Button { Text = "Search" };
             searchStoreButton.SetBinding(Button.CommandProperty, nameof(SettingsViewModel.SearchStoreCommand));
 
-            var storeList = new CollectionView { SelectionMode = SelectionMode.Single };
+            var storeList = new CollectionView { SelectionMode = SelectionMode.Single, AutomationId = "DefaultStores" };
             storeList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SettingsViewModel.Stores), BindingMode.TwoWay);
 
             var featuredItemsLabel = new Label();
@@ -106,15 +106,25 @@ namespace SELROZO.Anywhere.Views
             storeOptionsSwitch.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.ShowDefaultStores), BindingMode.TwoWay);
 
             // Shift mode
-            var shiftModeSwitch = new Switch();
+            var shiftModeSwitch = new Switch { AutomationId = "ShiftModeSwitch" };
             shiftModeSwitch.SetBinding(Switch.IsToggledProperty, nameof(SettingsViewModel.ShiftModeEnabled), BindingMode.TwoWay);
 
             // Location recording
-            var recordLocationSwitch = new Switch();
+            var recordLocationSwitch = new Switch { AutomationId = "RecordLocationSwitch" };
             recordLocationSwitch.SetBinding(Switch.IsToggledProperty, nameof(SettingsViewModel.RecordLocationEnabled), BindingMode.TwoWay);
 
             var recordLocationLabel = new Label();
-            recordLocationLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.RecordLocationEnabled), BindingMode.TwoWay);
+            recordLocationLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.RecordLocationEnabled));
+
+            // Sales tag and receipts-to-print options (their row templates: Settings.9, Settings.10)
+            var salesTagList = new CollectionView { AutomationId = "SalesTagOptions", ItemTemplate = CreateSalesTagOptionTemplate() };
+            salesTagList.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.RecordLocationEnabled));
+            salesTagList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SettingsViewModel.SalesTagOptions));
+
+            var autoPrintList = new CollectionView { AutomationId = "ReceiptsToAutoPrint", ItemTemplate = CreateAutoPrintOptionTemplate() };
+            autoPrintList.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.EnableAutoPrinting));
+            autoPrintList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SettingsViewModel.AutoPrintOptions));
+            AutoPrint.Children.Add(autoPrintList);
 
             // Card readers
             var cardReaderList = new StackLayout { AutomationId = "CardReaderList" };
@@ -139,6 +149,7 @@ namespace SELROZO.Anywhere.Views
             UserSettingsStack.Children.Add(shiftModeSwitch);
             UserSettingsStack.Children.Add(recordLocationSwitch);
             UserSettingsStack.Children.Add(recordLocationLabel);
+            UserSettingsStack.Children.Add(salesTagList);
         }
     }
 }

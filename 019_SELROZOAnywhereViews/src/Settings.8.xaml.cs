@@ -40,7 +40,7 @@ namespace SELROZO.Anywhere.Views
                 storeName.VerticalTextAlignment = TextAlignment.Center;
                 storeName.TextColor = Color.Black;
                 storeName.FontAttributes = FontAttributes.Bold;
-                storeName.FontFamily = (string)FindTemplateResource("MediumFont");
+                storeName.FontFamily = (string)(OnPlatform<string>)FindTemplateResource("MediumFont");
                 switch (Device.Idiom)
                 {
                     case TargetIdiom.Phone:

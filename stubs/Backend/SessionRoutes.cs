@@ -134,6 +134,25 @@ namespace Backend
                 });
             });
 
+            // The identity provider's sign-in page (a provider's Url under ver2/keyssomobilev2, as the app opens it):
+            // a user of that provider signs in and the browser goes back to the app (application=<scheme>) with the
+            // session token.
+            app.MapGet("/ver2/keyssomobilev2/{idp}", (string idp) => Results.Content(
+                "<html><body><form method=\"post\"><input name=\"username\"/><input name=\"password\" type=\"password\"/>"
+                + "<button type=\"submit\">Sign in</button></form></body></html>", "text/html"));
+
+            app.MapPost("/ver2/keyssomobilev2/{idp}", (HttpContext context, string idp) =>
+            {
+                var form = System.Web.HttpUtility.ParseQueryString(context.Items["body"] as string ?? string.Empty);
+                var user = Wire.CheckPassword(state, form["username"], form["password"]);
+                if (!user.IdentityProviders.Any(p => p.Id == idp))
+                {
+                    throw new ApiError(403, $"{user.LoginId} does not sign in through {idp}.");
+                }
+
+                return Results.Redirect($"{context.Query("application") ?? "msbanywhere"}://sso?token={NewSession(state, user).Token}");
+            });
+
             MapPasswordReset(app, state);
         }
 

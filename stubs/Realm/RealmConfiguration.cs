@@ -3,11 +3,13 @@ namespace Realms
 {
     public class RealmConfiguration
     {
-        /// <param name="optionalPath">A file name or path; a relative one is taken in the local application data folder
-        /// (where the app's files live on a phone; the personal folder may be unset on a desktop).</param>
+        /// <param name="optionalPath">A file name or path; a relative one is taken in the app's data folder (where the app's
+        /// files live on a phone): the one the APP_DATA_DIRECTORY environment variable names, else the local application
+        /// data folder (the personal folder may be unset on a desktop).</param>
         public RealmConfiguration(string optionalPath = null)
         {
-            DatabasePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), optionalPath ?? "default.realm");
+            var folder = Environment.GetEnvironmentVariable("APP_DATA_DIRECTORY");
+            DatabasePath = Path.Combine(string.IsNullOrWhiteSpace(folder) ? Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) : folder, optionalPath ?? "default.realm");
         }
 
         public string DatabasePath { get; }

@@ -7,7 +7,7 @@ namespace Telerik.XamarinForms.Primitives
 {
     public class RadSlideView : ContentView
     {
-        public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(RadSlideView), null, propertyChanged: (b, o, n) => ((RadSlideView)b).ShowSelected());
+        public static readonly BindableProperty ItemsSourceProperty = BindableProperty.Create(nameof(ItemsSource), typeof(IEnumerable), typeof(RadSlideView), null, propertyChanged: (b, o, n) => ((RadSlideView)b).OnItemsSourceChanged(o, n));
         public static readonly BindableProperty SelectedIndexProperty = BindableProperty.Create(nameof(SelectedIndex), typeof(int), typeof(RadSlideView), 0, BindingMode.TwoWay, propertyChanged: (b, o, n) => ((RadSlideView)b).ShowSelected());
         public static readonly BindableProperty ItemTemplateProperty = BindableProperty.Create(nameof(ItemTemplate), typeof(DataTemplate), typeof(RadSlideView), null, propertyChanged: (b, o, n) => ((RadSlideView)b).ShowSelected());
         public static readonly BindableProperty ItemTemplateSelectorProperty = BindableProperty.Create(nameof(ItemTemplateSelector), typeof(DataTemplateSelector), typeof(RadSlideView), null, propertyChanged: (b, o, n) => ((RadSlideView)b).ShowSelected());
@@ -28,6 +28,18 @@ namespace Telerik.XamarinForms.Primitives
         public bool IsInfiniteScrollingEnabled { get => (bool)GetValue(IsInfiniteScrollingEnabledProperty); set => SetValue(IsInfiniteScrollingEnabledProperty, value); }
         public LayoutOptions HorizontalContentOptions { get => (LayoutOptions)GetValue(HorizontalContentOptionsProperty); set => SetValue(HorizontalContentOptionsProperty, value); }
         public LayoutOptions VerticalContentOptions { get => (LayoutOptions)GetValue(VerticalContentOptionsProperty); set => SetValue(VerticalContentOptionsProperty, value); }
+
+        // an item replaced or added in an observable source shows at once, as on the device
+        private void OnItemsSourceChanged(object oldItems, object newItems)
+        {
+            if (oldItems is System.Collections.Specialized.INotifyCollectionChanged oldObservable)
+                oldObservable.CollectionChanged -= OnCollectionChanged;
+            if (newItems is System.Collections.Specialized.INotifyCollectionChanged newObservable)
+                newObservable.CollectionChanged += OnCollectionChanged;
+            ShowSelected();
+        }
+
+        private void OnCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) => ShowSelected();
 
         private void ShowSelected()
         {

@@ -77,7 +77,7 @@ namespace SELROZO.Anywhere.Views.Modals
                 lastNameEntry.SetBinding(StyleEntry.TextProperty, new Binding("BindingContext.LastName", BindingMode.TwoWay, source: ShiftModeView));
                 body.Children.Add(lastNameEntry);
 
-                var addButton = new Button
+                var addButton = new RadButton
                 {
                     Text = "Add",
                     CornerRadius = 20,

@@ -97,7 +97,7 @@ namespace SELROZO.Anywhere.Views.Modals
             passwordEntry.SetBinding(StyleEntry.TextProperty, new Binding("BindingContext.Password", source: ShiftModeView));
             form.Children.Add(passwordEntry);
 
-            var validateButton = new Button
+            var validateButton = new RadButton
             {
                 Text = "Validate",
                 CornerRadius = 20,

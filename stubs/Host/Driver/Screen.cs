@@ -233,10 +233,60 @@ namespace SELROZO.Anywhere.Host
 
                 if (IsList(element))
                 {
-                    var index = 1;
-                    foreach (var (item, view) in Rows(element))
+                    foreach (var row in DescribeRows(element, "      "))
                     {
-                        yield return $"      #{index++} {RowText(item, view)}";
+                        yield return row;
+                    }
+                }
+            }
+        }
+
+        // The rows of a list, and under a row the lists shown in it with their rows.
+        private static IEnumerable<string> DescribeRows(Element list, string indent)
+        {
+            var index = 1;
+            foreach (var (item, view) in Rows(list))
+            {
+                yield return $"{indent}#{index++} {RowText(item, view)}";
+                foreach (var nested in InRow(view).Where(e => IsList(e) && e != view))
+                {
+                    yield return $"{indent}  list   {Id(nested) ?? "-"}:";
+                    foreach (var line in DescribeRows(nested, indent + "    "))
+                    {
+                        yield return line;
+                    }
+                }
+            }
+        }
+
+        // The visible elements a row shows (lists in it given, not their insides).
+        private static List<Element> InRow(Element row)
+        {
+            var found = new List<Element>();
+            if ((row is ViewCell cell ? cell.View : row) is Element root)
+            {
+                Walk(root, found, new HashSet<Element>());
+            }
+
+            return found;
+        }
+
+        /// <summary>
+        /// The visible elements shown in a list's rows, depth first, and those in the rows of lists inside them.
+        /// </summary>
+        public static IEnumerable<Element> RowElements(Element list)
+        {
+            foreach (var (_, view) in Rows(list))
+            {
+                foreach (var element in InRow(view))
+                {
+                    yield return element;
+                    if (IsList(element) && element != list)
+                    {
+                        foreach (var nested in RowElements(element))
+                        {
+                            yield return nested;
+                        }
                     }
                 }
             }
@@ -268,6 +318,8 @@ namespace SELROZO.Anywhere.Host
                     return $"date   {id}: {datePicker.Date:yyyy-MM-dd}{disabled}";
                 case ActivityIndicator indicator:
                     return indicator.IsRunning ? $"busy   {id}" : null;
+                case WebView webView:
+                    return $"web    {id}: {(webView.Source as UrlWebViewSource)?.Url}";
                 case View _:
                     if (IsList(element))
                     {

@@ -1,6 +1,7 @@
 // Stand-in for the Android user: prints the screen after each step and reads commands from standard input
 // (typed or piped): tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, back,
 // answer <button>, show, quit; a card at the card reader: swipe <card>, dip <card> [app1,app2], tap <card number>. A command whose element or dialog isn't there yet waits for it a while.
+// What the page itself lacks is looked for in the lists' rows (and in lists shown inside a row).
 using System.Reflection;
 using Xamarin.Forms;
 
@@ -223,9 +224,10 @@ namespace SELROZO.Anywhere.Host
             return "nothing handled back (Android would close the app)";
         }
 
-        private Element Find(string idOrText, Func<Element, bool> usable)
+        private Element Find(string idOrText, Func<Element, bool> usable, bool inRows = false)
         {
-            var elements = _screen.Elements().Where(usable).ToList();
+            // inRows: what the lists' rows show (and the rows of lists inside them), for what the page itself lacks
+            var elements = (inRows ? _screen.Elements().Where(Screen.IsList).SelectMany(Screen.RowElements) : _screen.Elements()).Where(usable).ToList();
             return elements.FirstOrDefault(e => Screen.Id(e) == idOrText)
                 ?? elements.FirstOrDefault(e => string.Equals(Screen.Text(e)?.Trim(), idOrText, StringComparison.OrdinalIgnoreCase))
                 ?? elements.FirstOrDefault(e => Screen.Text(e)?.Contains(idOrText, StringComparison.OrdinalIgnoreCase) == true);
@@ -247,7 +249,16 @@ namespace SELROZO.Anywhere.Host
                 var shell = _screen.Shell;
                 var shellItem = shell == null ? null : Screen.FlyoutItems(shell).Cast<BaseShellItem>().Concat(shell.CurrentItem?.Items ?? Enumerable.Empty<BaseShellItem>())
                     .FirstOrDefault(i => i.AutomationId == target || string.Equals(i.Title, target, StringComparison.OrdinalIgnoreCase));
-                return shellItem == null ? $"?nothing to tap called '{target}'" : TapShellItem(shell, shellItem);
+                if (shellItem != null)
+                {
+                    return TapShellItem(shell, shellItem);
+                }
+
+                element = Find(target, e => TapTarget(e) != null, true);
+                if (element == null)
+                {
+                    return $"?nothing to tap called '{target}'";
+                }
             }
 
             if (element is VisualElement visual && !visual.IsEnabled)
@@ -359,7 +370,7 @@ namespace SELROZO.Anywhere.Host
 
         private string Select(string target, string row)
         {
-            var element = Find(target, e => Screen.IsList(e) || e is Picker);
+            var element = Find(target, e => Screen.IsList(e) || e is Picker) ?? Find(target, e => Screen.IsList(e) || e is Picker, true);
             if (element == null)
             {
                 return $"?no list called '{target}'";
@@ -406,10 +417,29 @@ namespace SELROZO.Anywhere.Host
                     break;
             }
 
-            // The row's view (or the first view in it) that has a tap gesture gets the touch.
+            // The row's view (or the first view in it) that has a tap gesture gets the touch; as on a device, a layout
+            // inside it with a tap gesture of its own takes the touch first.
             var tapped = view == null ? null : new[] { view }.Concat(((IElementController)view).Descendants()).OfType<View>()
                 .FirstOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any());
-            tapped?.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(tapped);
+            while (tapped != null && ((IElementController)tapped).Descendants().OfType<Layout>()
+                .FirstOrDefault(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any()) is Layout inner)
+            {
+                tapped = inner;
+            }
+
+            if (tapped == null)
+            {
+                // no tap gesture nor selection: the touch goes to the row's first element that takes one (a check box, a button)
+                if (element is SelectableItemsView choice && choice.SelectionMode != SelectionMode.None)
+                {
+                    return null;
+                }
+
+                (view == null ? null : new[] { view }.Concat(((IElementController)view).Descendants()).Select(TapTarget).FirstOrDefault(a => a != null))?.Invoke();
+                return null;
+            }
+
+            tapped.GestureRecognizers.OfType<TapGestureRecognizer>().First().SendTapped(tapped);
             return null;
         }
     }

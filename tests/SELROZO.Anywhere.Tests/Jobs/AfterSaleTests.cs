@@ -1,0 +1,329 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Http.Headers;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
+
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Issue 12, after the sale, shifts and end of day, as a user does them in the host: the transaction history (J26), a
+// refund (J27, against the back-end stand-in, which refuses to refund more than was paid), a receipt sent again
+// (J28), the cash drawer (J30), shift mode with its flyout button and app-bar clock (J31/J32), shift users (J33),
+// today's shifts (J34) and the end-of-day close-out with its printed summary (J35).
+public class AfterSaleTests
+{
+    private static readonly string NewLine = System.Environment.NewLine;
+
+    // Signs in on the demo endpoint and accepts the terms; the first-run settings page is open.
+    private static HostApp StartAtSettings(string user = "demo")
+    {
+        var app = HostApp.Start("Demo");
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send($"type UsernameText {user}");
+        app.Send("type PasswordText test12");
+        app.Send("tap LoginButton");
+        app.WaitFor("button DeclineButton");
+        app.Send("tap AcceptOrCloseButton");
+        app.WaitFor("button SaveSettingsButton");
+        ShowUntil(app, "StoreSearchEntry");
+        return app;
+    }
+
+    // The demo administrator turns shift mode on in the first-run settings and lands on the store.
+    private static HostApp StartInShiftMode()
+    {
+        var app = StartAtSettings("oneda");
+        app.Send("tap ShiftModeSwitch");
+        app.WaitFor("switch ShiftModeSwitch: on");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        ShowUntil(app, "flyout ShiftMode: START SHIFT");
+        return app;
+    }
+
+    private static void StartShift(HostApp app)
+    {
+        app.Send("tap ShiftMode");
+        ShowUntil(app, "label  StartEndCashText: Starting Cash:");
+        app.Send("type UserAutoComplete Sam Harper");
+        app.Send("type CashEntry 100");
+        app.Send("tap ShiftSubmitButton");
+        ShowUntil(app, "flyout ShiftMode: END SHIFT");
+    }
+
+    // The page loads its data after it shows: look again until the text is there.
+    private static string ShowUntil(HostApp app, string text)
+    {
+        for (var i = 0; i < 60 && !app.WaitFor("== page").Contains(text); i++)
+        {
+            Thread.Sleep(500);
+            app.Send("show");
+        }
+
+        return app.WaitFor(text);
+    }
+
+    private static string OpenFirstOrder(HostApp app)
+    {
+        app.Send("tap SideDrawerTransactionHistoryLabel");
+        ShowUntil(app, "DataGrid:" + NewLine + "      #1 ");
+        app.Send("select DataGrid 1");
+        ShowUntil(app, "TransactionItems:" + NewLine + "      #1 ");
+        app.Send("show");
+        return app.WaitFor("button EmailReceiptButton");
+    }
+
+    [Fact]
+    public void The_history_lists_the_payments_with_totals_by_method_and_opens_an_order_s_items()
+    {
+        using var app = StartAtSettings();
+
+        var shown = OpenFirstOrder(app);
+
+        // the demo data's amounts and order numbers are drawn anew at each start
+        Assert.Matches(@"TotalCash: Cash: \$[1-9][\d,]*\.\d\d" + NewLine + @"  label  TotalCheck: Check: \$[1-9][\d,]*\.\d\d", shown);
+        Assert.Matches(@"label  SelectedOrder: Order \w+", shown);
+        Assert.Contains("#1 UI Test Product 1 | $12.25 | Success", shown);
+    }
+
+    [Fact]
+    public void A_clerk_refunds_a_payment_through_an_administrator_and_a_second_refund_of_it_is_refused()
+    {
+        using var backend = Backend.Start();
+        backend.SellMealDeposit("K1001", 10m);
+        using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText clerk");
+        app.Send("type PasswordText clerk123");
+        app.Send("tap LoginButton");
+        app.WaitFor("(DisclaimerModal DisclaimerModal)");
+        app.Send("tap AcceptOrCloseButton");
+        app.WaitFor("== page: Settings");
+        Assert.Contains("#1 Meal account deposit | $10.00 | Success", OpenFirstOrder(app));
+
+        foreach (var answer in new[] { "Transaction has been refunded.", "there was a problem refunding this transaction" })
+        {
+            app.Send("tap RefundButton");
+            app.WaitFor("Are you sure you want to refund this transaction?");
+            app.Send("answer Yes");
+            app.Send("type AdminUsernameEntry admin");
+            app.Send("type AdminPasswordEntry admin123");
+            app.Send("tap AdminLoginButton");
+            app.WaitFor(answer);
+            app.Send("answer OK");
+            app.Send("select DataGrid 1");
+            ShowUntil(app, "#1 Meal account deposit | $10.00 | Refund");
+        }
+
+        Assert.Single(Regex.Matches(backend.Output, @"\[backend\] refund "));
+    }
+
+    [Fact]
+    public void A_receipt_is_sent_again_to_a_well_formed_address_only()
+    {
+        using var app = StartAtSettings();
+        OpenFirstOrder(app);
+
+        app.Send("tap EmailReceiptButton");
+        app.WaitFor("button CancelEmailButton");
+        app.Send("type EmailAddressEntry someone@");
+        Assert.Contains("button SendEmailButton: Send (disabled)", app.WaitFor("button CancelEmailButton"));
+        app.Send("type EmailAddressEntry someone@school.example");
+        app.WaitFor("button CancelEmailButton");
+        app.Send("tap SendEmailButton");
+
+        app.WaitFor("Sent payment receipt successfully.");
+    }
+
+    [Fact]
+    public void The_flyout_opens_the_cash_drawer_and_the_opening_is_recorded()
+    {
+        using var app = StartAtSettings();
+
+        app.Send("tap Open Cash Drawer");
+        app.WaitFor("== page");
+
+        var log = Path.Combine(app.DataDirectory, "receipts", "cashDrawer.log");
+        for (var i = 0; i < 40 && !File.Exists(log); i++)
+        {
+            Thread.Sleep(250);
+        }
+
+        Assert.Contains("cash drawer opened", File.ReadAllText(log));
+    }
+
+    [Fact]
+    public void A_shift_starts_from_the_flyout_and_ends_from_the_app_bar_clock()
+    {
+        using var app = StartInShiftMode();
+        StartShift(app);
+
+        app.Send("select RightBarButtons 1");
+        ShowUntil(app, "label  StartEndCashText: Ending Cash:");
+        Assert.Contains("label  ShiftName: Sam Harper", app.WaitFor("ShiftSubmitButton"));
+        app.Send("type CashEntry 140");
+        app.Send("tap ShiftSubmitButton");
+
+        ShowUntil(app, "flyout ShiftMode: START SHIFT");
+    }
+
+    [Fact]
+    public void The_administrator_adds_a_shift_user_and_removes_it()
+    {
+        using var app = StartInShiftMode();
+        app.Send("tap ShiftMode");
+        ShowUntil(app, "button AddShiftUserButton");
+
+        app.Send("tap AddShiftUserButton");
+        app.Send("type AddUserPopUpFirstName Pat");
+        app.Send("type AddUserPopUpSecondName Lee");
+        app.Send("tap AddUserPopUpAddButton");
+        app.WaitFor("User added successfully");
+        app.Send("answer OK");
+        app.Send("type UserAutoComplete Pat");
+        ShowUntil(app, "#7 Pat Lee");
+        app.Send("type UserAutoComplete Pat Lee");
+        app.Send("tap DeleteShiftUserButton");
+        app.WaitFor("Are you sure you want to delete this shift user?");
+        app.Send("answer Yes");
+        app.WaitFor("User deleted successfully");
+        app.Send("answer OK");
+        app.Send("type UserAutoComplete Pat");
+
+        Assert.DoesNotContain("Pat Lee", app.WaitFor("SelectedShiftUser"));
+    }
+
+    [Fact]
+    public void Today_s_shifts_list_the_open_shift_and_its_close_out_button_ends_it_first()
+    {
+        using var app = StartInShiftMode();
+        StartShift(app);
+
+        app.Send("tap Shifts and Close Out");
+        var shown = ShowUntil(app, "button CloseOutButton");
+        Assert.Matches(@"#1 Sam Harper \| [^|]+ \| Open \| \$100\.00", shown);
+        Assert.Contains("button CloseOutButton: End Open Shift", shown);
+        app.Send("tap CloseOutButton");
+
+        ShowUntil(app, "label  StartEndCashText: Ending Cash:");
+    }
+
+    [Fact]
+    public void The_end_of_day_wizard_counts_the_drawer_prints_the_summary_and_closes_out_the_day()
+    {
+        using var app = StartInShiftMode();
+        StartShift(app);
+        app.Send("tap Shifts and Close Out");
+        ShowUntil(app, "button CloseOutButton: End Open Shift");
+        app.Send("tap CloseOutButton");
+        ShowUntil(app, "label  StartEndCashText: Ending Cash:");
+        app.Send("type CashEntry 100");
+        app.Send("tap ShiftSubmitButton");
+        ShowUntil(app, "button CloseOutButton: Close Out");
+
+        app.Send("tap CloseOutButton");
+        ShowUntil(app, "Close Out Entire Day");
+        app.Send("tap UnreconciledShiftsToggle");
+        app.Send("tap EODNextButton");
+        ShowUntil(app, "button EODNextButton: Count your drawer");
+        app.Send("tap EODNextButton");
+        ShowUntil(app, "button EODNextButton: Continue to summary and reports (disabled)");
+        app.Send("type BillCountEntry 100");
+        app.Send("tap EODNextButton");
+        ShowUntil(app, "#4 Print | Email | Preview");
+        app.Send("tap PrintSummaryButton");
+        app.Send("tap EODNextButton");
+        app.Send("tap PrintConfirmButton");
+        app.Send("tap CloseDayButton");
+
+        Assert.Matches(@"#1 Sam Harper \| [^|]+ \| [^|]+ \| \$100\.00 \| Reconciled", ShowUntil(app, "| Reconciled"));
+        var printed = Directory.GetFiles(Path.Combine(app.DataDirectory, "receipts"), "*.txt").Select(File.ReadAllText).Single();
+        Assert.Matches(@"\$1\.00 +100 +\$100\.00", printed);
+    }
+
+    // The back-end stand-in in a process of its own on a free port; a sale is made through its HTTP API.
+    private sealed class Backend : IDisposable
+    {
+        private readonly Process _process;
+        private readonly StringBuilder _output = new();
+
+        private Backend()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            Url = $"http://127.0.0.1:{port}/";
+            var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Backend.dll"));
+            start.ArgumentList.Add("--port");
+            start.ArgumentList.Add(port.ToString());
+            _process = new Process { StartInfo = start };
+            _process.OutputDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
+            _process.ErrorDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
+            _process.Start();
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+        }
+
+        public string Url { get; }
+
+        public string Output
+        {
+            get
+            {
+                lock (_output)
+                {
+                    return _output.ToString();
+                }
+            }
+        }
+
+        public static Backend Start()
+        {
+            var backend = new Backend();
+            for (var i = 0; i < 600 && !backend.Output.Contains("Backend listening"); i++)
+            {
+                Thread.Sleep(50);
+            }
+
+            return backend;
+        }
+
+        // A clerk's cash deposit to a student's meal account, as the app's checkout sends it.
+        public void SellMealDeposit(string studentKey, decimal amount)
+        {
+            using var client = new HttpClient { BaseAddress = new Uri(Url + "mobilepay/3.0/") };
+            client.DefaultRequestHeaders.Add("apiKey", "local-demo");
+            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.ASCII.GetBytes("clerk:clerk123")));
+            var session = JObject.Parse(client.PostAsync("sessions", null).Result.Content.ReadAsStringAsync().Result);
+            client.DefaultRequestHeaders.Authorization = null;
+            client.DefaultRequestHeaders.Add("token", (string)session["Token"]);
+            var body = new JObject { ["FundingDetailsMeals"] = new JObject { [studentKey] = amount }, ["PaymentMethodDetails"] = new JObject { ["PaymentMethodType"] = "Cash" } };
+            client.PostAsync("checkout/process", new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
+        }
+
+        public void Dispose()
+        {
+            if (!_process.HasExited)
+            {
+                _process.Kill(true);
+                _process.WaitForExit(10000);
+            }
+
+            _process.Dispose();
+        }
+    }
+}

@@ -1,0 +1,337 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Issue 10, signing in and setting up against the back-end stand-in (stubs/Backend on a free port of 127.0.0.1, whose
+// console shows the codes it "sends"), as a user does it in the host: MFA (J2), identity provider sign-in (J3),
+// automatic login (J4), password reset and its lock-outs (J5), the environment choice (J8), the first-time settings (J10).
+public class SetupTests
+{
+    private static HostApp StartAtLogin(string apiUrl, string dataDirectory = null, string environment = "Production")
+    {
+        var variables = new Dictionary<string, string> { ["API_URL"] = apiUrl };
+        if (dataDirectory != null)
+        {
+            variables["APP_DATA_DIRECTORY"] = dataDirectory;
+        }
+
+        var app = HostApp.Start(environment, variables);
+        if (dataDirectory == null || !File.Exists(Path.Combine(dataDirectory, "MSBANxt.json")))
+        {
+            app.WaitFor("alert: Parents");
+            app.Send("answer Cancel");
+        }
+
+        app.WaitFor("button LoginButton");
+        return app;
+    }
+
+    private static void LogIn(HostApp app, string user, string password)
+    {
+        app.Send($"type UsernameText {user}");
+        app.Send($"type PasswordText {password}");
+        app.Send("tap LoginButton");
+    }
+
+    // The page loads its data after it shows: look again until the text is there; returns that screen.
+    private static string ShowUntil(HostApp app, string text)
+    {
+        var shown = string.Empty;
+        for (var i = 0; i < 60 && !shown.Contains(text); i++)
+        {
+            Thread.Sleep(250);
+            app.Send("show");
+            shown = app.WaitFor("button SaveSettingsButton");
+        }
+
+        return shown;
+    }
+
+    [Fact]
+    public void Mfa_sends_a_code_by_text_flags_a_wrong_one_and_a_remembered_device_is_not_asked_again()
+    {
+        using var backend = Backend.Start();
+        var data = Directory.CreateTempSubdirectory("setup-mfa-").FullName;
+        try
+        {
+            using (var app = StartAtLogin(backend.Url, data))
+            {
+                LogIn(app, "mfauser", "mfa123");
+                app.WaitFor("list   OptionsStack:");
+                app.Send("select OptionsStack Text code to");
+                var code = backend.WaitFor(@"MFA code (\d{6}) for mfauser sent by text");
+
+                app.Send($"type CodeEntry {(code == "000000" ? "111111" : "000000")}");
+                app.Send("tap VerifyButton");
+                app.WaitFor("The code is not valid.");
+
+                app.Send("tap RememberDeviceCheckBox");
+                app.Send($"type CodeEntry {code}");
+                app.Send("tap VerifyButton");
+                app.WaitFor("(DisclaimerModal DisclaimerModal)");
+            }
+
+            using (var app = StartAtLogin(backend.Url, data))
+            {
+                LogIn(app, "mfauser", "mfa123");
+                Assert.DoesNotContain("MFAModal", app.WaitFor("(DisclaimerModal DisclaimerModal)"));
+            }
+        }
+        finally
+        {
+            Directory.Delete(data, true);
+        }
+    }
+
+    [Theory]
+    [InlineData("ssouser", null, "idp1")]
+    [InlineData("ssomulti", "County Schools Sign-In", "idp2")]
+    public async Task A_user_of_an_identity_provider_signs_in_on_its_page_and_comes_back_logged_in(string user, string choice, string provider)
+    {
+        using var backend = Backend.Start();
+        using var app = StartAtLogin(backend.Url);
+        app.Send($"type UsernameText {user}");
+        app.Send("tap LoginButton");
+        if (choice != null)
+        {
+            app.WaitFor("list   IdpProvidersList:");
+            app.Send($"select IdpProvidersList {choice}");
+            app.Send("tap IdpSaveButton");
+        }
+
+        // the browser: the provider's page takes the user's password and sends it back to the app
+        var page = Regex.Match(app.WaitFor("(back cancels)"), @"browser: sign in at (\S+)").Groups[1].Value;
+        Assert.Contains($"/ver2/keyssomobilev2/{provider}?application=msbanywhere", page);
+        using var browser = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        var signedIn = await browser.PostAsync(page, new FormUrlEncodedContent(new Dictionary<string, string> { ["username"] = user, ["password"] = "sso123" }));
+        app.Send($"answer {signedIn.Headers.Location}");
+        app.WaitFor("(DisclaimerModal DisclaimerModal)");
+    }
+
+    [Fact]
+    public void Remember_me_logs_in_at_the_next_start_and_a_token_the_server_no_longer_knows_has_expired()
+    {
+        var data = Directory.CreateTempSubdirectory("setup-remember-").FullName;
+        try
+        {
+            using (var backend = Backend.Start())
+            {
+                using (var app = StartAtLogin(backend.Url, data))
+                {
+                    app.Send("tap RememberMeCheckBox");
+                    LogIn(app, "clerk", "clerk123");
+                    app.WaitFor("button AcceptOrCloseButton");
+                    app.Send("tap AcceptOrCloseButton");
+                    app.WaitFor("== page: Settings");
+                }
+
+                using var again = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["APP_DATA_DIRECTORY"] = data });
+                again.WaitFor("Hello, clerk |");
+            }
+
+            using var restarted = Backend.Start();
+            using var expired = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = restarted.Url, ["APP_DATA_DIRECTORY"] = data });
+            expired.WaitFor("Your token has expired. Please login again.");
+        }
+        finally
+        {
+            Directory.Delete(data, true);
+        }
+    }
+
+    [Fact]
+    public void Reset_password_by_text_shows_the_user_name_and_the_new_password_logs_in()
+    {
+        using var backend = Backend.Start();
+        using var app = StartAtLogin(backend.Url);
+        app.Send("tap ForgotUsernamePasswordButton");
+        app.Send("tap TextCodeButton");
+        app.Send("type ContactInfoEntry 5550100102");
+        app.Send("tap NextButton");
+        var pin = backend.WaitFor(@"reset pin (\d{6}) for clerk sent by text");
+
+        app.Send($"type ValidationCodeEntry {pin}");
+        app.Send("tap NextButton");
+        app.WaitFor("UsernameLabel: clerk");
+        app.Send("tap ResetPasswordButton");
+        app.Send("type NewPassword Fresh#2027x");
+        app.Send("type ConfirmPassword Fresh#2027x");
+        app.Send("tap PasswordResetSubmitButton");
+        app.WaitFor("Password reset has been successful");
+        app.Send("answer OK");
+        app.WaitFor("button LoginButton");
+
+        LogIn(app, "clerk", "Fresh#2027x");
+        app.WaitFor("(DisclaimerModal DisclaimerModal)");
+    }
+
+    [Fact]
+    public void A_locked_user_is_told_so_and_three_wrong_reset_codes_lock_the_reset_out()
+    {
+        using var backend = Backend.Start();
+        using var app = StartAtLogin(backend.Url);
+        LogIn(app, "lockeduser", "locked123");
+        app.WaitFor("temporarily locked out due to multiple failed login attempts");
+        app.Send("answer OK");
+
+        app.Send("tap ForgotUsernamePasswordButton");
+        app.Send("tap EmailCodeButton");
+        app.Send("type ContactInfoEntry locked@maplevalley.example");
+        app.Send("tap NextButton");
+        var pin = backend.WaitFor(@"reset pin (\d{6}) for lockeduser");
+        app.Send($"type ValidationCodeEntry {(pin == "000000" ? "111111" : "000000")}");
+        for (var attempt = 1; attempt < 3; attempt++)
+        {
+            app.Send("tap NextButton");
+            app.WaitFor("An error occurred with your validation code.");
+            app.Send("answer OK");
+        }
+
+        app.Send("tap NextButton");
+        app.WaitFor("temporarily locked out due to multiple failed attempts");
+    }
+
+    [Fact]
+    public void Choosing_demo_in_the_qa_options_swaps_the_endpoints_and_the_flyout_shows_it()
+    {
+        // nothing listens on the production URL: only the demo endpoint can log in
+        using var app = StartAtLogin(Backend.FreeUrl());
+        app.Send("tap QAOptionsButton");
+        app.WaitFor("list   QAEnvironmentList:");
+        app.Send("select QAEnvironmentList Demo");
+        app.Send("tap QAEnvironmentSave");
+        app.WaitFor("button LoginButton");
+
+        LogIn(app, "demo", "test12");
+        app.WaitFor("button AcceptOrCloseButton");
+        app.Send("tap AcceptOrCloseButton");
+        Assert.Matches(@"flyout AppInfo: .* \| Demo\r?\n", app.WaitFor("== page: Settings"));
+    }
+
+    [Fact]
+    public void First_time_settings_are_saved_for_the_user_and_applied_at_the_next_login()
+    {
+        using var backend = Backend.Start();
+        using var app = StartAtLogin(backend.Url);
+        LogIn(app, "clerk", "clerk123");
+        app.WaitFor("button AcceptOrCloseButton");
+        app.Send("tap AcceptOrCloseButton");
+        ShowUntil(app, "PreferredHomePage:" + System.Environment.NewLine + "      #1 Store");
+
+        app.Send("select EnabledMenuItems Invoices");
+        app.Send("select PreferredHomePage Invoices");
+        app.Send("tap EnableAutoPrintingSwitch");
+        app.Send("select ReceiptsToAutoPrint 2");
+        app.Send("tap RecordLocationSwitch");
+        app.Send("select SalesTagOptions School Number");
+        app.Send("type locationPicker Oak");
+        app.Send("select locationPicker Oak Middle School");
+        app.Send("tap SaveLocationButton");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("If you need to change your settings in the future");
+        app.Send("answer OK");
+        app.WaitFor("(InvoiceMain InvoicesPage)");
+
+        app.Send("tap Log Out");
+        app.WaitFor("Are you sure you want to log out?");
+        app.Send("answer Yes");
+        app.WaitFor("button LoginButton");
+        LogIn(app, "clerk", "clerk123");
+        app.WaitFor("(InvoiceMain InvoicesPage)");
+
+        app.Send("tap Settings");
+        var shown = ShowUntil(app, "list   SalesTagOptions:");
+        Assert.Contains("switch EnableAutoPrintingSwitch: on", shown);
+        Assert.Contains("switch RecordLocationSwitch: on", shown);
+        Assert.Contains("PreferredHomePage:" + System.Environment.NewLine + "      #1 Store" + System.Environment.NewLine + "      #2 Invoices", shown);
+    }
+
+    // The back-end stand-in in a process of its own; WaitFor reads what it printed (the codes it sends).
+    private sealed class Backend : IDisposable
+    {
+        private readonly Process _process;
+        private readonly StringBuilder _output = new();
+
+        private Backend()
+        {
+            Url = FreeUrl();
+            var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
+            {
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                UseShellExecute = false,
+            };
+            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Backend.dll"));
+            start.ArgumentList.Add("--port");
+            start.ArgumentList.Add(new Uri(Url).Port.ToString());
+            _process = new Process { StartInfo = start };
+            _process.OutputDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
+            _process.ErrorDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
+            _process.Start();
+            _process.BeginOutputReadLine();
+            _process.BeginErrorReadLine();
+        }
+
+        public string Url { get; }
+
+        public static string FreeUrl()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return $"http://127.0.0.1:{port}/";
+        }
+
+        public static Backend Start()
+        {
+            var backend = new Backend();
+            backend.WaitFor("(Backend listening)");
+            return backend;
+        }
+
+        /// <summary>
+        /// Waits until the output matches the pattern; returns its first group.
+        /// </summary>
+        public string WaitFor(string pattern)
+        {
+            var until = DateTime.UtcNow.AddSeconds(30);
+            while (true)
+            {
+                string output;
+                lock (_output)
+                {
+                    output = _output.ToString();
+                }
+
+                var match = Regex.Match(output, pattern);
+                if (match.Success)
+                {
+                    return match.Groups[1].Value;
+                }
+
+                if (DateTime.UtcNow > until || _process.HasExited)
+                {
+                    throw new TimeoutException($"the back-end did not print '{pattern}':{System.Environment.NewLine}{output}");
+                }
+
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!_process.HasExited)
+            {
+                _process.Kill(true);
+                _process.WaitForExit(10000);
+            }
+
+            _process.Dispose();
+        }
+    }
+}
