@@ -42,7 +42,7 @@ namespace SELROZO.Anywhere.Views {
 				Grid.SetRow(nameLabel, 0);
 				nameLabel.TextColor = Color.Black;
 				nameLabel.Style = (Style)FindResource("LineItemLabelStyle");
-				nameLabel.FontFamily = (string)FindResource("HeavyFont");
+				nameLabel.FontFamily = (string)(OnPlatform<string>)FindResource("HeavyFont");
 				nameLabel.FontAttributes = FontAttributes.Bold;
 				nameLabel.LineBreakMode = LineBreakMode.WordWrap;
 				nameLabel.SetBinding(Label.TextProperty, new Binding("FullName"));
@@ -92,7 +92,7 @@ namespace SELROZO.Anywhere.Views {
 				
 				Label balanceLabel = new Label();
 				balanceLabel.TextColor = Color.Black;
-				balanceLabel.FontFamily = (string)FindResource("HeavyFont");
+				balanceLabel.FontFamily = (string)(OnPlatform<string>)FindResource("HeavyFont");
 				double? balanceFontSize = OnIdiomValue<double>(18, 30);
 				if (balanceFontSize.HasValue)
 					balanceLabel.FontSize = balanceFontSize.Value;

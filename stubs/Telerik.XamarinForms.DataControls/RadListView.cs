@@ -50,7 +50,8 @@ namespace Telerik.XamarinForms.DataControls
                 oldObservable.CollectionChanged -= OnCollectionChanged;
             if (newItems is INotifyCollectionChanged newObservable)
                 newObservable.CollectionChanged += OnCollectionChanged;
-            BuildRows();
+            // rows are realized when the list lays out, after the work that set the items (as on a device)
+            Device.BeginInvokeOnMainThread(BuildRows);
         }
 
         private void OnCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) => BuildRows();

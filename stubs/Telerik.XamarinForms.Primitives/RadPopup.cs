@@ -51,8 +51,9 @@ namespace Telerik.XamarinForms.Primitives
             }
             target.PropertyChanged += (s, e) =>
             {
+                // added after the parent has taken the target in (its children can't change while it does)
                 if (e.PropertyName == nameof(Parent) && target.Parent is Layout<View> parent && !parent.Children.Contains(popup))
-                    parent.Children.Add(popup);
+                    Device.BeginInvokeOnMainThread(() => { if (!parent.Children.Contains(popup)) parent.Children.Add(popup); });
             };
         }
     }

@@ -6,14 +6,15 @@ using Xamarin.Forms;
 namespace SELROZO.Anywhere.Views.Converters
 {
     /// <summary>
-    /// True when every bound value holds: a bool is itself, a number is above zero, anything else is true when set.
-    /// StudentInvoiceContentView binds a line item (or amount) together with the view's ShowTicketButton.
+    /// StudentInvoiceContentView binds a line item (or amount) together with the view's ShowTicketButton: true when the
+    /// value holds (a bool is itself, a number is above zero, anything else is true when set), and always where the view
+    /// shows no ticket button (EditInvoice, whose own Save button takes the edited amount).
     /// </summary>
     public class OutstandingBalanceAmountConverter : IMultiValueConverter
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            return values != null && values.All(Holds);
+            return values != null && (values.Take(values.Length - 1).All(Holds) || values.LastOrDefault() is false);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

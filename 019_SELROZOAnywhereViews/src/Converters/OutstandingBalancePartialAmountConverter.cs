@@ -12,7 +12,7 @@ namespace SELROZO.Anywhere.Views.Converters
     {
         public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
-            return values != null && values.All(OutstandingBalanceAmountConverter.Holds);
+            return new OutstandingBalanceAmountConverter().Convert(values, targetType, parameter, culture);
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

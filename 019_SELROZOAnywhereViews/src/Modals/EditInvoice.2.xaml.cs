@@ -117,7 +117,7 @@ namespace SELROZO.Anywhere.Views.Modals
             Grid.SetColumnSpan(studentName, 2);
             studentName.SetValue(Label.FontProperty, new FontTypeConverter().ConvertFromInvariantString("Bold"));
             Grid.SetRow(studentName, 0);
-            studentName.FontFamily = FindResource<string>("MediumFont");
+            studentName.FontFamily = FindResource<OnPlatform<string>>("MediumFont");
             bodyGrid.Children.Add(studentName);
 
             var invoicesFrame = new Frame

@@ -1,0 +1,23 @@
+using System;
+using System.Globalization;
+using Xamarin.Forms;
+
+namespace SELROZO.Anywhere.Views.Converters
+{
+    /// <summary>
+    /// Changes a text's case as the parameter says: "t" gives title case (the meal students' school names); other
+    /// parameters leave the text as it is.
+    /// </summary>
+    public class StringCaseConverter : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return value is string text && parameter as string == "t" ? culture.TextInfo.ToTitleCase(text.ToLower(culture)) : value;
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}
