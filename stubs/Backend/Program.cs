@@ -50,7 +50,8 @@ CheckoutRoutes.Map(app, state);
 PaymentRoutes.Map(app, state);
 ShiftRoutes.Map(app, state);
 
-Console.WriteLine($"Backend listening on http://127.0.0.1:{port}/ (seed {seedFile})");
+// Said once the port is bound, so whoever waits for it can connect at once.
+app.Lifetime.ApplicationStarted.Register(() => Console.WriteLine($"Backend listening on http://127.0.0.1:{port}/ (seed {seedFile})"));
 app.Run();
 
 static string Option(string[] args, string name, string variable)

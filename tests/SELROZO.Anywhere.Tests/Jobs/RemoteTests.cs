@@ -7,7 +7,7 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issue 8, the app on its RemoteEndpoint (Production) against the back-end stand-in (stubs/Backend, its own process
 // on a free port of 127.0.0.1): a clerk logs in and the settings list the server's own stores; a user with MFA gets
-// the verification step.
+// the verification step; a clerk sells by cash and an admin refunds the sale from the history.
 public class RemoteTests
 {
     [Fact]
@@ -53,6 +53,72 @@ public class RemoteTests
         app.Send("tap LoginButton");
 
         Assert.Contains("(MFA MFAModal)", app.WaitFor("2-Step Verification"));
+    }
+
+    [Fact]
+    public void A_clerk_sells_by_cash_through_the_server_and_an_admin_refunds_it_from_the_history()
+    {
+        using var backend = BackendProcess.Start();
+        using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText clerk");
+        app.Send("type PasswordText clerk123");
+        app.Send("tap LoginButton");
+        app.WaitFor("button AcceptOrCloseButton");
+        app.Send("tap AcceptOrCloseButton");
+        ShowUntil(app, "StoreSearchEntry");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        ShowUntil(app, "#3 Bottled Water");
+
+        app.Send("select ProductsList 1");
+        app.WaitFor("Successfully Added Hot Dog To Cart");
+        app.Send("select ProductsList 3");
+        app.WaitFor("Successfully Added Bottled Water To Cart");
+        app.Send("select RightBarButtons 2");
+        app.WaitFor("button CheckoutButton");
+        app.Send("tap CheckoutButton");
+        ShowUntil(app, "Credit Card | Cash | Check");
+        app.Send("tap CashPaymentButton");
+
+        // the server's total: 3.00 + 1.50, and its store's 8.25 % on the taxable hot dog
+        ShowUntil(app, "Pay $4.75");
+        app.Send("tap CashPayButton");
+        ShowUntil(app, "Payment Complete");
+        app.Send("tap ReceiptDoneButton");
+        app.WaitFor("(Checkout ReturnPage)");
+        app.Send("tap Transaction History");
+        ShowUntil(app, "TotalCash: Cash: $4.75");
+        app.Send("select DataGrid 1");
+        ShowUntil(app, "Hot Dog Regular | $3.00");
+
+        // a clerk refunds with an admin's user name and password, which the server checks
+        app.Send("tap RefundButton");
+        app.WaitFor("alert: Warning");
+        app.Send("answer Yes");
+        app.WaitFor("AdminUsernameEntry");
+        app.Send("type AdminUsernameEntry admin");
+        app.Send("type AdminPasswordEntry admin123");
+        app.Send("tap AdminLoginButton");
+        app.WaitFor("Transaction has been refunded.");
+        app.Send("answer OK");
+        ShowUntil(app, "TotalCash: Cash: $0.00");
+        Assert.Matches(@"refund \d+ of payment \d+: -4\.75 by cash", backend.WaitFor("refund"));
+    }
+
+    // The page loads its data after it shows: look again until the text is there.
+    private static string ShowUntil(HostApp app, string text)
+    {
+        for (var i = 0; i < 60 && !app.WaitFor("== page").Contains(text); i++)
+        {
+            Thread.Sleep(500);
+            app.Send("show");
+        }
+
+        return app.WaitFor(text);
     }
 
     // The back-end stand-in in a process of its own on a free port; its console (the codes it "sends") is kept.
