@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Input;
+using Newtonsoft.Json;
 using SELROZO.Anywhere.Core;
 
 namespace SELROZO.Anywhere.Models
@@ -30,6 +31,7 @@ namespace SELROZO.Anywhere.Models
         /// <summary>
         /// Action for selection changed
         /// </summary>
+        [JsonIgnore]
         public Action SelectionChanged { get; set; }
     }
 }

@@ -71,7 +71,7 @@ namespace SELROZO.Anywhere.Views
             var searchStoreButton = new Button { Text = "Search" };
             searchStoreButton.SetBinding(Button.CommandProperty, nameof(SettingsViewModel.SearchStoreCommand));
 
-            var storeList = new CollectionView { SelectionMode = SelectionMode.Single, AutomationId = "DefaultStores" };
+            var storeList = new CollectionView { SelectionMode = SelectionMode.Single, AutomationId = "DefaultStores", ItemTemplate = CreateDefaultStoreTemplate() };
             storeList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SettingsViewModel.Stores), BindingMode.TwoWay);
 
             var featuredItemsLabel = new Label();

@@ -28,15 +28,15 @@ public class RemoteTests
 
         // the seed has three stores (the demo endpoint has six)
         var shown = string.Empty;
-        for (var i = 0; i < 40 && !shown.Contains("#3 SELROZO.Anywhere.Models.StoreModel"); i++)
+        for (var i = 0; i < 40 && !shown.Contains("#3 Activities and Trips"); i++)
         {
             Thread.Sleep(100);
             app.Send("show");
             shown = app.WaitFor("SaveSettingsButton");
         }
 
-        Assert.Contains("#3 SELROZO.Anywhere.Models.StoreModel", shown);
-        Assert.DoesNotContain("#4 SELROZO.Anywhere.Models.StoreModel", shown);
+        var stores = shown.Substring(shown.IndexOf("list   DefaultStores:")).Split('\n').Skip(1).TakeWhile(l => l.StartsWith("      #")).ToList();
+        Assert.Equal(new[] { "Concessions", "Spirit Wear", "Activities and Trips" }, stores.Select(l => l.Trim().Split(' ', 2)[1].Split(" |")[0]));
     }
 
     [Fact]
