@@ -51,7 +51,7 @@ namespace SELROZO.Anywhere.Views
             var layout = new StackLayout { Padding = new Thickness(20), Spacing = 15, VerticalOptions = LayoutOptions.Center };
 
             var amountLabel = new Label { HorizontalTextAlignment = TextAlignment.Center, AutomationId = "PaymentMethodAmount" };
-            amountLabel.SetBinding(Label.TextProperty, new Binding(nameof(PaymentMethodHandler.Remaining), stringFormat: "Amount due: {0:C}"));
+            amountLabel.SetBinding(Label.TextProperty, new Binding(nameof(PaymentMethodHandler.Amount), stringFormat: "Amount due: {0:C}"));
             layout.Children.Add(amountLabel);
 
             layout.Children.Add(CreatePaymentMethodButton("Credit Card", "CreditCardPaymentButton", PaymentMethod.Credit, "AcceptedPaymentMethods.IsCreditCardAccepted"));

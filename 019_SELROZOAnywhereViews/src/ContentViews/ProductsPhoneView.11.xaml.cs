@@ -60,7 +60,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 				filterNameLabel.VerticalOptions = LayoutOptions.Center;
 				filterNameLabel.TextColor = Color.Black;
 				filterNameLabel.LineBreakMode = LineBreakMode.WordWrap;
-				filterNameLabel.FontFamily = (string)FindResource("MediumFont");
+				filterNameLabel.FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont");
 				filterNameLabel.FontAttributes = FontAttributes.Bold;
 				filterNameLabel.FontSize = 14;
 				filterNameLabel.AutomationId = "ProductSideDrawerFilterName";
@@ -82,7 +82,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 					Text = "\uF00C"
 				};
 				Grid.SetColumn(selectIconLabel, 1);
-				selectIconLabel.FontFamily = (string)FindResource("IconsFont");
+				selectIconLabel.FontFamily = (string)(OnPlatform<string>)FindResource("IconsFont");
 				selectIconLabel.VerticalTextAlignment = TextAlignment.Center;
 				selectIconLabel.HorizontalOptions = LayoutOptions.End;
 				selectIconLabel.VerticalOptions = LayoutOptions.Center;

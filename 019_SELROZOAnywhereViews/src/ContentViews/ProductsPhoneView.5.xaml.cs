@@ -45,7 +45,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 VerticalOptions = LayoutOptions.CenterAndExpand,
                 HorizontalTextAlignment = TextAlignment.Start,
                 VerticalTextAlignment = TextAlignment.Center,
-                FontFamily = (string)FindResource("IconsFont"),
+                FontFamily = (string)(OnPlatform<string>)FindResource("IconsFont"),
                 TextColor = Color.Black,
                 AutomationId = "ProductListExpandCollapseIcon"
             };
@@ -83,7 +83,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 HorizontalTextAlignment = TextAlignment.Start,
                 VerticalTextAlignment = TextAlignment.Center,
                 FontAttributes = FontAttributes.Bold,
-                FontFamily = (string)FindResource("MediumFont"),
+                FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont"),
                 TextColor = Color.Black,
                 AutomationId = "ProductListExpandCollapseLabel"
             };

@@ -60,7 +60,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 storeNameLabel.VerticalOptions = LayoutOptions.Center;
                 storeNameLabel.TextColor = Color.Black;
                 storeNameLabel.LineBreakMode = LineBreakMode.WordWrap;
-                storeNameLabel.FontFamily = (string)FindResource("MediumFont");
+                storeNameLabel.FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont");
                 storeNameLabel.FontAttributes = FontAttributes.Bold;
                 storeNameLabel.FontSize = 14d;
                 storeNameLabel.AutomationId = "ProductSideDrawerStoreName";
@@ -79,7 +79,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 
                 var selectIconLabel = new Label { Text = "\uF00C" };
                 Grid.SetColumn(selectIconLabel, 1);
-                selectIconLabel.FontFamily = (string)FindResource("IconsFont");
+                selectIconLabel.FontFamily = (string)(OnPlatform<string>)FindResource("IconsFont");
                 selectIconLabel.VerticalTextAlignment = TextAlignment.Center;
                 selectIconLabel.HorizontalOptions = LayoutOptions.End;
                 selectIconLabel.VerticalOptions = LayoutOptions.Center;

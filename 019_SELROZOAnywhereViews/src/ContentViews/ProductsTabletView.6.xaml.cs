@@ -31,7 +31,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 {
                     AutomationId = "SchoolFilterListRemoveButtonIcon",
                     Text = "\uF00D",
-                    FontFamily = (string)GetStaticResource("IconsFont"),
+                    FontFamily = (string)(OnPlatform<string>)GetStaticResource("IconsFont"),
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalOptions = LayoutOptions.End,
                     VerticalOptions = LayoutOptions.Center,

@@ -60,7 +60,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                     VerticalOptions = LayoutOptions.Center,
                     TextColor = Color.Black,
                     LineBreakMode = LineBreakMode.WordWrap,
-                    FontFamily = (string)FindResource("MediumFont"),
+                    FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont"),
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 19,
                     AutomationId = "ProductSideDrawerFilterName"
@@ -82,7 +82,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 var selectIconLabel = new Label
                 {
                     Text = "\uF00C",
-                    FontFamily = (string)FindResource("IconsFont"),
+                    FontFamily = (string)(OnPlatform<string>)FindResource("IconsFont"),
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalOptions = LayoutOptions.End,
                     VerticalOptions = LayoutOptions.Center,

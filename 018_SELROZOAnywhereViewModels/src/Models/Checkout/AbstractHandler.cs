@@ -28,7 +28,8 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
             TinyIoC.TinyIoCContainer.Current.TryResolve(out _applicationSettings);
         }
 
-        public decimal Amount { get; set; }
+        private decimal _amount;
+        public decimal Amount { get => _amount; set => SetProperty(ref _amount, value); }
         protected IMediator Mediator { get; }
         public virtual decimal Remaining { get; set; }
         public bool IsMultiPaymentEnabled { get; set; }

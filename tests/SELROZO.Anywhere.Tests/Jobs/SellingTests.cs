@@ -1,0 +1,136 @@
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Issue 11, selling in the demo environment as a user does it in the host: browse the catalogue (J16), configure a
+// product and add it to the cart (J18), edit the cart (J22), check out by cash with a short amount first (J23a) and
+// the receipt step that follows it with the cash drawer (J24).
+public class SellingTests
+{
+    private static HostApp StartAtStore(string idiom = "Tablet")
+    {
+        var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = idiom });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText demo");
+        app.Send("type PasswordText test12");
+        app.Send("tap LoginButton");
+        app.WaitFor("button DeclineButton");
+        app.Send("tap AcceptOrCloseButton");
+        app.WaitFor("button SaveSettingsButton");
+        ShowUntil(app, "StoreSearchEntry");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        ShowUntil(app, "button LoadMoreButton");
+        if (idiom == "Phone")
+        {
+            // the phone's search button in the app bar shows the search bar
+            app.Send("select RightBarButtons 1");
+            app.WaitFor("entry  searchBar");
+        }
+
+        return app;
+    }
+
+    // The page loads its data after it shows: look again until the text is there.
+    private static string ShowUntil(HostApp app, string text)
+    {
+        for (var i = 0; i < 60 && !app.WaitFor("== page").Contains(text); i++)
+        {
+            Thread.Sleep(500);
+            app.Send("show");
+        }
+
+        return app.WaitFor(text);
+    }
+
+    // Finds the product by search text and taps it: single-action mode adds a product that needs no more choices.
+    private static void QuickAdd(HostApp app, string product)
+    {
+        app.Send($"type searchBar {product}");
+        ShowUntil(app, $"#1 {product} |");
+        app.Send($"select ProductsList {product}");
+        app.WaitFor($"Successfully Added {product} To Cart.");
+    }
+
+    [Fact]
+    public void The_catalogue_filters_by_category_and_search_text_and_lists_the_grades()
+    {
+        using var app = StartAtStore();
+
+        var shown = ShowUntil(app, "GradeFilterList:");
+        Assert.DoesNotContain("Models.FilterItem", shown);
+        app.Send("select CategoryList View All");
+        app.Send("select CategoryList Drinks");
+        shown = ShowUntil(app, "#5 Bottled Water 20oz");
+        Assert.DoesNotContain("Demo Product", shown);
+        app.Send("type searchBar Diet");
+        shown = ShowUntil(app, "entry  searchBar: \"Diet\"");
+        shown = ShowUntil(app, "ProductsList:" + System.Environment.NewLine + "      #1 Diet Cola" + System.Environment.NewLine + "  button LoadMoreButton");
+    }
+
+    [Fact]
+    public void A_product_with_student_and_stock_option_goes_into_the_cart_and_the_badge_counts_it()
+    {
+        using var app = StartAtStore("Phone");
+        app.Send("type searchBar Diet Cola");
+        ShowUntil(app, "#1 Diet Cola |");
+        app.Send("select ProductsList Diet Cola");
+        ShowUntil(app, "button TicketButton: Add To Cart");
+
+        app.Send("type AutocompleteRemoteSearch Joe Smith");
+        ShowUntil(app, "#1 Joe Smith");
+        app.Send("select AutocompleteRemoteSearch 1");
+        ShowUntil(app, "label  SelectedStudent: Joe Smith");
+        app.Send("select StockOptionPicker Medium ($3.00)");
+        app.Send("tap TicketButton");
+        app.WaitFor("Successfully Added Diet Cola To Cart.");
+
+        ShowUntil(app, "#2 \uF07A | 1"); // the cart icon and its badge
+        app.Send("select RightBarButtons 2");
+        var cart = ShowUntil(app, "CartTotal: Total: $3.00");
+        Assert.Contains("Diet Cola | Joe Smith | $3.00", cart);
+    }
+
+    [Fact]
+    public void Cart_quantity_and_removal_update_the_totals()
+    {
+        using var app = StartAtStore("Phone");
+        QuickAdd(app, "Single Barcode Scan Product");
+        QuickAdd(app, "Multi Barcode Scan Product 1");
+
+        app.Send("select RightBarButtons 2");
+        ShowUntil(app, "CartTotal: Total: $7.50");
+        app.Send("tap CartQuantityIncreaseButton");
+        ShowUntil(app, "CartTotal: Total: $11.25");
+        // a removal takes one off the quantity; at one it takes the line away
+        app.Send("tap CartItemRemoveButton");
+        ShowUntil(app, "CartTotal: Total: $7.50");
+        app.Send("tap CartItemRemoveButton");
+        var shown = ShowUntil(app, "CartTotal: Total: $3.75");
+        Assert.DoesNotContain("Single Barcode Scan Product |", shown);
+    }
+
+    [Fact]
+    public void Cash_short_of_the_amount_is_refused_then_the_change_shows_and_the_drawer_opens()
+    {
+        using var app = StartAtStore("Phone");
+        QuickAdd(app, "Single Barcode Scan Product");
+        app.Send("select RightBarButtons 2");
+        ShowUntil(app, "button CheckoutButton");
+        app.Send("tap CheckoutButton");
+        ShowUntil(app, "Amount due: $3.75");
+        app.Send("tap CashPaymentButton");
+        ShowUntil(app, "Pay $3.75");
+
+        app.Send("type CashCustomAmount 2");
+        ShowUntil(app, "Pay $2.00");
+        app.Send("tap CashPayButton");
+        app.WaitFor("'CashPayButton' is disabled");
+        app.Send("type CashCustomAmount 30");
+        app.Send("tap CashPayButton");
+
+        ShowUntil(app, "$26.25 change out of $30.00");
+        Assert.Contains("cash drawer opened", File.ReadAllText(Path.Combine(app.DataDirectory, "receipts", "cashDrawer.log")));
+    }
+}
