@@ -15,7 +15,7 @@ public class AccountTests
         app.Send("tap LoginButton");
         app.WaitFor("button DeclineButton");
         app.Send("tap AcceptOrCloseButton");
-        ShowUntil(app, "Tickets Box Office");
+        app.ShowUntil("Tickets Box Office");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");
@@ -23,24 +23,13 @@ public class AccountTests
         return app;
     }
 
-    // The page loads its data after it shows: look again until the text is there.
-    private static string ShowUntil(HostApp app, string text)
-    {
-        for (var i = 0; i < 60 && !app.WaitFor("== page").Contains(text); i++)
-        {
-            Thread.Sleep(500);
-            app.Send("show");
-        }
-
-        return app.WaitFor(text);
-    }
 
     private static void FindStudent(HostApp app, string tab)
     {
         app.Send("tap " + tab);
         app.WaitFor("entry  searchBar");
         app.Send("type searchBar smith");
-        ShowUntil(app, "#1 Joe Smith | ID: 10101");
+        app.ShowUntil("#1 Joe Smith | ID: 10101");
         app.Send("select StudentList 1");
     }
 
@@ -51,7 +40,7 @@ public class AccountTests
         FindStudent(app, "InvoicesTab");
         app.WaitFor("button NextButton: Next" + System.Environment.NewLine);
         app.Send("tap NextButton");
-        ShowUntil(app, "Invoice 4 of 4");
+        app.ShowUntil("Invoice 4 of 4");
 
         // another amount, left empty: the code refuses it
         app.Send("tap InvoicePayButton");
@@ -69,7 +58,7 @@ public class AccountTests
         app.Send("tap AddAllToCartButton");
         app.WaitFor("Invoices have been added to the cart");
         app.Send("select RightBarButtons 1");
-        var cart = ShowUntil(app, "CartTotal");
+        var cart = app.ShowUntil("CartTotal");
         Assert.Contains("CartTotal: Total: $2,635.00", cart);
     }
 
@@ -78,13 +67,13 @@ public class AccountTests
     {
         using var app = StartAtStore();
         FindStudent(app, "MealsTab");
-        ShowUntil(app, "#2 $20.00");
+        app.ShowUntil("#2 $20.00");
 
         app.Send("select MealAmountList 2");
         app.Send("tap TicketButton");
         app.WaitFor("Successfully Added Meal Payment.");
         app.Send("select RightBarButtons 1");
-        var cart = ShowUntil(app, "CartTotal");
+        var cart = app.ShowUntil("CartTotal");
         Assert.Contains("#1 Joe Smith | Joe Smith | $20.00", cart);
         Assert.Contains("CartTotal: Total: $20.00", cart);
     }
@@ -108,7 +97,7 @@ public class AccountTests
         using var app = StartAtStore();
 
         app.Send("tap InPersonTab");
-        var shown = ShowUntil(app, "web    TicketsWebView:");
+        var shown = app.ShowUntil("web    TicketsWebView:");
         Assert.Contains("AppBarTitle: Tickets Box Office", shown);
         Assert.Contains("web    TicketsWebView: http://127.0.0.1:5080/ipc/tickets?store=&magicToken=", shown);
     }

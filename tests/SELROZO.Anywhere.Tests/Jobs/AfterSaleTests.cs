@@ -1,7 +1,4 @@
-using System.Diagnostics;
-using System.Net;
 using System.Net.Http.Headers;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
@@ -29,7 +26,7 @@ public class AfterSaleTests
         app.WaitFor("button DeclineButton");
         app.Send("tap AcceptOrCloseButton");
         app.WaitFor("button SaveSettingsButton");
-        ShowUntil(app, "StoreSearchEntry");
+        app.ShowUntil("StoreSearchEntry");
         return app;
     }
 
@@ -42,38 +39,27 @@ public class AfterSaleTests
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");
-        ShowUntil(app, "flyout ShiftMode: START SHIFT");
+        app.ShowUntil("flyout ShiftMode: START SHIFT");
         return app;
     }
 
     private static void StartShift(HostApp app)
     {
         app.Send("tap ShiftMode");
-        ShowUntil(app, "label  StartEndCashText: Starting Cash:");
+        app.ShowUntil("label  StartEndCashText: Starting Cash:");
         app.Send("type UserAutoComplete Sam Harper");
         app.Send("type CashEntry 100");
         app.Send("tap ShiftSubmitButton");
-        ShowUntil(app, "flyout ShiftMode: END SHIFT");
+        app.ShowUntil("flyout ShiftMode: END SHIFT");
     }
 
-    // The page loads its data after it shows: look again until the text is there.
-    private static string ShowUntil(HostApp app, string text)
-    {
-        for (var i = 0; i < 60 && !app.WaitFor("== page").Contains(text); i++)
-        {
-            Thread.Sleep(500);
-            app.Send("show");
-        }
-
-        return app.WaitFor(text);
-    }
 
     private static string OpenFirstOrder(HostApp app)
     {
         app.Send("tap SideDrawerTransactionHistoryLabel");
-        ShowUntil(app, "DataGrid:" + NewLine + "      #1 ");
+        app.ShowUntil("DataGrid:" + NewLine + "      #1 ");
         app.Send("select DataGrid 1");
-        ShowUntil(app, "TransactionItems:" + NewLine + "      #1 ");
+        app.ShowUntil("TransactionItems:" + NewLine + "      #1 ");
         app.Send("show");
         return app.WaitFor("button EmailReceiptButton");
     }
@@ -94,8 +80,8 @@ public class AfterSaleTests
     [Fact]
     public void A_clerk_refunds_a_payment_through_an_administrator_and_a_second_refund_of_it_is_refused()
     {
-        using var backend = Backend.Start();
-        backend.SellMealDeposit("K1001", 10m);
+        using var backend = StandInProcess.Backend();
+        SellMealDeposit(backend.Url, "K1001", 10m);
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
         app.WaitFor("alert: Parents");
         app.Send("answer Cancel");
@@ -119,7 +105,7 @@ public class AfterSaleTests
             app.WaitFor(answer);
             app.Send("answer OK");
             app.Send("select DataGrid 1");
-            ShowUntil(app, "#1 Meal account deposit | $10.00 | Refund");
+            app.ShowUntil("#1 Meal account deposit | $10.00 | Refund");
         }
 
         Assert.Single(Regex.Matches(backend.Output, @"\[backend\] refund "));
@@ -166,12 +152,12 @@ public class AfterSaleTests
         StartShift(app);
 
         app.Send("select RightBarButtons 1");
-        ShowUntil(app, "label  StartEndCashText: Ending Cash:");
+        app.ShowUntil("label  StartEndCashText: Ending Cash:");
         Assert.Contains("label  ShiftName: Sam Harper", app.WaitFor("ShiftSubmitButton"));
         app.Send("type CashEntry 140");
         app.Send("tap ShiftSubmitButton");
 
-        ShowUntil(app, "flyout ShiftMode: START SHIFT");
+        app.ShowUntil("flyout ShiftMode: START SHIFT");
     }
 
     [Fact]
@@ -179,7 +165,7 @@ public class AfterSaleTests
     {
         using var app = StartInShiftMode();
         app.Send("tap ShiftMode");
-        ShowUntil(app, "button AddShiftUserButton");
+        app.ShowUntil("button AddShiftUserButton");
 
         app.Send("tap AddShiftUserButton");
         app.Send("type AddUserPopUpFirstName Pat");
@@ -188,7 +174,7 @@ public class AfterSaleTests
         app.WaitFor("User added successfully");
         app.Send("answer OK");
         app.Send("type UserAutoComplete Pat");
-        ShowUntil(app, "#7 Pat Lee");
+        app.ShowUntil("#7 Pat Lee");
         app.Send("type UserAutoComplete Pat Lee");
         app.Send("tap DeleteShiftUserButton");
         app.WaitFor("Are you sure you want to delete this shift user?");
@@ -207,12 +193,12 @@ public class AfterSaleTests
         StartShift(app);
 
         app.Send("tap Shifts and Close Out");
-        var shown = ShowUntil(app, "button CloseOutButton");
+        var shown = app.ShowUntil("button CloseOutButton");
         Assert.Matches(@"#1 Sam Harper \| [^|]+ \| Open \| \$100\.00", shown);
         Assert.Contains("button CloseOutButton: End Open Shift", shown);
         app.Send("tap CloseOutButton");
 
-        ShowUntil(app, "label  StartEndCashText: Ending Cash:");
+        app.ShowUntil("label  StartEndCashText: Ending Cash:");
     }
 
     [Fact]
@@ -221,109 +207,43 @@ public class AfterSaleTests
         using var app = StartInShiftMode();
         StartShift(app);
         app.Send("tap Shifts and Close Out");
-        ShowUntil(app, "button CloseOutButton: End Open Shift");
+        app.ShowUntil("button CloseOutButton: End Open Shift");
         app.Send("tap CloseOutButton");
-        ShowUntil(app, "label  StartEndCashText: Ending Cash:");
+        app.ShowUntil("label  StartEndCashText: Ending Cash:");
         app.Send("type CashEntry 100");
         app.Send("tap ShiftSubmitButton");
-        ShowUntil(app, "button CloseOutButton: Close Out");
+        app.ShowUntil("button CloseOutButton: Close Out");
 
         app.Send("tap CloseOutButton");
-        ShowUntil(app, "Close Out Entire Day");
+        app.ShowUntil("Close Out Entire Day");
         app.Send("tap UnreconciledShiftsToggle");
         app.Send("tap EODNextButton");
-        ShowUntil(app, "button EODNextButton: Count your drawer");
+        app.ShowUntil("button EODNextButton: Count your drawer");
         app.Send("tap EODNextButton");
-        ShowUntil(app, "button EODNextButton: Continue to summary and reports (disabled)");
+        app.ShowUntil("button EODNextButton: Continue to summary and reports (disabled)");
         app.Send("type BillCountEntry 100");
         app.Send("tap EODNextButton");
-        ShowUntil(app, "#4 Print | Email | Preview");
+        app.ShowUntil("#4 Print | Email | Preview");
         app.Send("tap PrintSummaryButton");
         app.Send("tap EODNextButton");
         app.Send("tap PrintConfirmButton");
         app.Send("tap CloseDayButton");
 
-        Assert.Matches(@"#1 Sam Harper \| [^|]+ \| [^|]+ \| \$100\.00 \| Reconciled", ShowUntil(app, "| Reconciled"));
+        Assert.Matches(@"#1 Sam Harper \| [^|]+ \| [^|]+ \| \$100\.00 \| Reconciled", app.ShowUntil("| Reconciled"));
         var printed = Directory.GetFiles(Path.Combine(app.DataDirectory, "receipts"), "*.txt").Select(File.ReadAllText).Single();
         Assert.Matches(@"\$1\.00 +100 +\$100\.00", printed);
     }
 
-    // The back-end stand-in in a process of its own on a free port; a sale is made through its HTTP API.
-    private sealed class Backend : IDisposable
+    // A clerk's cash deposit to a student's meal account, as the app's checkout sends it.
+    private static void SellMealDeposit(string url, string studentKey, decimal amount)
     {
-        private readonly Process _process;
-        private readonly StringBuilder _output = new();
-
-        private Backend()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            Url = $"http://127.0.0.1:{port}/";
-            var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
-            {
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false,
-            };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Backend.dll"));
-            start.ArgumentList.Add("--port");
-            start.ArgumentList.Add(port.ToString());
-            _process = new Process { StartInfo = start };
-            _process.OutputDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
-            _process.ErrorDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
-            _process.Start();
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
-        }
-
-        public string Url { get; }
-
-        public string Output
-        {
-            get
-            {
-                lock (_output)
-                {
-                    return _output.ToString();
-                }
-            }
-        }
-
-        public static Backend Start()
-        {
-            var backend = new Backend();
-            for (var i = 0; i < 600 && !backend.Output.Contains("Backend listening"); i++)
-            {
-                Thread.Sleep(50);
-            }
-
-            return backend;
-        }
-
-        // A clerk's cash deposit to a student's meal account, as the app's checkout sends it.
-        public void SellMealDeposit(string studentKey, decimal amount)
-        {
-            using var client = new HttpClient { BaseAddress = new Uri(Url + "mobilepay/3.0/") };
-            client.DefaultRequestHeaders.Add("apiKey", "local-demo");
-            client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.ASCII.GetBytes("clerk:clerk123")));
-            var session = JObject.Parse(client.PostAsync("sessions", null).Result.Content.ReadAsStringAsync().Result);
-            client.DefaultRequestHeaders.Authorization = null;
-            client.DefaultRequestHeaders.Add("token", (string)session["Token"]);
-            var body = new JObject { ["FundingDetailsMeals"] = new JObject { [studentKey] = amount }, ["PaymentMethodDetails"] = new JObject { ["PaymentMethodType"] = "Cash" } };
-            client.PostAsync("checkout/process", new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
-        }
-
-        public void Dispose()
-        {
-            if (!_process.HasExited)
-            {
-                _process.Kill(true);
-                _process.WaitForExit(10000);
-            }
-
-            _process.Dispose();
-        }
+        using var client = new HttpClient { BaseAddress = new Uri(url + "mobilepay/3.0/") };
+        client.DefaultRequestHeaders.Add("apiKey", "local-demo");
+        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.ASCII.GetBytes("clerk:clerk123")));
+        var session = JObject.Parse(client.PostAsync("sessions", null).Result.Content.ReadAsStringAsync().Result);
+        client.DefaultRequestHeaders.Authorization = null;
+        client.DefaultRequestHeaders.Add("token", (string)session["Token"]);
+        var body = new JObject { ["FundingDetailsMeals"] = new JObject { [studentKey] = amount }, ["PaymentMethodDetails"] = new JObject { ["PaymentMethodType"] = "Cash" } };
+        client.PostAsync("checkout/process", new StringContent(body.ToString(), Encoding.UTF8, "application/json")).Result.EnsureSuccessStatusCode();
     }
 }

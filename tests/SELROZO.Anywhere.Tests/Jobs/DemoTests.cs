@@ -19,21 +19,10 @@ public class DemoTests
         app.WaitFor("button DeclineButton");
         app.Send("tap AcceptOrCloseButton");
         app.WaitFor("button SaveSettingsButton");
-        ShowUntil(app, "StoreSearchEntry");
+        app.ShowUntil("StoreSearchEntry");
         return app;
     }
 
-    // The page loads its data after it shows: look again until the text is there.
-    private static string ShowUntil(HostApp app, string text)
-    {
-        for (var i = 0; i < 60 && !app.WaitFor("== page").Contains(text); i++)
-        {
-            Thread.Sleep(500);
-            app.Send("show");
-        }
-
-        return app.WaitFor(text);
-    }
 
     [Fact]
     public void Saving_the_first_run_settings_opens_the_store_tab()
@@ -55,7 +44,7 @@ public class DemoTests
         using var app = StartAtSettings();
 
         app.Send("tap Acknowledgement");
-        var shown = ShowUntil(app, "listviewAcknowledgement:" + System.Environment.NewLine + "      #1 ");
+        var shown = app.ShowUntil("listviewAcknowledgement:" + System.Environment.NewLine + "      #1 ");
 
         Assert.NotEmpty(shipped);
         foreach (var entry in shipped)

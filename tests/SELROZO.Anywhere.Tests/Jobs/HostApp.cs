@@ -89,6 +89,20 @@ public sealed class HostApp : IDisposable
         }
     }
 
+    /// <summary>
+    /// The page loads its data after it shows: looks again until the text is there; returns the output with it.
+    /// </summary>
+    public string ShowUntil(string text)
+    {
+        for (var i = 0; i < 60 && !WaitFor("== page").Contains(text); i++)
+        {
+            Thread.Sleep(500);
+            Send("show");
+        }
+
+        return WaitFor(text);
+    }
+
     private void Append(string line)
     {
         if (line == null)

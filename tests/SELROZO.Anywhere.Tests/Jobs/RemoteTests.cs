@@ -1,7 +1,3 @@
-using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 
 namespace SELROZO.Anywhere.Tests.Jobs;
 
@@ -13,7 +9,7 @@ public class RemoteTests
     [Fact]
     public void A_clerk_logs_in_through_the_server_and_sees_its_stores_in_the_settings()
     {
-        using var backend = BackendProcess.Start();
+        using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
         app.WaitFor("alert: Parents");
         app.Send("answer Cancel");
@@ -42,7 +38,7 @@ public class RemoteTests
     [Fact]
     public void A_user_the_server_asks_for_a_code_is_taken_to_the_two_step_verification()
     {
-        using var backend = BackendProcess.Start();
+        using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
         app.WaitFor("alert: Parents");
         app.Send("answer Cancel");
@@ -58,7 +54,7 @@ public class RemoteTests
     [Fact]
     public void A_clerk_sells_by_cash_through_the_server_and_an_admin_refunds_it_from_the_history()
     {
-        using var backend = BackendProcess.Start();
+        using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
         app.WaitFor("alert: Parents");
         app.Send("answer Cancel");
@@ -68,11 +64,11 @@ public class RemoteTests
         app.Send("tap LoginButton");
         app.WaitFor("button AcceptOrCloseButton");
         app.Send("tap AcceptOrCloseButton");
-        ShowUntil(app, "StoreSearchEntry");
+        app.ShowUntil("StoreSearchEntry");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");
-        ShowUntil(app, "#3 Bottled Water");
+        app.ShowUntil("#3 Bottled Water");
 
         app.Send("select ProductsList 1");
         app.WaitFor("Successfully Added Hot Dog To Cart");
@@ -81,19 +77,19 @@ public class RemoteTests
         app.Send("select RightBarButtons 2");
         app.WaitFor("button CheckoutButton");
         app.Send("tap CheckoutButton");
-        ShowUntil(app, "Credit Card | Cash | Check");
+        app.ShowUntil("Credit Card | Cash | Check");
         app.Send("tap CashPaymentButton");
 
         // the server's total: 3.00 + 1.50, and its store's 8.25 % on the taxable hot dog
-        ShowUntil(app, "Pay $4.75");
+        app.ShowUntil("Pay $4.75");
         app.Send("tap CashPayButton");
-        ShowUntil(app, "Payment Complete");
+        app.ShowUntil("Payment Complete");
         app.Send("tap ReceiptDoneButton");
         app.WaitFor("(Checkout ReturnPage)");
         app.Send("tap Transaction History");
-        ShowUntil(app, "TotalCash: Cash: $4.75");
+        app.ShowUntil("TotalCash: Cash: $4.75");
         app.Send("select DataGrid 1");
-        ShowUntil(app, "Hot Dog Regular | $3.00");
+        app.ShowUntil("Hot Dog Regular | $3.00");
 
         // a clerk refunds with an admin's user name and password, which the server checks
         app.Send("tap RefundButton");
@@ -105,96 +101,7 @@ public class RemoteTests
         app.Send("tap AdminLoginButton");
         app.WaitFor("Transaction has been refunded.");
         app.Send("answer OK");
-        ShowUntil(app, "TotalCash: Cash: $0.00");
+        app.ShowUntil("TotalCash: Cash: $0.00");
         Assert.Matches(@"refund \d+ of payment \d+: -4\.75 by cash", backend.WaitFor("refund"));
-    }
-
-    // The page loads its data after it shows: look again until the text is there.
-    private static string ShowUntil(HostApp app, string text)
-    {
-        for (var i = 0; i < 60 && !app.WaitFor("== page").Contains(text); i++)
-        {
-            Thread.Sleep(500);
-            app.Send("show");
-        }
-
-        return app.WaitFor(text);
-    }
-
-    // The back-end stand-in in a process of its own on a free port; its console (the codes it "sends") is kept.
-    private sealed class BackendProcess : IDisposable
-    {
-        private readonly Process _process;
-        private readonly StringBuilder _output = new();
-
-        private BackendProcess()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            Url = $"http://127.0.0.1:{port}/";
-
-            var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
-            {
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false,
-            };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Backend.dll"));
-            start.ArgumentList.Add("--port");
-            start.ArgumentList.Add(port.ToString());
-            _process = new Process { StartInfo = start };
-            _process.OutputDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
-            _process.ErrorDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
-            _process.Start();
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
-        }
-
-        public string Url { get; }
-
-        public static BackendProcess Start()
-        {
-            var backend = new BackendProcess();
-            backend.WaitFor("Backend listening");
-            return backend;
-        }
-
-        public string WaitFor(string text)
-        {
-            var until = DateTime.UtcNow.AddSeconds(30);
-            while (true)
-            {
-                string output;
-                lock (_output)
-                {
-                    output = _output.ToString();
-                }
-
-                if (output.Contains(text))
-                {
-                    return output;
-                }
-
-                if (DateTime.UtcNow > until || _process.HasExited)
-                {
-                    throw new TimeoutException($"the back-end did not print '{text}':{System.Environment.NewLine}{output}");
-                }
-
-                Thread.Sleep(50);
-            }
-        }
-
-        public void Dispose()
-        {
-            if (!_process.HasExited)
-            {
-                _process.Kill(true);
-                _process.WaitForExit(10000);
-            }
-
-            _process.Dispose();
-        }
     }
 }

@@ -17,11 +17,11 @@ public class SellingTests
         app.WaitFor("button DeclineButton");
         app.Send("tap AcceptOrCloseButton");
         app.WaitFor("button SaveSettingsButton");
-        ShowUntil(app, "StoreSearchEntry");
+        app.ShowUntil("StoreSearchEntry");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");
-        ShowUntil(app, "button LoadMoreButton");
+        app.ShowUntil("button LoadMoreButton");
         if (idiom == "Phone")
         {
             // the phone's search button in the app bar shows the search bar
@@ -32,23 +32,12 @@ public class SellingTests
         return app;
     }
 
-    // The page loads its data after it shows: look again until the text is there.
-    private static string ShowUntil(HostApp app, string text)
-    {
-        for (var i = 0; i < 60 && !app.WaitFor("== page").Contains(text); i++)
-        {
-            Thread.Sleep(500);
-            app.Send("show");
-        }
-
-        return app.WaitFor(text);
-    }
 
     // Finds the product by search text and taps it: single-action mode adds a product that needs no more choices.
     private static void QuickAdd(HostApp app, string product)
     {
         app.Send($"type searchBar {product}");
-        ShowUntil(app, $"#1 {product} |");
+        app.ShowUntil($"#1 {product} |");
         app.Send($"select ProductsList {product}");
         app.WaitFor($"Successfully Added {product} To Cart.");
     }
@@ -58,15 +47,15 @@ public class SellingTests
     {
         using var app = StartAtStore();
 
-        var shown = ShowUntil(app, "GradeFilterList:");
+        var shown = app.ShowUntil("GradeFilterList:");
         Assert.DoesNotContain("Models.FilterItem", shown);
         app.Send("select CategoryList View All");
         app.Send("select CategoryList Drinks");
-        shown = ShowUntil(app, "#5 Bottled Water 20oz");
+        shown = app.ShowUntil("#5 Bottled Water 20oz");
         Assert.DoesNotContain("Demo Product", shown);
         app.Send("type searchBar Diet");
-        shown = ShowUntil(app, "entry  searchBar: \"Diet\"");
-        shown = ShowUntil(app, "ProductsList:" + System.Environment.NewLine + "      #1 Diet Cola" + System.Environment.NewLine + "  button LoadMoreButton");
+        shown = app.ShowUntil("entry  searchBar: \"Diet\"");
+        shown = app.ShowUntil("ProductsList:" + System.Environment.NewLine + "      #1 Diet Cola" + System.Environment.NewLine + "  button LoadMoreButton");
     }
 
     [Fact]
@@ -74,21 +63,21 @@ public class SellingTests
     {
         using var app = StartAtStore("Phone");
         app.Send("type searchBar Diet Cola");
-        ShowUntil(app, "#1 Diet Cola |");
+        app.ShowUntil("#1 Diet Cola |");
         app.Send("select ProductsList Diet Cola");
-        ShowUntil(app, "button TicketButton: Add To Cart");
+        app.ShowUntil("button TicketButton: Add To Cart");
 
         app.Send("type AutocompleteRemoteSearch Joe Smith");
-        ShowUntil(app, "#1 Joe Smith");
+        app.ShowUntil("#1 Joe Smith");
         app.Send("select AutocompleteRemoteSearch 1");
-        ShowUntil(app, "label  SelectedStudent: Joe Smith");
+        app.ShowUntil("label  SelectedStudent: Joe Smith");
         app.Send("select StockOptionPicker Medium ($3.00)");
         app.Send("tap TicketButton");
         app.WaitFor("Successfully Added Diet Cola To Cart.");
 
-        ShowUntil(app, "#2 \uF07A | 1"); // the cart icon and its badge
+        app.ShowUntil("#2 \uF07A | 1"); // the cart icon and its badge
         app.Send("select RightBarButtons 2");
-        var cart = ShowUntil(app, "CartTotal: Total: $3.00");
+        var cart = app.ShowUntil("CartTotal: Total: $3.00");
         Assert.Contains("Diet Cola | Joe Smith | $3.00", cart);
     }
 
@@ -100,14 +89,14 @@ public class SellingTests
         QuickAdd(app, "Multi Barcode Scan Product 1");
 
         app.Send("select RightBarButtons 2");
-        ShowUntil(app, "CartTotal: Total: $7.50");
+        app.ShowUntil("CartTotal: Total: $7.50");
         app.Send("tap CartQuantityIncreaseButton");
-        ShowUntil(app, "CartTotal: Total: $11.25");
+        app.ShowUntil("CartTotal: Total: $11.25");
         // a removal takes one off the quantity; at one it takes the line away
         app.Send("tap CartItemRemoveButton");
-        ShowUntil(app, "CartTotal: Total: $7.50");
+        app.ShowUntil("CartTotal: Total: $7.50");
         app.Send("tap CartItemRemoveButton");
-        var shown = ShowUntil(app, "CartTotal: Total: $3.75");
+        var shown = app.ShowUntil("CartTotal: Total: $3.75");
         Assert.DoesNotContain("Single Barcode Scan Product |", shown);
     }
 
@@ -117,20 +106,20 @@ public class SellingTests
         using var app = StartAtStore("Phone");
         QuickAdd(app, "Single Barcode Scan Product");
         app.Send("select RightBarButtons 2");
-        ShowUntil(app, "button CheckoutButton");
+        app.ShowUntil("button CheckoutButton");
         app.Send("tap CheckoutButton");
-        ShowUntil(app, "Amount due: $3.75");
+        app.ShowUntil("Amount due: $3.75");
         app.Send("tap CashPaymentButton");
-        ShowUntil(app, "Pay $3.75");
+        app.ShowUntil("Pay $3.75");
 
         app.Send("type CashCustomAmount 2");
-        ShowUntil(app, "Pay $2.00");
+        app.ShowUntil("Pay $2.00");
         app.Send("tap CashPayButton");
         app.WaitFor("'CashPayButton' is disabled");
         app.Send("type CashCustomAmount 30");
         app.Send("tap CashPayButton");
 
-        ShowUntil(app, "$26.25 change out of $30.00");
+        app.ShowUntil("$26.25 change out of $30.00");
         Assert.Contains("cash drawer opened", File.ReadAllText(Path.Combine(app.DataDirectory, "receipts", "cashDrawer.log")));
     }
 }

@@ -1,7 +1,3 @@
-using System.Diagnostics;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Text.RegularExpressions;
 
 namespace SELROZO.Anywhere.Tests.Jobs;
@@ -54,7 +50,7 @@ public class SetupTests
     [Fact]
     public void Mfa_sends_a_code_by_text_flags_a_wrong_one_and_a_remembered_device_is_not_asked_again()
     {
-        using var backend = Backend.Start();
+        using var backend = StandInProcess.Backend();
         var data = Directory.CreateTempSubdirectory("setup-mfa-").FullName;
         try
         {
@@ -63,7 +59,7 @@ public class SetupTests
                 LogIn(app, "mfauser", "mfa123");
                 app.WaitFor("list   OptionsStack:");
                 app.Send("select OptionsStack Text code to");
-                var code = backend.WaitFor(@"MFA code (\d{6}) for mfauser sent by text");
+                var code = backend.Match(@"MFA code (\d{6}) for mfauser sent by text");
 
                 app.Send($"type CodeEntry {(code == "000000" ? "111111" : "000000")}");
                 app.Send("tap VerifyButton");
@@ -92,7 +88,7 @@ public class SetupTests
     [InlineData("ssomulti", "County Schools Sign-In", "idp2")]
     public async Task A_user_of_an_identity_provider_signs_in_on_its_page_and_comes_back_logged_in(string user, string choice, string provider)
     {
-        using var backend = Backend.Start();
+        using var backend = StandInProcess.Backend();
         using var app = StartAtLogin(backend.Url);
         app.Send($"type UsernameText {user}");
         app.Send("tap LoginButton");
@@ -118,7 +114,7 @@ public class SetupTests
         var data = Directory.CreateTempSubdirectory("setup-remember-").FullName;
         try
         {
-            using (var backend = Backend.Start())
+            using (var backend = StandInProcess.Backend())
             {
                 using (var app = StartAtLogin(backend.Url, data))
                 {
@@ -133,7 +129,7 @@ public class SetupTests
                 again.WaitFor("Hello, clerk |");
             }
 
-            using var restarted = Backend.Start();
+            using var restarted = StandInProcess.Backend();
             using var expired = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = restarted.Url, ["APP_DATA_DIRECTORY"] = data });
             expired.WaitFor("Your token has expired. Please login again.");
         }
@@ -146,13 +142,13 @@ public class SetupTests
     [Fact]
     public void Reset_password_by_text_shows_the_user_name_and_the_new_password_logs_in()
     {
-        using var backend = Backend.Start();
+        using var backend = StandInProcess.Backend();
         using var app = StartAtLogin(backend.Url);
         app.Send("tap ForgotUsernamePasswordButton");
         app.Send("tap TextCodeButton");
         app.Send("type ContactInfoEntry 5550100102");
         app.Send("tap NextButton");
-        var pin = backend.WaitFor(@"reset pin (\d{6}) for clerk sent by text");
+        var pin = backend.Match(@"reset pin (\d{6}) for clerk sent by text");
 
         app.Send($"type ValidationCodeEntry {pin}");
         app.Send("tap NextButton");
@@ -172,7 +168,7 @@ public class SetupTests
     [Fact]
     public void A_locked_user_is_told_so_and_three_wrong_reset_codes_lock_the_reset_out()
     {
-        using var backend = Backend.Start();
+        using var backend = StandInProcess.Backend();
         using var app = StartAtLogin(backend.Url);
         LogIn(app, "lockeduser", "locked123");
         app.WaitFor("temporarily locked out due to multiple failed login attempts");
@@ -182,7 +178,7 @@ public class SetupTests
         app.Send("tap EmailCodeButton");
         app.Send("type ContactInfoEntry locked@maplevalley.example");
         app.Send("tap NextButton");
-        var pin = backend.WaitFor(@"reset pin (\d{6}) for lockeduser");
+        var pin = backend.Match(@"reset pin (\d{6}) for lockeduser");
         app.Send($"type ValidationCodeEntry {(pin == "000000" ? "111111" : "000000")}");
         for (var attempt = 1; attempt < 3; attempt++)
         {
@@ -199,7 +195,7 @@ public class SetupTests
     public void Choosing_demo_in_the_qa_options_swaps_the_endpoints_and_the_flyout_shows_it()
     {
         // nothing listens on the production URL: only the demo endpoint can log in
-        using var app = StartAtLogin(Backend.FreeUrl());
+        using var app = StartAtLogin($"http://127.0.0.1:{StandInProcess.FreePort()}/");
         app.Send("tap QAOptionsButton");
         app.WaitFor("list   QAEnvironmentList:");
         app.Send("select QAEnvironmentList Demo");
@@ -215,7 +211,7 @@ public class SetupTests
     [Fact]
     public void First_time_settings_are_saved_for_the_user_and_applied_at_the_next_login()
     {
-        using var backend = Backend.Start();
+        using var backend = StandInProcess.Backend();
         using var app = StartAtLogin(backend.Url);
         LogIn(app, "clerk", "clerk123");
         app.WaitFor("button AcceptOrCloseButton");
@@ -248,90 +244,5 @@ public class SetupTests
         Assert.Contains("switch EnableAutoPrintingSwitch: on", shown);
         Assert.Contains("switch RecordLocationSwitch: on", shown);
         Assert.Contains("PreferredHomePage:" + System.Environment.NewLine + "      #1 Store" + System.Environment.NewLine + "      #2 Invoices", shown);
-    }
-
-    // The back-end stand-in in a process of its own; WaitFor reads what it printed (the codes it sends).
-    private sealed class Backend : IDisposable
-    {
-        private readonly Process _process;
-        private readonly StringBuilder _output = new();
-
-        private Backend()
-        {
-            Url = FreeUrl();
-            var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
-            {
-                RedirectStandardOutput = true,
-                RedirectStandardError = true,
-                UseShellExecute = false,
-            };
-            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Backend.dll"));
-            start.ArgumentList.Add("--port");
-            start.ArgumentList.Add(new Uri(Url).Port.ToString());
-            _process = new Process { StartInfo = start };
-            _process.OutputDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
-            _process.ErrorDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
-            _process.Start();
-            _process.BeginOutputReadLine();
-            _process.BeginErrorReadLine();
-        }
-
-        public string Url { get; }
-
-        public static string FreeUrl()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return $"http://127.0.0.1:{port}/";
-        }
-
-        public static Backend Start()
-        {
-            var backend = new Backend();
-            backend.WaitFor("(Backend listening)");
-            return backend;
-        }
-
-        /// <summary>
-        /// Waits until the output matches the pattern; returns its first group.
-        /// </summary>
-        public string WaitFor(string pattern)
-        {
-            var until = DateTime.UtcNow.AddSeconds(30);
-            while (true)
-            {
-                string output;
-                lock (_output)
-                {
-                    output = _output.ToString();
-                }
-
-                var match = Regex.Match(output, pattern);
-                if (match.Success)
-                {
-                    return match.Groups[1].Value;
-                }
-
-                if (DateTime.UtcNow > until || _process.HasExited)
-                {
-                    throw new TimeoutException($"the back-end did not print '{pattern}':{System.Environment.NewLine}{output}");
-                }
-
-                Thread.Sleep(50);
-            }
-        }
-
-        public void Dispose()
-        {
-            if (!_process.HasExited)
-            {
-                _process.Kill(true);
-                _process.WaitForExit(10000);
-            }
-
-            _process.Dispose();
-        }
     }
 }
