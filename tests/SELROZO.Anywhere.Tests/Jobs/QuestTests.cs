@@ -1,0 +1,64 @@
+
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Issues 9 and 10.11, the Quest terminal through the host (Production against the back-end stand-in, the country
+// Australia, where the app offers Quest, and the Quest API URL set to its stand-in): the terminal id and API key
+// are entered in Settings and saved through the reader's FactoryMethod; a card sale is declined once at the terminal
+// (the error leads back to the payment methods), then approved; the receipt is printed to its file.
+public class QuestTests
+{
+    [Fact]
+    public void A_Quest_terminal_set_up_in_the_settings_declines_then_approves_a_card_sale_and_its_receipt_is_printed()
+    {
+        using var backend = StandInProcess.Backend();
+        using var terminal = StandInProcess.Start("QuestApi.dll", "listening");
+        terminal.Type("decline"); // kept for the first sale
+        using var app = HostApp.Start("Production", new Dictionary<string, string>
+        {
+            ["API_URL"] = backend.Url, ["APP_COUNTRY"] = "AU", ["QUEST_API_URL"] = terminal.Url, ["DEVICE_IDIOM"] = "Phone"
+        });
+        app.WaitFor("alert: Parents");
+        app.Send("answer OK");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText clerk");
+        app.Send("type PasswordText clerk123");
+        app.Send("tap LoginButton");
+        app.WaitFor("button AcceptOrCloseButton");
+        app.Send("tap AcceptOrCloseButton");
+        app.ShowUntil("StoreSearchEntry");
+        app.Send("select CardReaderList Quest");
+        app.Send("type QuestTerminalIDField T100");
+        app.Send("type QuestAPIKeyField key-123");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        app.ShowUntil("#3 Bottled Water");
+
+        app.Send("select ProductsList 1");
+        app.WaitFor("Successfully Added Hot Dog To Cart");
+        app.Send("select RightBarButtons 2");
+        app.WaitFor("button CheckoutButton");
+        app.Send("tap CheckoutButton");
+        app.ShowUntil("Amount due: $3.00 | Credit Card");
+        app.Send("tap Credit Card");
+        terminal.WaitFor("Terminal T100: sale 3.00");
+        app.ShowUntil("Payment Failed | Transaction Declined / Cancelled | Try Again");
+        app.Send("tap Try Again");
+        app.ShowUntil("Amount due: $3.00 | Credit Card");
+        app.Send("tap Credit Card");
+        terminal.WaitFor("waiting for a card", 2);
+        terminal.Type("4111111111111111 Jane Doe");
+        app.ShowUntil("Payment Complete");
+        app.Send("tap Print");
+
+        var receipts = Path.Combine(app.DataDirectory, "receipts");
+        for (var i = 0; i < 60 && !(Directory.Exists(receipts) && Directory.GetFiles(receipts, "*.txt").Any()); i++)
+        {
+            Thread.Sleep(500);
+        }
+
+        var receipt = File.ReadAllText(Directory.GetFiles(receipts, "*.txt").Single());
+        Assert.Contains("Cardholder Name: JANE DOE", receipt);
+        Assert.Contains("Credit Card: ************1111", receipt);
+    }
+}
