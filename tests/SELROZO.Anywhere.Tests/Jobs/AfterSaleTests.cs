@@ -7,16 +7,17 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issue 12, after the sale, shifts and end of day, as a user does them in the host: the transaction history (J26), a
 // refund (J27, against the back-end stand-in, which refuses to refund more than was paid), a receipt sent again
-// (J28), the cash drawer (J30), shift mode with its flyout button and app-bar clock (J31/J32), shift users (J33),
+// (J28), the cash drawer (J30), shift mode with its flyout button and app-bar clock and its prompts at checkout, log
+// out and login (J31/J32, and A7 of the access jobs), shift users (J33),
 // today's shifts (J34) and the end-of-day close-out with its printed summary (J35).
 public class AfterSaleTests
 {
     private static readonly string NewLine = System.Environment.NewLine;
 
     // Signs in on the demo endpoint and accepts the terms; the first-run settings page is open.
-    private static HostApp StartAtSettings(string user = "demo")
+    private static HostApp StartAtSettings(string user = "demo", string idiom = "Tablet")
     {
-        var app = HostApp.Start("Demo");
+        var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = idiom });
         app.WaitFor("alert: Parents");
         app.Send("answer Cancel");
         app.WaitFor("button LoginButton");
@@ -31,9 +32,9 @@ public class AfterSaleTests
     }
 
     // The demo administrator turns shift mode on in the first-run settings and lands on the store.
-    private static HostApp StartInShiftMode()
+    private static HostApp StartInShiftMode(string idiom = "Tablet")
     {
-        var app = StartAtSettings("oneda");
+        var app = StartAtSettings("oneda", idiom);
         app.Send("tap ShiftModeSwitch");
         app.WaitFor("switch ShiftModeSwitch: on");
         app.Send("tap SaveSettingsButton");
@@ -43,9 +44,13 @@ public class AfterSaleTests
         return app;
     }
 
-    private static void StartShift(HostApp app)
+    private static void StartShift(HostApp app, bool fromFlyout = true)
     {
-        app.Send("tap ShiftMode");
+        if (fromFlyout)
+        {
+            app.Send("tap ShiftMode");
+        }
+
         app.ShowUntil("label  StartEndCashText: Starting Cash:");
         app.Send("type UserAutoComplete Sam Harper");
         app.Send("type CashEntry 100");
@@ -158,6 +163,53 @@ public class AfterSaleTests
         app.Send("tap ShiftSubmitButton");
 
         app.ShowUntil("flyout ShiftMode: START SHIFT");
+    }
+
+    [Fact]
+    public void Checking_out_without_a_shift_asks_to_start_one_and_keeps_the_cart_for_the_checkout()
+    {
+        using var app = StartInShiftMode("Phone");
+        app.Send("select RightBarButtons 2"); // the phone's search, after the clock
+        app.Send("type searchBar Single Barcode Scan Product");
+        app.ShowUntil("#1 Single Barcode Scan Product |");
+        app.Send("select ProductsList Single Barcode Scan Product");
+        app.WaitFor("Successfully Added Single Barcode Scan Product To Cart.");
+        app.Send("select RightBarButtons 3");
+        app.ShowUntil("button CheckoutButton");
+        app.Send("tap CheckoutButton");
+        app.WaitFor("No active shift has been detected.");
+        app.Send("answer Start Shift");
+        StartShift(app, false);
+
+        app.Send("select RightBarButtons 3");
+        app.ShowUntil("button CheckoutButton");
+        app.Send("tap CheckoutButton");
+        app.ShowUntil("Amount due: $3.75");
+    }
+
+    [Fact]
+    public void Log_out_asks_to_end_the_open_shift_first_and_the_next_login_offers_to_start_one()
+    {
+        using var app = StartInShiftMode();
+        StartShift(app);
+        app.Send("tap Log Out");
+        app.WaitFor("Please end your current shift before logging out.");
+        app.Send("answer End Shift");
+        app.ShowUntil("label  StartEndCashText: Ending Cash:");
+        app.Send("type CashEntry 140");
+        app.Send("tap ShiftSubmitButton");
+        app.ShowUntil("flyout ShiftMode: START SHIFT");
+        app.Send("tap Log Out");
+        app.WaitFor("Are you sure you want to log out?");
+        app.Send("answer Yes");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText oneda");
+        app.Send("type PasswordText test12");
+        app.Send("tap LoginButton");
+
+        app.WaitFor("Would you like to start a shift?");
+        app.Send("answer Yes");
+        app.ShowUntil("label  StartEndCashText: Starting Cash:");
     }
 
     [Fact]
