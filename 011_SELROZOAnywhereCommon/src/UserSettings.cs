@@ -74,7 +74,7 @@ namespace SELROZO.Anywhere.Common
         {
             get
             {
-                if (Device.Idiom == TargetIdiom.Phone)
+                if (Device.Idiom == TargetIdiom.Tablet)
                 {
                     return false;
                 }

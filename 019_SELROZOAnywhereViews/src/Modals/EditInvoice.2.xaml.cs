@@ -33,9 +33,10 @@ namespace SELROZO.Anywhere.Views.Modals
             var demoHeader = new HeaderTemplate
             {
                 AutomationId = "EditInvoiceDemoModeLabel",
-                HeaderTitle = "Demo Mode",
-                ControlTemplate = FindResource<ControlTemplate>("HeaderControlTemplate")
+                HeaderTitle = "Demo Mode"
             };
+            // the header's control template is kept in the header's own resources, not the application's
+            demoHeader.ControlTemplate = (ControlTemplate)demoHeader.Resources["HeaderControlTemplate"];
             demoHeader.SetBinding(IsVisibleProperty, new Binding("ShowDemoMode"));
             root.Children.Add(demoHeader);
 
