@@ -1,7 +1,8 @@
 // Stand-in for 009's PlatformSetup (the Android platform's registrations): the same registrations, in the same order,
 // with this machine's services (stubs/Host/Services) in place of the Android ones. The settings are the Android
 // assets shipped beside this program; the APP_ENVIRONMENT environment variable (the host's --environment option),
-// when set, picks the environment in place of appSettings.json's; API_URL, when set, replaces that environment's ApiUrl;
+// when set, picks the environment in place of appSettings.json's; API_URL, when set, replaces that environment's ApiUrl
+// and the server of payInPerson.json's pages;
 // APP_COUNTRY (US, CA, AU) the country in place of appSettings.json's; QUEST_API_URL the environment's Quest API URL.
 using FFImageLoading;
 using CALNOREN.Card.Reader.Core.Enums;
@@ -64,6 +65,10 @@ namespace SELROZO.Anywhere.Host
             if (System.Environment.GetEnvironmentVariable("API_URL") is string apiUrl && apiUrl.Length > 0)
             {
                 ((ApplicationSettings.ApiSettingsEntry)appSettings.ApiSettings).ApiUrl = apiUrl;
+                foreach (var page in appSettings.PayInPerson.Keys.ToList())
+                {
+                    appSettings.PayInPerson[page] = new Uri(new Uri(apiUrl), new Uri(appSettings.PayInPerson[page]).PathAndQuery).ToString();
+                }
             }
 
             if (System.Environment.GetEnvironmentVariable("APP_COUNTRY") is string country && country.Length > 0)

@@ -7,7 +7,7 @@ namespace Telerik.XamarinForms.Input
 {
     public class RadEntry : ContentView
     {
-        public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(RadEntry), null, BindingMode.TwoWay, propertyChanged: (b, o, n) => ((RadEntry)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)));
+        public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(RadEntry), null, BindingMode.TwoWay, propertyChanged: (b, o, n) => { ((RadEntry)b)._entry.Text = (string)n; ((RadEntry)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)); });
         public static readonly BindableProperty PlaceholderProperty = BindableProperty.Create(nameof(Placeholder), typeof(string), typeof(RadEntry), null);
         public static readonly BindableProperty WatermarkTextProperty = BindableProperty.Create(nameof(WatermarkText), typeof(string), typeof(RadEntry), null, propertyChanged: (b, o, n) => ((RadEntry)b).Placeholder = (string)n);
         public static readonly BindableProperty WatermarkTextColorProperty = BindableProperty.Create(nameof(WatermarkTextColor), typeof(Color), typeof(RadEntry), Color.Default);
@@ -28,7 +28,9 @@ namespace Telerik.XamarinForms.Input
 
         public RadEntry()
         {
-            _entry.SetBinding(Entry.TextProperty, new Binding(nameof(Text), BindingMode.TwoWay, source: this));
+            // The text goes both ways only where it differs: a two-way binding would hand back each text that Forms
+            // queues while the view's text is being set (an amount re-formatted by its converter) and so swap them forever.
+            _entry.TextChanged += (s, e) => { if (Text != e.NewTextValue) Text = e.NewTextValue; };
             _entry.SetBinding(Entry.PlaceholderProperty, new Binding(nameof(Placeholder), source: this));
             _entry.SetBinding(Entry.PlaceholderColorProperty, new Binding(nameof(WatermarkTextColor), source: this));
             _entry.SetBinding(Entry.TextColorProperty, new Binding(nameof(TextColor), source: this));

@@ -1,7 +1,8 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
 // J20 student invoices, J21 meal-account funds and J25 pay-in-person, as a clerk does them on a phone in the host on the
-// demo endpoint: search a student, pay amounts into the cart (the code's check on the amount included), see the cart.
+// demo endpoint (pay-in-person against the back-end stand-in): search a student, pay amounts into the cart (the code's
+// check on the amount included), see the cart.
 public class AccountTests
 {
     private static HostApp StartAtStore()
@@ -78,6 +79,25 @@ public class AccountTests
         Assert.Contains("CartTotal: Total: $20.00", cart);
     }
 
+    // The district's limits are $5 to $200: an amount above them is refused, one within goes into the cart.
+    [Fact]
+    public void A_custom_meal_amount_outside_the_limits_is_refused_and_one_within_goes_into_the_cart()
+    {
+        using var app = StartAtStore();
+        FindStudent(app, "MealsTab");
+        app.ShowUntil("#2 $20.00");
+
+        app.Send("type CustomAmountEntry 500");
+        app.Send("tap TicketButton");
+        app.WaitFor("min/max range");
+        app.Send("answer OK");
+        app.Send("type CustomAmountEntry 12");
+        app.Send("tap TicketButton");
+        app.WaitFor("Successfully Added Meal Payment.");
+        app.Send("select RightBarButtons 1");
+        Assert.Contains("CartTotal: Total: $12.00", app.ShowUntil("CartTotal"));
+    }
+
     // EditInvoice's StudentInvoiceContentView: its payment controls follow the amount where the view shows its ticket
     // button, and stay open where it shows none (the edit page saves with its own button).
     [Theory]
@@ -90,15 +110,32 @@ public class AccountTests
         Assert.Equal(open, converter.Convert(new object[] { (decimal)amount, showTicketButton }, typeof(bool), null, System.Globalization.CultureInfo.InvariantCulture));
     }
 
-    // J25: remote configuration allows the tab; its web view opens the Tickets page of payInPerson.json for the session.
+    // J25 against the back-end stand-in: remote configuration allows the tab; its web view opens the Tickets page of
+    // payInPerson.json with the session's magic token, for which the server's page lists the open web carts.
     [Fact]
-    public void The_in_person_tab_opens_the_tickets_box_office_page()
+    public void The_in_person_tab_opens_the_tickets_box_office_page_of_the_session()
     {
-        using var app = StartAtStore();
-
+        using var backend = StandInProcess.Backend();
+        using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText clerk");
+        app.Send("type PasswordText clerk123");
+        app.Send("tap LoginButton");
+        app.WaitFor("button AcceptOrCloseButton");
+        app.Send("tap AcceptOrCloseButton");
+        app.ShowUntil("Tickets Box Office");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
         app.Send("tap InPersonTab");
         var shown = app.ShowUntil("web    TicketsWebView:");
         Assert.Contains("AppBarTitle: Tickets Box Office", shown);
-        Assert.Contains("web    TicketsWebView: http://127.0.0.1:5080/ipc/tickets?store=&magicToken=", shown);
+
+        var url = System.Text.RegularExpressions.Regex.Match(shown, @"web    TicketsWebView: (\S+)").Groups[1].Value;
+        Assert.StartsWith(backend.Url + "ipc/tickets?store=&magicToken=", url);
+        using var http = new HttpClient();
+        Assert.Contains("msbanywhere://checkout?clientID=D100&cartID=C1", http.GetStringAsync(url).Result);
     }
 }

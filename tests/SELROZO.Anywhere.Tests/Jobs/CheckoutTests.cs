@@ -1,0 +1,74 @@
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Issues 11.8 and 11.9 through the host against the back-end stand-in: a hot dog ($3.25 with its store's tax) checked
+// out by check, its receipt texted and e-mailed from the receipt step; and by a card keyed by hand, whose expired date
+// the form refuses until a valid one is typed.
+public class CheckoutTests
+{
+    private static HostApp StartAtPaymentMethods(StandInProcess backend)
+    {
+        var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText clerk");
+        app.Send("type PasswordText clerk123");
+        app.Send("tap LoginButton");
+        app.WaitFor("button AcceptOrCloseButton");
+        app.Send("tap AcceptOrCloseButton");
+        app.ShowUntil("StoreSearchEntry");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        app.ShowUntil("#1 Hot Dog");
+        app.Send("select ProductsList 1");
+        app.WaitFor("Successfully Added Hot Dog To Cart");
+        app.Send("select RightBarButtons 2");
+        app.WaitFor("button CheckoutButton");
+        app.Send("tap CheckoutButton");
+        app.ShowUntil("Credit Card | Cash | Check");
+        return app;
+    }
+
+    [Fact]
+    public void A_check_pays_the_sale_and_its_receipt_is_texted_and_e_mailed()
+    {
+        using var backend = StandInProcess.Backend();
+        using var app = StartAtPaymentMethods(backend);
+        app.Send("tap CheckPaymentButton");
+        app.ShowUntil("Pay $3.25");
+        app.Send("type CheckNumber 1234");
+        app.Send("tap CheckPayButton");
+        app.ShowUntil("Payment Complete");
+        backend.WaitFor("3.25 by check");
+
+        app.Send("type PhoneNumberEntry 5555550123");
+        app.Send("tap PhoneNumberButton");
+        Assert.Matches(@"receipt of order G\d+ \(3\.25\) texted to 5555550123", backend.WaitFor("texted"));
+        app.Send("type EmailEntry Pat@Example.com");
+        app.Send("tap EmailButton");
+        Assert.Matches(@"receipt of order G\d+ \(3\.25\) e-mailed to pat@example\.com", backend.WaitFor("e-mailed"));
+    }
+
+    [Fact]
+    public void A_keyed_card_with_an_expired_date_is_refused_then_paid_with_a_valid_one()
+    {
+        using var backend = StandInProcess.Backend();
+        using var app = StartAtPaymentMethods(backend);
+        app.Send("tap CreditCardPaymentButton");
+        app.WaitFor("Pay $3.25");
+        app.Send("type CreditCardNameOnCard Pat Doe");
+        app.Send("type CreditCardNumber 4111111111111111");
+        app.Send("type CreditCardSecurityCode 123");
+        app.Send("type CreditCardZipCode 12345");
+        app.Send("type CreditCardExpirationDate 01/20");
+        app.WaitFor("Date must be higher or equal to");
+        app.Send("tap CreditCardPayButton");
+        Assert.Contains("Date must be higher or equal to", app.WaitFor("Pay $3.25"));
+
+        app.Send($"type CreditCardExpirationDate 12/{DateTime.Today.Year % 100 + 2}");
+        app.Send("tap CreditCardPayButton");
+        app.ShowUntil("Payment Complete");
+        backend.WaitFor("3.25 by visa");
+    }
+}
