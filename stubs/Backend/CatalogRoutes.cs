@@ -111,6 +111,7 @@ namespace Backend
                 var link = $"/images/products/{product.ProductKey}/{state.NextId()}-{Path.GetFileName(body.FileName ?? "image.jpg")}";
                 state.Images[link] = body.ProductImage;
                 product.ImageLink = link;
+                Console.WriteLine($"[backend] image of {product.ProductKey}: {link} ({body.ProductImage.Length} bytes)");
                 return Wire.Json(new UpdateProductImageResponse { Result = 1, ImageLink = link });
             });
 

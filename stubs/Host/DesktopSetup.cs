@@ -41,6 +41,8 @@ namespace SELROZO.Anywhere.Host
 
         protected override void BuildRegistration(IRegistrationBuilder builder)
         {
+            // the photo the camera and the library hand back (Plugin.Media stand-in): the file MEDIA_PHOTO names
+            ((MediaImplementation)CrossMedia.Current).PhotoPath = System.Environment.GetEnvironmentVariable("MEDIA_PHOTO");
             builder.AddAssemblyForType<BasketService>()
                 .AddAssemblyForType<Common.Appenders.FileAppender>()
                 .Register<IMedia>(CrossMedia.Current)

@@ -59,6 +59,17 @@ namespace Telerik.XamarinForms.Input
         public ICommand DecreaseCommand { get; }
         public ICommand IncreaseCommand { get; }
 
+        // As Telerik's do, a control template's content binds to the input's own binding context (Forms gives it none).
+        protected override void OnBindingContextChanged()
+        {
+            base.OnBindingContextChanged();
+            if (ControlTemplate != null)
+            {
+                foreach (var child in ((IElementController)this).LogicalChildren)
+                    SetInheritedBindingContext(child, BindingContext);
+            }
+        }
+
         private double? Coerce(double? value) => value == null ? null : Math.Min(Maximum, Math.Max(Minimum, value.Value));
 
         private void ShowValue() => _entry.Text = Value == null ? string.Empty : string.Format(StringFormat ?? "{0}", Value);

@@ -34,7 +34,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
         public ProductDetailContentView()
         {
             InitializeComponent();
-            QuantityView.Content = (View)new gf { parentValues = new object[] { QuantityView, this } }.LoadDataTemplate();
+            // gf is the numeric input's control template: its buttons run the input's Decrease/IncreaseCommand
+            QuantityView.ControlTemplate = new ControlTemplate(() => new gf { parentValues = new object[] { QuantityView, this } }.LoadDataTemplate());
             AutocompleteRemoteSearch.SuggestionViewTemplate = new DataTemplate(() => new RecentStudentsTemplateLoader { parentValues = new object[] { AutocompleteRemoteSearch, this }, root = this }.LoadDataTemplate());
             BindableLayout.SetItemTemplateSelector(WebFormsList, new Templates.WebFormTemplateSelector
             {

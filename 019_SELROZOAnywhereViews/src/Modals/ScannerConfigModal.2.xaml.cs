@@ -18,6 +18,11 @@ namespace SELROZO.Anywhere.Views.Modals
 
         private void InitializeComponent()
         {
+            // the root's name: the status step's Back and Close buttons bind through it
+            var nameScope = Xamarin.Forms.Internals.NameScope.GetNameScope(this) ?? new Xamarin.Forms.Internals.NameScope();
+            Xamarin.Forms.Internals.NameScope.SetNameScope(this, nameScope);
+            nameScope.RegisterName("ScannerConfig", this);
+            this.ScannerConfig = this;
             if (this.StyleId == null)
             {
                 this.StyleId = "ScannerConfig";
@@ -56,9 +61,10 @@ namespace SELROZO.Anywhere.Views.Modals
             var demoModeHeader = new HeaderTemplate
             {
                 HeaderTitle = "Demo Mode",
-                ControlTemplate = GetResource<ControlTemplate>("HeaderControlTemplate"),
                 AutomationId = "ScannerDemoModeLabel"
             };
+            // the header's control template is kept in the header's own resources, not the application's
+            demoModeHeader.ControlTemplate = (ControlTemplate)demoModeHeader.Resources["HeaderControlTemplate"];
             demoModeHeader.SetBinding(VisualElement.IsVisibleProperty, "ShowDemoMode");
             rootLayout.Children.Add(demoModeHeader);
 
@@ -181,7 +187,7 @@ namespace SELROZO.Anywhere.Views.Modals
                 BackgroundColor = GetResource<Color>("PrimaryBlueColor"),
                 Text = "\uF053",
                 FontSize = Device.GetNamedSize(NamedSize.Large, typeof(Button)),
-                FontFamily = GetResource<string>("IconsFont"),
+                FontFamily = (string)GetResource<OnPlatform<string>>("IconsFont"),
                 TextColor = Color.White,
                 WidthRequest = 50,
                 HeightRequest = 50,
@@ -198,7 +204,7 @@ namespace SELROZO.Anywhere.Views.Modals
                 BackgroundColor = GetResource<Color>("PrimaryBlueColor"),
                 Text = "\uF054",
                 FontSize = Device.GetNamedSize(NamedSize.Large, typeof(Button)),
-                FontFamily = GetResource<string>("IconsFont"),
+                FontFamily = (string)GetResource<OnPlatform<string>>("IconsFont"),
                 TextColor = Color.White,
                 WidthRequest = 50,
                 HeightRequest = 50,

@@ -1,5 +1,6 @@
 // Stand-in for 010's ScannerService (Android Bluetooth: the bonded devices, offered as Socket Mobile scanners): this
-// machine has one scanner, the text driver's `scan`; Bluetooth is on and needs no permission here.
+// machine has one scanner, the text driver's `scan`, bonded as a Socket Mobile one; Bluetooth is on and connected (the
+// state the set-up's Bluetooth step waits for) and needs no permission here.
 using System.Collections.ObjectModel;
 using System.Security.Cryptography;
 using System.Text;
@@ -24,7 +25,7 @@ namespace SELROZO.Anywhere.Host.Services
                 _log = log;
             }
 
-            _bonded = new List<TextDriverScanner> { new TextDriverScanner { Id = GenerateGuid(ScannerAddress), Name = "Text driver scanner" } };
+            _bonded = new List<TextDriverScanner> { new TextDriverScanner { Id = GenerateGuid(ScannerAddress), Name = "Socket Mobile S700 (text driver)" } };
         }
 
         public IBarcodeScanner RegisteredScanner { get; private set; }
@@ -52,7 +53,7 @@ namespace SELROZO.Anywhere.Host.Services
 
         public BluetoothStatus GetBluetoothStatus()
         {
-            return BluetoothStatus.On;
+            return BluetoothStatus.Connected;
         }
 
         /// <summary>

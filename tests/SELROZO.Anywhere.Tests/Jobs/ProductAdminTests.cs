@@ -1,0 +1,90 @@
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Issue 11.4, product admin against the back-end stand-in: an admin sets a product's picture from the library
+// (Plugin.Media stand-in: the file MEDIA_PHOTO names) and its stock option's barcode, where a barcode that another
+// stock option carries is refused. Issue 11.3: the product page's quantity stepper sets the quantity put in the cart.
+public class ProductAdminTests
+{
+    [Fact]
+    public void An_admin_sets_the_picture_and_a_barcode_and_a_duplicate_barcode_is_refused()
+    {
+        var photo = Path.Combine(Path.GetTempPath(), $"product-{Guid.NewGuid():N}.jpg");
+        File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4 });
+        using var backend = StandInProcess.Backend();
+        using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["MEDIA_PHOTO"] = photo });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText admin");
+        app.Send("type PasswordText admin123");
+        app.Send("tap LoginButton");
+        app.WaitFor("button DeclineButton");
+        app.Send("tap AcceptOrCloseButton");
+        app.ShowUntil("#3 Activities and Trips");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        app.ShowUntil("button LoadMoreButton");
+        app.Send("type searchBar Fries");
+        app.ShowUntil("#1 Fries |");
+        app.Send("select ProductsList Fries");
+        app.ShowUntil("label  StockOptionBarcode: 012345000028");
+
+        app.Send("tap ChoosePictureButton");
+        app.WaitFor("action sheet: Product Picture");
+        app.Send("answer Library");
+        backend.WaitFor("[backend] image of P2: /images/products/P2/");
+        Assert.Contains("(8 bytes)", backend.Output);
+
+        // the hot dog's barcode is refused; a new one is saved
+        app.Send("tap EditBarcodeButton");
+        app.WaitFor("button SaveBarcodeButton");
+        app.Send("type BarcodeEntry 012345000011");
+        app.Send("tap SaveBarcodeButton");
+        app.WaitFor("Barcode 012345000011 is already being used.");
+        app.Send("answer OK");
+        app.ShowUntil("label  StockOptionBarcode: 012345000028");
+        app.Send("tap EditBarcodeButton");
+        app.WaitFor("button SaveBarcodeButton");
+        app.Send("type BarcodeEntry 012345000999");
+        app.Send("tap SaveBarcodeButton");
+        var shown = app.ShowUntil("label  StockOptionBarcode: 012345000999");
+        Assert.DoesNotContain("button SaveBarcodeButton", shown);
+        File.Delete(photo);
+    }
+
+    [Fact]
+    public void The_quantity_stepper_sets_the_quantity_that_goes_into_the_cart()
+    {
+        using var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = "Phone" });
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send("type UsernameText demo");
+        app.Send("type PasswordText test12");
+        app.Send("tap LoginButton");
+        app.WaitFor("button DeclineButton");
+        app.Send("tap AcceptOrCloseButton");
+        app.ShowUntil("StoreSearchEntry");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        app.ShowUntil("button LoadMoreButton");
+        app.Send("select RightBarButtons 1");
+        app.WaitFor("entry  searchBar");
+        app.Send("type searchBar Diet Cola");
+        app.ShowUntil("#1 Diet Cola |");
+        app.Send("select ProductsList Diet Cola");
+        app.ShowUntil("button QuantityIncreaseButton");
+
+        app.Send("select StockOptionPicker Medium ($3.00)");
+        app.Send("tap QuantityIncreaseButton");
+        app.Send("tap QuantityIncreaseButton");
+        app.Send("tap QuantityDecreaseButton");
+        app.Send("tap TicketButton");
+        app.WaitFor("Successfully Added Diet Cola To Cart.");
+        app.ShowUntil("#2 \uF07A | 1");
+        app.Send("select RightBarButtons 2");
+        Assert.Contains("Diet Cola | $6.00", app.ShowUntil("CartTotal: Total: $6.00"));
+    }
+}

@@ -1,0 +1,67 @@
+namespace SELROZO.Anywhere.Tests.Jobs;
+
+// Issue 10.13 and 11.2: the Socket Mobile scanner set-up from Settings with the host's scanner stand-in (Bluetooth
+// status, the paired scanners listed, the scanner registered, then forgotten), and a barcode from that scanner in the
+// store: its product opens, or the app says that none matches.
+public class ScannerTests
+{
+    private static HostApp StartAtSettings(string environment, string user, string password, IDictionary<string, string> variables = null)
+    {
+        var app = HostApp.Start(environment, variables);
+        app.WaitFor("alert: Parents");
+        app.Send("answer Cancel");
+        app.WaitFor("button LoginButton");
+        app.Send($"type UsernameText {user}");
+        app.Send($"type PasswordText {password}");
+        app.Send("tap LoginButton");
+        app.WaitFor("button DeclineButton");
+        app.Send("tap AcceptOrCloseButton");
+        app.ShowUntil("switch ScannerSwitch: off");
+        return app;
+    }
+
+    // Settings' scanner switch opens the set-up: step 1 the pairing barcode, step 2 Bluetooth, step 3 the scanner found.
+    private static void SetUpScanner(HostApp app)
+    {
+        app.Send("tap ScannerSwitch");
+        app.ShowUntil("Scan the barcode to enable Application Mode");
+        app.Send("tap StepForwardButton");
+        app.ShowUntil("Turn On the Bluetooth from Settings");
+        app.Send("tap StepForwardButton");
+        app.ShowUntil("Scanner Initialized Successfully");
+        app.Send("tap Close");
+        app.ShowUntil("switch ScannerSwitch: on");
+    }
+
+    [Fact]
+    public void The_scanner_set_up_registers_the_paired_scanner_and_the_switch_forgets_it()
+    {
+        using var app = StartAtSettings("Demo", "demo", "test12");
+        SetUpScanner(app);
+
+        app.Send("tap ScannerSwitch");
+        app.WaitFor("Are you sure you want to unregister the scanner?");
+        app.Send("answer OK");
+        app.ShowUntil("switch ScannerSwitch: off");
+    }
+
+    [Fact]
+    public void A_scanned_barcode_opens_its_product_and_an_unknown_one_is_refused()
+    {
+        using var backend = StandInProcess.Backend();
+        using var app = StartAtSettings("Production", "clerk", "clerk123", new Dictionary<string, string> { ["API_URL"] = backend.Url });
+        SetUpScanner(app);
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        app.ShowUntil("button LoadMoreButton");
+
+        app.Send("scan 999000999");
+        app.WaitFor("Could not find product with barcode 999000999.");
+        app.Send("answer OK");
+        // the Large fries' barcode: the product has two options, so it opens on the scanned one
+        app.Send("scan 012345000035");
+        app.ShowUntil("label  ProductName: Fries");
+        app.ShowUntil("picker StockOptionPicker: Large ($3.50)");
+    }
+}
