@@ -54,6 +54,7 @@ namespace SELROZO.Anywhere.Views
 
                 var identifierList = new RadListView
                 {
+                    AutomationId = "ApplicationsList",
                     SelectionMode = Telerik.XamarinForms.DataControls.ListView.SelectionMode.Single,
                     ItemStyle = new ListViewItemStyle
                     {

@@ -19,7 +19,7 @@ namespace SELROZO.Anywhere.Views
             var scanningIndicator = new ActivityIndicator();
             scanningIndicator.SetBinding(ActivityIndicator.IsRunningProperty, nameof(SettingsViewModel.ScanningDevices), BindingMode.TwoWay);
 
-            var deviceList = new CollectionView { SelectionMode = SelectionMode.Single };
+            var deviceList = new CollectionView { SelectionMode = SelectionMode.Single, AutomationId = "DevicesList" };
             deviceList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SettingsViewModel.Devices), BindingMode.TwoWay);
             deviceList.SetBinding(SelectableItemsView.SelectedItemProperty, nameof(SettingsViewModel.SelectedDevice), BindingMode.TwoWay);
 
@@ -131,8 +131,13 @@ namespace SELROZO.Anywhere.Views
             cardReaderList.SetBinding(BindableLayout.ItemsSourceProperty, nameof(SettingsViewModel.CardReaderOptions));
             BindableLayout.SetItemTemplate(cardReaderList, new DataTemplate(() => new CardReaderTemplate { root = this }.LoadDataTemplate()));
 
+            // Signature floor: a swiped card payment of this amount or more is signed for
+            var signatureFloorEntry = new Entry { AutomationId = "SignatureFloorEntry", Placeholder = "Signature floor", Keyboard = Keyboard.Numeric };
+            signatureFloorEntry.SetBinding(Entry.TextProperty, nameof(SettingsViewModel.SignatureFloor), BindingMode.TwoWay);
+
             UserSettingsStack.Children.Add(cardReaderList);
             UserSettingsStack.Children.Add(devicePopup);
+            UserSettingsStack.Children.Add(signatureFloorEntry);
             UserSettingsStack.Children.Add(demoModeLabel);
             UserSettingsStack.Children.Add(firstTimeLabel);
             UserSettingsStack.Children.Add(menuList);

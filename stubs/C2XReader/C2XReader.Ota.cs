@@ -10,7 +10,7 @@ namespace CALNOREN.Card.Reader.Devices.C2X;
 
 public sealed partial class C2XReader
 {
-    private static readonly TimeSpan ProgressStep = TimeSpan.FromMilliseconds(100);
+    private static readonly TimeSpan ProgressStep = TimeSpan.FromMilliseconds(500);
 
     private string _otaServerUrl;
 

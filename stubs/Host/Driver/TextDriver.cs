@@ -1,8 +1,15 @@
 // Stand-in for the Android user: prints the screen after each step and reads commands from standard input
-// (typed or piped): tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, back,
-// answer <button>, show, quit; a card at the card reader: swipe <card>, dip <card> [app1,app2], tap <card number>. A command whose element or dialog isn't there yet waits for it a while.
+// (typed or piped): tap <id or text>, type <id> <text>, select <list id> <row>, drag <list id> <from row> <to row>, scan <barcode>, back,
+// answer <button>, show, quit; a card at the card reader: swipe <card>, dip <card> [app1,app2], tap <card number>; a
+// stroke on a signature pad, as the touch renderer hands it over: sign <pad id> <x,y> <x,y>...; a link tapped in the
+// page a web view shows: follow <web view id> <link text>. A command whose element
+// or dialog isn't there yet waits for it a while.
 // What the page itself lacks is looked for in the lists' rows (and in lists shown inside a row).
+using System.Globalization;
+using System.Net;
 using System.Reflection;
+using System.Text.RegularExpressions;
+using Telerik.XamarinForms.Input;
 using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Host
@@ -203,8 +210,16 @@ namespace SELROZO.Anywhere.Host
                 case "select":
                     var selected = rest.Split(' ', 2);
                     return Select(selected[0], selected.Length > 1 ? selected[1] : string.Empty);
+                case "drag":
+                    var dragged = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    return dragged.Length == 3 ? Drag(dragged[0], dragged[1], dragged[2]) : "?drag <list id> <from row> <to row>";
+                case "sign":
+                    return Sign(rest.Split(' ', StringSplitOptions.RemoveEmptyEntries));
+                case "follow":
+                    var followed = rest.Split(' ', 2);
+                    return Follow(followed[0], followed.Length > 1 ? followed[1] : string.Empty);
                 default:
-                    return "commands: tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, swipe <card>, dip <card> [app1,app2], tap <card>, back, answer <button>, show, quit";
+                    return "commands: tap <id or text>, type <id> <text>, select <list id> <row>, scan <barcode>, swipe <card>, dip <card> [app1,app2], tap <card>, sign <pad id> <x,y> <x,y>..., follow <web view id> <link text>, back, answer <button>, show, quit";
             }
         }
 
@@ -355,6 +370,50 @@ namespace SELROZO.Anywhere.Host
             return null;
         }
 
+        private string Sign(string[] parts)
+        {
+            if (parts.Length < 2)
+            {
+                return "sign <pad id> <x,y> <x,y>...";
+            }
+
+            if ((Find(parts[0], e => e is RadSignaturePad) ?? Find(parts[0], e => e is RadSignaturePad, true)) is not RadSignaturePad pad)
+            {
+                return $"?no signature pad called '{parts[0]}'";
+            }
+
+            pad.AddStroke(parts.Skip(1).Select(p => p.Split(',')).Select(xy => new Point(double.Parse(xy[0], CultureInfo.InvariantCulture), double.Parse(xy[1], CultureInfo.InvariantCulture))));
+            return null;
+        }
+
+        // The page is fetched from the web view's URL; the view is told of the navigation, as the platform's web view
+        // tells it, and goes to the link unless its handler cancels it.
+        private string Follow(string viewId, string linkText)
+        {
+            if (Find(viewId, e => e is WebView) is not WebView view || view.Source is not UrlWebViewSource source)
+            {
+                return $"?no web view called '{viewId}' shows a page";
+            }
+
+            using var http = new HttpClient();
+            var link = Regex.Matches(http.GetStringAsync(source.Url).GetAwaiter().GetResult(), "<a href=\"([^\"]*)\"[^>]*>(.*?)</a>", RegexOptions.Singleline)
+                .FirstOrDefault(m => WebUtility.HtmlDecode(m.Groups[2].Value).Contains(linkText, StringComparison.OrdinalIgnoreCase));
+            if (link == null)
+            {
+                return $"?no link '{linkText}' on {source.Url}";
+            }
+
+            var url = new Uri(new Uri(source.Url), WebUtility.HtmlDecode(link.Groups[1].Value)).AbsoluteUri;
+            var navigating = new WebNavigatingEventArgs(WebNavigationEvent.NewPage, source, url);
+            ((IWebViewController)view).SendNavigating(navigating);
+            if (!navigating.Cancel)
+            {
+                view.Source = url;
+            }
+
+            return null;
+        }
+
         private static bool ShownIn(Element element, Element row)
         {
             for (var e = element; e != null && e != row.Parent; e = e.Parent)
@@ -366,6 +425,24 @@ namespace SELROZO.Anywhere.Host
             }
 
             return true;
+        }
+
+        // A drag of a list's row (by number) onto another: dropped after it when dragged down, before it when dragged up.
+        private string Drag(string target, string from, string to)
+        {
+            if (!(Find(target, Screen.IsList) is Telerik.XamarinForms.DataControls.RadListView list))
+            {
+                return $"?no list called '{target}' that reorders";
+            }
+
+            var rows = Screen.Rows(list);
+            if (!int.TryParse(from, out var source) || !int.TryParse(to, out var destination) || source < 1 || destination < 1 || source > rows.Count || destination > rows.Count || source == destination)
+            {
+                return $"?'{target}' has no rows {from} and {to}";
+            }
+
+            list.Reorder(rows[source - 1].Item, rows[destination - 1].Item, source < destination ? Telerik.XamarinForms.DataControls.ListView.ItemReorderPlacement.After : Telerik.XamarinForms.DataControls.ListView.ItemReorderPlacement.Before);
+            return null;
         }
 
         private string Select(string target, string row)

@@ -111,9 +111,10 @@ public class AccountTests
     }
 
     // J25 against the back-end stand-in: remote configuration allows the tab; its web view opens the Tickets page of
-    // payInPerson.json with the session's magic token, for which the server's page lists the open web carts.
+    // payInPerson.json with the session's magic token, for which the server's page lists the open web carts; a cart's
+    // link is paid in the app, and the page signs in again when the checkout sends it back.
     [Fact]
-    public void The_in_person_tab_opens_the_tickets_box_office_page_of_the_session()
+    public void The_in_person_tab_opens_the_tickets_box_office_page_of_the_session_and_checks_out_its_cart()
     {
         using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
@@ -137,5 +138,19 @@ public class AccountTests
         Assert.StartsWith(backend.Url + "ipc/tickets?store=&magicToken=", url);
         using var http = new HttpClient();
         Assert.Contains("msbanywhere://checkout?clientID=D100&cartID=C1", http.GetStringAsync(url).Result);
+
+        // the cart's link checks it out in the app; its Done goes back to the page, which asks to sign in again
+        app.Send("follow TicketsWebView Cart C1");
+        app.ShowUntil("Amount due: $25.56");
+        app.Send("tap CashPaymentButton");
+        app.Send("type CashCustomAmount 30");
+        app.Send("tap CashPayButton");
+        app.ShowUntil("$4.44 change out of $30.00");
+        backend.WaitFor("25.56 by cash");
+        app.Send("tap Done");
+        app.ShowUntil("web    TicketsWebView: " + backend.Url + "ipc/tickets?store=" + System.Environment.NewLine);
+        app.Send("follow TicketsWebView Sign in again");
+        url = System.Text.RegularExpressions.Regex.Match(app.ShowUntil("&magicToken="), @"web    TicketsWebView: (\S+)").Groups[1].Value;
+        Assert.DoesNotContain("cartID=C1", http.GetStringAsync(url).Result);
     }
 }
