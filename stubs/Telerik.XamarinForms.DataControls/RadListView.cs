@@ -1,10 +1,11 @@
 // Stand-in for Telerik UI for Xamarin, RadListView (not served by any registry here): builds one row per item of
 // ItemsSource (sorted by SortDescriptors) through ItemTemplate, in a stack or in rows of SpanCount for a grid
-// layout; a tap on a row selects it and raises ItemTapped and SelectionChanged.
+// layout; a tap on a row selects it and raises ItemTapped and SelectionChanged; a drag (Reorder) raises ReorderEnded.
 using System.Collections;
 using System.Collections.Specialized;
 using Telerik.XamarinForms.Common;
 using Telerik.XamarinForms.DataControls.ListView;
+using Telerik.XamarinForms.DataControls.ListView.Commands;
 using Xamarin.Forms;
 using SelectionMode = Telerik.XamarinForms.DataControls.ListView.SelectionMode;
 
@@ -28,6 +29,7 @@ namespace Telerik.XamarinForms.DataControls
         public event EventHandler<NotifyCollectionChangedEventArgs> SelectionChanged;
         // Raised by a swipe, which needs a touch renderer; with none it is never raised.
         public event EventHandler<ItemSwipeCompletedEventArgs> ItemSwipeCompleted;
+        public event EventHandler<ReorderEndedCommandContext> ReorderEnded;
 
         public IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }
         public DataTemplate ItemTemplate { get => (DataTemplate)GetValue(ItemTemplateProperty); set => SetValue(ItemTemplateProperty, value); }
@@ -42,6 +44,12 @@ namespace Telerik.XamarinForms.DataControls
         // Swiping needs a touch renderer; with none, no swipe is ever open, so there is none to end.
         public void EndItemSwipe(bool animate = true)
         {
+        }
+
+        // A drag of one row onto another (the list is not grouped: both rows are in the one group, the items).
+        public void Reorder(object item, object destinationItem, ItemReorderPlacement placement)
+        {
+            ReorderEnded?.Invoke(this, new ReorderEndedCommandContext { Item = item, DestinationItem = destinationItem, Group = ItemsSource, DestinationGroup = ItemsSource, Placement = placement });
         }
 
         private void OnItemsSourceChanged(IEnumerable oldItems, IEnumerable newItems)

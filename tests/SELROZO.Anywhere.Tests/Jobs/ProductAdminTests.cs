@@ -2,29 +2,30 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issue 11.4, product admin against the back-end stand-in: an admin sets a product's picture from the library
 // (Plugin.Media stand-in: the file MEDIA_PHOTO names) and its stock option's barcode, where a barcode that another
-// stock option carries is refused. Issue 11.3: the product page's quantity stepper sets the quantity put in the cart.
+// stock option carries is refused, and sets the sort order of a store's category by a drag and clears it. Issue 11.3:
+// the product page's quantity stepper sets the quantity put in the cart.
 public class ProductAdminTests
 {
+    // The administrator signs in through the back-end and saves the first-run settings: the products show.
+    private static HostApp StartAsAdmin(Dictionary<string, string> variables)
+    {
+        var app = HostApp.Start("Production", variables);
+        app.SignInToSettings("admin", "admin123");
+        app.ShowUntil("#3 Activities and Trips");
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        app.ShowUntil("button LoadMoreButton");
+        return app;
+    }
+
     [Fact]
     public void An_admin_sets_the_picture_and_a_barcode_and_a_duplicate_barcode_is_refused()
     {
         var photo = Path.Combine(Path.GetTempPath(), $"product-{Guid.NewGuid():N}.jpg");
         File.WriteAllBytes(photo, new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4 });
         using var backend = StandInProcess.Backend();
-        using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["MEDIA_PHOTO"] = photo });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText admin");
-        app.Send("type PasswordText admin123");
-        app.Send("tap LoginButton");
-        app.WaitFor("button DeclineButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.ShowUntil("#3 Activities and Trips");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
-        app.ShowUntil("button LoadMoreButton");
+        using var app = StartAsAdmin(new Dictionary<string, string> { ["API_URL"] = backend.Url, ["MEDIA_PHOTO"] = photo });
         app.Send("type searchBar Fries");
         app.ShowUntil("#1 Fries |");
         app.Send("select ProductsList Fries");
@@ -54,18 +55,29 @@ public class ProductAdminTests
     }
 
     [Fact]
+    public void An_admin_drags_a_product_to_set_the_sort_and_clears_it()
+    {
+        using var backend = StandInProcess.Backend();
+        using var app = StartAsAdmin(new Dictionary<string, string> { ["API_URL"] = backend.Url });
+        app.Send("select StoreList Concessions");
+        app.ShowUntil("#4 Soda | Soda\n  button ClearSortButton");
+        app.Send("select CategoryList Food");
+        app.ShowUntil("#2 Fries | Fries\n  button ClearSortButton");
+
+        // the sort is saved on the back-end (a refused one puts the product back)
+        app.Send("drag ProductsList 2 1");
+        app.ShowUntil("#1 Fries | Fries\n      #2 Hot Dog | Hot Dog");
+        app.Send("tap ClearSortButton");
+        app.WaitFor("Are you sure you want to clear the sort?");
+        app.Send("answer Yes");
+        app.ShowUntil("#1 Hot Dog | Hot Dog\n      #2 Fries | Fries");
+    }
+
+    [Fact]
     public void The_quantity_stepper_sets_the_quantity_that_goes_into_the_cart()
     {
         using var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = "Phone" });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
-        app.WaitFor("button DeclineButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings("demo", "test12");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");
