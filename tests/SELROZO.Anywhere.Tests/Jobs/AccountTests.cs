@@ -8,14 +8,7 @@ public class AccountTests
     private static HostApp StartAtStore()
     {
         var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = "Phone" });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
-        app.WaitFor("button DeclineButton");
-        app.Send("tap AcceptOrCloseButton");
+        app.SignInToSettings("demo", "test12");
         app.ShowUntil("Tickets Box Office");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
@@ -118,14 +111,7 @@ public class AccountTests
     {
         using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText clerk");
-        app.Send("type PasswordText clerk123");
-        app.Send("tap LoginButton");
-        app.WaitFor("button AcceptOrCloseButton");
-        app.Send("tap AcceptOrCloseButton");
+        app.SignInToSettings("clerk", "clerk123");
         app.ShowUntil("Tickets Box Office");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");

@@ -18,16 +18,7 @@ public class AfterSaleTests
     private static HostApp StartAtSettings(string user = "demo", string idiom = "Tablet")
     {
         var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = idiom });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send($"type UsernameText {user}");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
-        app.WaitFor("button DeclineButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.WaitFor("button SaveSettingsButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings(user, "test12");
         return app;
     }
 

@@ -36,13 +36,7 @@ public class C2XTests
         app.ShowUntil("Payment Complete");
         app.Send("tap Print");
 
-        var receipts = Path.Combine(app.DataDirectory, "receipts");
-        for (var i = 0; i < 60 && !(Directory.Exists(receipts) && Directory.GetFiles(receipts, "*.txt").Any()); i++)
-        {
-            Thread.Sleep(500);
-        }
-
-        Assert.Contains("APP Name: DEBIT", File.ReadAllText(Directory.GetFiles(receipts, "*.txt").Single()));
+        Assert.Contains("APP Name: DEBIT", app.PrintedReceipt());
     }
 
     [Fact]
@@ -63,15 +57,7 @@ public class C2XTests
     private static HostApp SetUp(StandInProcess backend, string update)
     {
         var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText clerk");
-        app.Send("type PasswordText clerk123");
-        app.Send("tap LoginButton");
-        app.WaitFor("button AcceptOrCloseButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings("clerk", "clerk123");
         app.Send("select CardReaderList C2X/C3X");
         app.Send("tap ConfigureButton");
         app.Send("tap Scan");

@@ -14,15 +14,7 @@ public class CartTests
         }
 
         var app = HostApp.Start(environment, variables);
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send($"type UsernameText {user}");
-        app.Send($"type PasswordText {password}");
-        app.Send("tap LoginButton");
-        app.WaitFor("button AcceptOrCloseButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings(user, password);
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");

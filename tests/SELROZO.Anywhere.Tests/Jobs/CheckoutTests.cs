@@ -8,15 +8,7 @@ public class CheckoutTests
     private static HostApp StartAtPaymentMethods(StandInProcess backend)
     {
         var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText clerk");
-        app.Send("type PasswordText clerk123");
-        app.Send("tap LoginButton");
-        app.WaitFor("button AcceptOrCloseButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings("clerk", "clerk123");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");

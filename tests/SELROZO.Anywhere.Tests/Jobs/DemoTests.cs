@@ -10,16 +10,7 @@ public class DemoTests
     private static HostApp StartAtSettings()
     {
         var app = HostApp.Start("Demo");
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
-        app.WaitFor("button DeclineButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.WaitFor("button SaveSettingsButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings("demo", "test12");
         return app;
     }
 

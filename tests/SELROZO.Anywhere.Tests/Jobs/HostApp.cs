@@ -90,6 +90,36 @@ public sealed class HostApp : IDisposable
     }
 
     /// <summary>
+    /// From the start: answers the parent-app notice, signs in and accepts the terms; the first-run settings show.
+    /// </summary>
+    public void SignInToSettings(string user, string password, string notice = "Cancel")
+    {
+        WaitFor("alert: Parents");
+        Send($"answer {notice}");
+        WaitFor("button LoginButton");
+        Send($"type UsernameText {user}");
+        Send($"type PasswordText {password}");
+        Send("tap LoginButton");
+        WaitFor("button AcceptOrCloseButton");
+        Send("tap AcceptOrCloseButton");
+        ShowUntil("StoreSearchEntry");
+    }
+
+    /// <summary>
+    /// The text of the one receipt printed (the host's printer writes it to receipts/*.txt), once it is there.
+    /// </summary>
+    public string PrintedReceipt()
+    {
+        var receipts = Path.Combine(DataDirectory, "receipts");
+        for (var i = 0; i < 60 && !(Directory.Exists(receipts) && Directory.GetFiles(receipts, "*.txt").Any()); i++)
+        {
+            Thread.Sleep(500);
+        }
+
+        return File.ReadAllText(Directory.GetFiles(receipts, "*.txt").Single());
+    }
+
+    /// <summary>
     /// The page loads its data after it shows: looks again until the text is there; returns the output with it.
     /// </summary>
     public string ShowUntil(string text)

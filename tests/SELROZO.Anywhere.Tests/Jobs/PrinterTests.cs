@@ -56,12 +56,6 @@ public class PrinterTests
         app.Send("tap CashPayButton");
         app.ShowUntil("$1.25 change out of $5.00");
 
-        var receipts = Path.Combine(app.DataDirectory, "receipts");
-        for (var i = 0; i < 60 && !(Directory.Exists(receipts) && Directory.GetFiles(receipts, "*.txt").Any()); i++)
-        {
-            Thread.Sleep(500);
-        }
-
-        Assert.Contains("Cash Tendered: $5.00", File.ReadAllText(Directory.GetFiles(receipts, "*.txt").Single()));
+        Assert.Contains("Cash Tendered: $5.00", app.PrintedReceipt());
     }
 }

@@ -16,15 +16,7 @@ public class QuestTests
         {
             ["API_URL"] = backend.Url, ["APP_COUNTRY"] = "AU", ["QUEST_API_URL"] = terminal.Url, ["DEVICE_IDIOM"] = "Phone"
         });
-        app.WaitFor("alert: Parents");
-        app.Send("answer OK");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText clerk");
-        app.Send("type PasswordText clerk123");
-        app.Send("tap LoginButton");
-        app.WaitFor("button AcceptOrCloseButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings("clerk", "clerk123", "OK");
         app.Send("select CardReaderList Quest");
         app.Send("type QuestTerminalIDField T100");
         app.Send("type QuestAPIKeyField key-123");
@@ -59,13 +51,7 @@ public class QuestTests
         app.ShowUntil("Payment Complete");
         app.Send("tap Print");
 
-        var receipts = Path.Combine(app.DataDirectory, "receipts");
-        for (var i = 0; i < 60 && !(Directory.Exists(receipts) && Directory.GetFiles(receipts, "*.txt").Any()); i++)
-        {
-            Thread.Sleep(500);
-        }
-
-        var receipt = File.ReadAllText(Directory.GetFiles(receipts, "*.txt").Single());
+        var receipt = app.PrintedReceipt();
         Assert.Contains("Cardholder Name: JANE DOE", receipt);
         Assert.Contains("Credit Card: ************1111", receipt);
     }

@@ -8,14 +8,7 @@ public class ScannerTests
     private static HostApp StartAtSettings(string environment, string user, string password, IDictionary<string, string> variables = null)
     {
         var app = HostApp.Start(environment, variables);
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send($"type UsernameText {user}");
-        app.Send($"type PasswordText {password}");
-        app.Send("tap LoginButton");
-        app.WaitFor("button DeclineButton");
-        app.Send("tap AcceptOrCloseButton");
+        app.SignInToSettings(user, password);
         app.ShowUntil("switch ScannerSwitch: off");
         return app;
     }

@@ -8,16 +8,7 @@ public class SellingTests
     private static HostApp StartAtStore(string idiom = "Tablet")
     {
         var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = idiom });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
-        app.WaitFor("button DeclineButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.WaitFor("button SaveSettingsButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings("demo", "test12");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");

@@ -14,15 +14,7 @@ public class TerminalTests
         using var terminal = StandInProcess.Start("PaxTerminal.dll", "listening");
         terminal.Type("decline"); // kept for the first sale
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText clerk");
-        app.Send("type PasswordText clerk123");
-        app.Send("tap LoginButton");
-        app.WaitFor("button AcceptOrCloseButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings("clerk", "clerk123");
         app.Send("select CardReaderList PAX EMV");
         app.Send("type PAXEMVAddressField 127.0.0.1");
         app.Send($"type PAXEMVPortField {terminal.Port}");
@@ -44,13 +36,7 @@ public class TerminalTests
         app.ShowUntil("Payment Complete");
         app.Send("tap Print");
 
-        var receipts = Path.Combine(app.DataDirectory, "receipts");
-        for (var i = 0; i < 60 && !(Directory.Exists(receipts) && Directory.GetFiles(receipts, "*.txt").Any()); i++)
-        {
-            Thread.Sleep(500);
-        }
-
-        Assert.Contains("Credit Card: ************1111", File.ReadAllText(Directory.GetFiles(receipts, "*.txt").Single()));
+        Assert.Contains("Credit Card: ************1111", app.PrintedReceipt());
         app.Send("tap Done");
         app.Send("tap Transaction History");
         app.ShowUntil("button SyncButton");
