@@ -182,6 +182,13 @@ namespace SELROZO.Anywhere.Host
                 case "back":
                     return Back();
                 case "scan":
+                    // a camera scanner view that is scanning reads the barcode; else the registered scanner does
+                    if (_screen.Elements().OfType<ZXing.Net.Mobile.Forms.ZXingScannerView>().FirstOrDefault(v => v.IsScanning) is { } camera)
+                    {
+                        camera.RaiseScanResult(new ZXing.Result(rest, null, null, ZXing.BarcodeFormat.All_1D));
+                        return null;
+                    }
+
                     if (Scanned == null)
                     {
                         return "no scanner listens";

@@ -2,7 +2,7 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issue 10.13 and 11.2: the Socket Mobile scanner set-up from Settings with the host's scanner stand-in (Bluetooth
 // status, the paired scanners listed, the scanner registered, then forgotten), and a barcode from that scanner in the
-// store: its product opens, or the app says that none matches.
+// store: its product opens, or the app says that none matches; the same by the camera's scanner view.
 public class ScannerTests
 {
     private static HostApp StartAtSettings(string environment, string user, string password, IDictionary<string, string> variables = null)
@@ -55,6 +55,22 @@ public class ScannerTests
         // the Large fries' barcode: the product has two options, so it opens on the scanned one
         app.Send("scan 012345000035");
         app.ShowUntil("label  ProductName: Fries");
+        app.ShowUntil("picker StockOptionPicker: Large ($3.50)");
+    }
+
+    [Fact]
+    public void The_camera_scanner_view_reads_a_barcode_and_opens_its_product()
+    {
+        using var backend = StandInProcess.Backend();
+        using var app = StartAtSettings("Production", "clerk", "clerk123", new Dictionary<string, string> { ["API_URL"] = backend.Url });
+        app.Send("tap SaveSettingsButton");
+        app.WaitFor("alert: Info");
+        app.Send("answer OK");
+        app.ShowUntil("button LoadMoreButton");
+
+        app.Send("tap CameraScanButton");
+        app.ShowUntil("button CameraScannerCloseButton");
+        app.Send("scan 012345000035");
         app.ShowUntil("picker StockOptionPicker: Large ($3.50)");
     }
 }
