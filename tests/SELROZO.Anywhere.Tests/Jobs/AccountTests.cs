@@ -17,8 +17,8 @@ public class AccountTests
         return app;
     }
 
-
-    private static void FindStudent(HostApp app, string tab)
+    // Opens the tab and picks Joe Smith from its student search.
+    internal static void FindStudent(HostApp app, string tab)
     {
         app.Send("tap " + tab);
         app.WaitFor("entry  searchBar");

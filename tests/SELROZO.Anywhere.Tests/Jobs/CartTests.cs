@@ -22,15 +22,6 @@ public class CartTests
         return app;
     }
 
-    private static void FindStudent(HostApp app, string tab)
-    {
-        app.Send("tap " + tab);
-        app.WaitFor("entry  searchBar");
-        app.Send("type searchBar smith");
-        app.ShowUntil("#1 Joe Smith | ID: 10101");
-        app.Send("select StudentList 1");
-    }
-
     [Fact]
     public void A_promo_code_in_the_cart_preview_lowers_the_price_and_the_total()
     {
@@ -51,7 +42,7 @@ public class CartTests
     public void An_invoice_line_opened_from_the_cart_preview_is_saved_with_another_amount()
     {
         using var app = Start("Demo", "demo", "test12");
-        FindStudent(app, "InvoicesTab");
+        AccountTests.FindStudent(app, "InvoicesTab");
         app.WaitFor("button NextButton: Next" + System.Environment.NewLine);
         app.Send("tap NextButton");
         app.ShowUntil("Invoice 4 of 4");
@@ -71,7 +62,7 @@ public class CartTests
     public void A_meal_payment_opened_from_the_cart_preview_is_saved_with_another_amount()
     {
         using var app = Start("Demo", "demo", "test12");
-        FindStudent(app, "MealsTab");
+        AccountTests.FindStudent(app, "MealsTab");
         app.ShowUntil("#2 $20.00");
         app.Send("select MealAmountList 2");
         app.Send("tap TicketButton");
