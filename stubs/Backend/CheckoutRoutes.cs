@@ -335,7 +335,7 @@ namespace Backend
                     new MobileOrder
                     {
                         ClientKey = clientKey,
-                        OrderSubTotal = priced.SubTotal,
+                        OrderSubTotal = priced.SubTotal + priced.Tax,
                         SalesTax = priced.Tax,
                         StoreItems = priced.Lines.Where(l => l.Kind == "product").Select(l => new MobileOrderStoreItem
                         {

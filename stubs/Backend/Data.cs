@@ -25,6 +25,7 @@ namespace Backend
     public class SeedDistrict : MobileDistrict
     {
         public List<string> PaymentTypes { get; set; } = new();
+        public string Country { get; set; } = "US";
     }
 
     public class User

@@ -1,11 +1,19 @@
 // Stands in for the real back-end server: the mobilepay/3.0 routes that RemoteEndpoint calls, on 127.0.0.1.
-// Options: --port <n> (or BACKEND_PORT, default 5080), --seed <file> (or BACKEND_SEED, default seed.json beside the program).
+// Options: --port <n> (or BACKEND_PORT, default 5080), --seed <file> (or BACKEND_SEED, default seed.json beside the program),
+// --country <US|CA|AU> (or BACKEND_COUNTRY: the district's country in place of the seed's; an Australian district adds no sales tax).
 using Backend;
 using Newtonsoft.Json;
 
 var port = Option(args, "--port", "BACKEND_PORT") ?? "5080";
 var seedFile = Option(args, "--seed", "BACKEND_SEED") ?? Path.Combine(AppContext.BaseDirectory, "seed.json");
 var state = new State(JsonConvert.DeserializeObject<Seed>(File.ReadAllText(seedFile)));
+state.Seed.District.Country = Option(args, "--country", "BACKEND_COUNTRY") ?? state.Seed.District.Country;
+if (state.Seed.District.Country == "AU")
+{
+    // Australian prices hold their tax (the app charges the subtotal there): the district and its stores add none.
+    state.Seed.District.SalesTax = 0;
+    state.Seed.Stores.ForEach(store => store.SalesTax = 0);
+}
 
 var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = Array.Empty<string>() });
 builder.Logging.SetMinimumLevel(LogLevel.Warning);

@@ -1,9 +1,10 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issues 9 and 10.11, the Quest terminal through the host (Production against the back-end stand-in, the country
-// Australia, where the app offers Quest, and the Quest API URL set to its stand-in): the terminal id and API key
-// are entered in Settings and saved through the reader's FactoryMethod; a card sale is declined once at the terminal
-// (the error leads back to the payment methods), then approved; the receipt is printed to its file. Issue 12.2's
+// Issues 9 and 10.11, the Quest terminal through the host (Production against the back-end stand-in, both in the
+// country Australia, where the app offers Quest and prices hold their tax, and the Quest API URL set to its stand-in):
+// the terminal id and API key are entered in Settings and saved through the reader's FactoryMethod; a card sale is
+// declined once at the terminal (the error leads back to the payment methods), then approved for the amount due,
+// which the server records and the receipt shows (issue 18.2); the receipt is printed to its file. Issue 12.2's
 // terminal path: the history refunds a card through the terminal in Australia alone, whose terminal is Quest (elsewhere
 // a card is refunded by the server alone, as AfterSaleTests' refund).
 public class QuestTests
@@ -36,7 +37,7 @@ public class QuestTests
     [Fact]
     public void A_Quest_terminal_set_up_in_the_settings_declines_then_approves_a_card_sale_and_its_receipt_is_printed()
     {
-        using var backend = StandInProcess.Backend();
+        using var backend = StandInProcess.Backend("--country", "AU");
         using var terminal = StandInProcess.Start("QuestApi.dll", "listening");
         terminal.Type("decline"); // kept for the first sale
         using var app = StartAtCheckout(backend, terminal);
@@ -51,7 +52,10 @@ public class QuestTests
         app.ShowUntil("Payment Complete");
         app.Send("tap Print");
 
+        terminal.WaitFor("approved 3.00 card");
+        backend.WaitFor("3.00 by visa");
         var receipt = app.PrintedReceipt();
+        Assert.Contains("Charge: $3.00", receipt);
         Assert.Contains("Cardholder Name: JANE DOE", receipt);
         Assert.Contains("Credit Card: ************1111", receipt);
     }
@@ -59,7 +63,7 @@ public class QuestTests
     [Fact]
     public void A_card_paid_on_the_terminal_is_refunded_at_the_terminal_after_an_administrator_signs_in()
     {
-        using var backend = StandInProcess.Backend();
+        using var backend = StandInProcess.Backend("--country", "AU");
         using var terminal = StandInProcess.Start("QuestApi.dll", "listening");
         terminal.Type("4111111111111111"); // kept for the sale
         terminal.Type("4111111111111111"); // kept for the refund

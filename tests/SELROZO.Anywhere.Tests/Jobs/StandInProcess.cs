@@ -7,13 +7,13 @@ using System.Text.RegularExpressions;
 namespace SELROZO.Anywhere.Tests.Jobs;
 
 // A stand-in (its dll beside the tests: the back-end, a card terminal) in a process of its own on a free port of
-// 127.0.0.1, its console kept and its input open.
+// 127.0.0.1 with the options given, its console kept and its input open.
 public sealed class StandInProcess : IDisposable
 {
     private readonly Process _process;
     private readonly StringBuilder _output = new();
 
-    private StandInProcess(string dll)
+    private StandInProcess(string dll, string[] arguments)
     {
         Port = FreePort();
         var start = new ProcessStartInfo(System.Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
@@ -26,6 +26,11 @@ public sealed class StandInProcess : IDisposable
         start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, dll));
         start.ArgumentList.Add("--port");
         start.ArgumentList.Add(Port.ToString());
+        foreach (var argument in arguments)
+        {
+            start.ArgumentList.Add(argument);
+        }
+
         _process = new Process { StartInfo = start };
         _process.OutputDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
         _process.ErrorDataReceived += (sender, e) => { lock (_output) { _output.AppendLine(e.Data); } };
@@ -49,14 +54,14 @@ public sealed class StandInProcess : IDisposable
         }
     }
 
-    public static StandInProcess Start(string dll, string ready)
+    public static StandInProcess Start(string dll, string ready, params string[] arguments)
     {
-        var standIn = new StandInProcess(dll);
+        var standIn = new StandInProcess(dll, arguments);
         standIn.WaitFor(ready);
         return standIn;
     }
 
-    public static StandInProcess Backend() => Start("Backend.dll", "Backend listening");
+    public static StandInProcess Backend(params string[] arguments) => Start("Backend.dll", "Backend listening", arguments);
 
     public static int FreePort()
     {

@@ -3,8 +3,9 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issues 9 and 10.11, the PAX EMV terminal through the host (Production against the back-end stand-in: the Demo
 // environment always registers No Reader): the reader is set up in Settings and connects on save; a card sale is
-// declined once (the error leads back to the payment methods), then approved; the receipt is printed to its file and
-// the history's Sync reads the terminal's report. The back-end and the terminal run in processes of their own.
+// declined once (the error leads back to the payment methods), then approved for the hot dog with its tax, which the
+// server records and the receipt shows (issue 18.2); the receipt is printed to its file and the history's Sync reads
+// the terminal's report. The back-end and the terminal run in processes of their own.
 public class TerminalTests
 {
     [Fact]
@@ -36,7 +37,11 @@ public class TerminalTests
         app.ShowUntil("Payment Complete");
         app.Send("tap Print");
 
-        Assert.Contains("Credit Card: ************1111", app.PrintedReceipt());
+        terminal.WaitFor("APPROVED 3.25 card");
+        backend.WaitFor("3.25 by visa");
+        var receipt = app.PrintedReceipt();
+        Assert.Contains("Charge: $3.25", receipt);
+        Assert.Contains("Credit Card: ************1111", receipt);
         app.Send("tap Done");
         app.Send("tap Transaction History");
         app.ShowUntil("button SyncButton");
