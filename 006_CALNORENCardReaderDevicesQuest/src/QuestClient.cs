@@ -24,10 +24,8 @@ public sealed class QuestClient
 
     public static void ApplyApiKeyHeader(HttpClient client, string idempotency)
     {
-        if (!client.DefaultRequestHeaders.Contains("x-api-key"))
-        {
-            client.DefaultRequestHeaders.Add("x-api-key", QuestReaderProvider.Instance.ApiKey);
-        }
+        client.DefaultRequestHeaders.Remove("x-api-key");
+        client.DefaultRequestHeaders.Add("x-api-key", QuestReaderProvider.Instance.ApiKey);
         if (client.DefaultRequestHeaders.Contains("x-idempotency-key")) 
         {
             client.DefaultRequestHeaders.Remove("x-idempotency-key");
