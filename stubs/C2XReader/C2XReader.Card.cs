@@ -1,6 +1,6 @@
 // Stand-in for 004's C2XReader (the C2X/C3X card reader over the vendor's Android-only SDK): a simulated reader that
 // stands in for the device, not a rebuild of the SDK. This part: waiting for a card, and the driver hooks through which
-// the host presents one (PresentSwipe, PresentChip, PresentTap). A swipe gives OnSwipe with the card's encrypted track;
+// the host presents one (PresentSwipe, PresentChip, PresentTap). A swipe gives OnSwipe with the card's track;
 // a dip or tap gives OnDipTapDetected, then OnApplicationRequest when a dipped card holds several applications
 // (answered by SelecteApplication), then OnEmv with the chip data; the app's online result (EmvProcessOnlineResult)
 // ends the transaction. A card with a bad check digit can't be read, an expired chip card declines, and a wait that
@@ -145,7 +145,7 @@ public sealed partial class C2XReader
             CardHolderName = name,
             Track1Length = track1.Length,
             Track2Length = track2.Length,
-            EncodedTracks = Convert.ToBase64String(unit.Encrypt(track1)),
+            EncodedTracks = Convert.ToBase64String(Encoding.ASCII.GetBytes(track1)),
             EncryptedDataVersion = "05"
         };
         Log("Card Swiped", LogType.CardSwiped);
@@ -285,7 +285,7 @@ public sealed partial class C2XReader
             { "9F39", transaction.Entry == CardEntry.Tap ? "07" : "05" },
             { "9F1E", Convert.ToHexString(Encoding.ASCII.GetBytes(serial)) }
         };
-        tags["9F26"] = unit.Cryptogram(card.Number + string.Concat(tags.Values));
+        tags["9F26"] = Convert.ToHexString(RandomNumberGenerator.GetBytes(8));
 
         return new EmvData
         {
@@ -295,7 +295,7 @@ public sealed partial class C2XReader
             TagValues = EncodeTlv(tags),
             ExpiryMonth = card.Month,
             ExpiryYear = card.Year,
-            EncryptedTrackData = Convert.ToBase64String(unit.Encrypt($"{card.Number}D{card.Yymm}201")),
+            EncryptedTrackData = Convert.ToBase64String(Encoding.ASCII.GetBytes($"{card.Number}D{card.Yymm}201")),
             EncryptedDataVersion = "05",
             AccountNumberLastFour = card.LastFour,
             ApplicationLabel = label,

@@ -1,6 +1,6 @@
 // Stand-in for the C2X/C3X reader hardware behind 004's C2XReader: one reader in Bluetooth range of the stand-in, with
-// what it holds (name, serial number, installed firmware, configuration and key profile, battery level) and its data
-// key: it counts its reads in a key serial number, encrypts track data and signs chip data with a key of its own.
+// what it holds (name, serial number, installed firmware, configuration and key profile, battery level); it counts its
+// reads in a key serial number.
 using System.Security.Cryptography;
 using System.Text;
 using CALNOREN.Card.Reader.Core.Models;
@@ -9,7 +9,6 @@ namespace CALNOREN.Card.Reader.Devices.C2X;
 
 public sealed class ReaderUnit
 {
-    private readonly byte[] _key = RandomNumberGenerator.GetBytes(32);
     private int _reads;
 
     public ReaderUnit(string name, string serialNumber)
@@ -56,23 +55,6 @@ public sealed class ReaderUnit
         Interlocked.Increment(ref _reads);
         return Ksn;
     }
-
-    /// <summary>
-    /// Encrypts track data with the reader's key (AES-CBC, a fresh IV before the cipher text).
-    /// </summary>
-    internal byte[] Encrypt(string data)
-    {
-        using var aes = Aes.Create();
-        aes.Key = _key;
-        var iv = RandomNumberGenerator.GetBytes(16);
-        return iv.Concat(aes.EncryptCbc(Encoding.ASCII.GetBytes(data), iv)).ToArray();
-    }
-
-    /// <summary>
-    /// Gives an 8-byte cryptogram over the data, keyed with the reader's key.
-    /// </summary>
-    internal string Cryptogram(string data)
-        => Convert.ToHexString(HMACSHA256.HashData(_key, Encoding.ASCII.GetBytes(data)), 0, 8);
 
     internal DeviceInfo Info() => new DeviceInfo
     {

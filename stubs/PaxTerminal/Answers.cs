@@ -1,6 +1,7 @@
-// Stands in for the PAX terminal's customer side: the card (or a decline, or no card at all) presented at the
-// terminal, typed into the console or given by an option, handed to the sales that wait for it.
-namespace PaxTerminal
+// Stands in for the customer at a card terminal, compiled into both terminal stand-ins (PaxTerminal, QuestApi): the
+// card presented (or a decline, or at the PAX terminal no card at all), typed into the console or given by an option,
+// handed to the sales that wait for it.
+namespace CardTerminal
 {
     public sealed class Answer
     {
@@ -12,42 +13,20 @@ namespace PaxTerminal
 
         public string Last4 => Number.Substring(Number.Length - 4);
 
-        /// <summary>A card number (12 to 19 digits, then an optional cardholder name), decline or timeout; null for anything else.</summary>
-        public static Answer Parse(string line)
+        /// <summary>A card number (12 to 19 digits, then an optional cardholder name) or one of the words (decline, timeout); null for anything else.</summary>
+        public static Answer Parse(string line, string[] words)
         {
             var parts = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
             if (parts.Length == 0)
                 return null;
-            if (parts.Length == 1 && (parts[0] == "decline" || parts[0] == "timeout"))
+            if (parts.Length == 1 && words.Contains(parts[0]))
                 return new Answer { Kind = parts[0] };
             if (parts[0].Length < 12 || parts[0].Length > 19 || !parts[0].All(char.IsAsciiDigit))
                 return null;
             return new Answer { Kind = "card", Number = parts[0], Name = parts.Length > 1 ? parts[1].Trim().ToUpperInvariant() : string.Empty };
         }
 
-        /// <summary>The PAX card type code of the card's brand, told by its number.</summary>
-        public string CardType =>
-            Number.StartsWith('4') ? "01"
-            : Prefix(51, 55, 2) || Prefix(2221, 2720, 4) ? "02"
-            : Number.StartsWith("34") || Number.StartsWith("37") ? "03"
-            : Number.StartsWith("6011") || Number.StartsWith("65") || Prefix(644, 649, 3) ? "04"
-            : Number.StartsWith("36") || Number.StartsWith("38") || Prefix(300, 305, 3) ? "05"
-            : Number.StartsWith("35") ? "07"
-            : "99";
-
-        /// <summary>The EMV application of the card's brand: AID and label.</summary>
-        public (string Aid, string Label) Application => CardType switch
-        {
-            "01" => ("A0000000031010", "VISA CREDIT"),
-            "02" => ("A0000000041010", "MASTERCARD"),
-            "03" => ("A00000002501", "AMERICAN EXPRESS"),
-            "04" => ("A0000001523010", "DISCOVER"),
-            "05" => ("A0000001523010", "DINERS CLUB"),
-            "07" => ("A0000000651010", "JCB"),
-            _ => ("A0000000000000", "CREDIT")
-        };
-
-        private bool Prefix(int from, int to, int digits) =>
+        public bool Prefix(int from, int to, int digits) =>
             int.TryParse(Number.Substring(0, digits), out var prefix) && prefix >= from && prefix <= to;
 
         public override string ToString() => Kind == "card" ? $"card ****{Last4}{(Name.Length > 0 ? " " + Name : "")}" : Kind;
@@ -81,7 +60,7 @@ namespace PaxTerminal
         }
 
         /// <summary>The next answer: a queued one, else the standing one, else the next typed one (until cancelled).</summary>
-        public Task<Answer> Next(CancellationToken cancel)
+        public Task<Answer> Next(CancellationToken cancel = default)
         {
             lock (_gate)
             {
@@ -103,6 +82,35 @@ namespace PaxTerminal
                 });
                 return sale.Task;
             }
+        }
+
+        /// <summary>Reads the typed lines (an answer, history or quit) until quit or the end of the input; true at the end of the input.</summary>
+        public bool ReadConsole(string[] words, Action printHistory, Action<string> log)
+        {
+            string typed;
+            while ((typed = Console.ReadLine()) != null)
+            {
+                typed = typed.Trim();
+                if (typed.Length == 0)
+                    continue;
+                if (typed == "quit")
+                    return false;
+                if (typed == "history")
+                {
+                    printHistory();
+                    continue;
+                }
+
+                var answer = Answer.Parse(typed, words);
+                if (answer == null)
+                    log($"Type a card number (12 to 19 digits, optionally followed by the cardholder's name), {string.Join(", ", words)}, history or quit.");
+                else if (Add(answer))
+                    log($"Presented: {answer}");
+                else
+                    log($"No sale is waiting; {answer} is kept for the next one.");
+            }
+
+            return true;
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
+using CardTerminal;
 
 namespace PaxTerminal
 {
@@ -352,6 +353,34 @@ namespace PaxTerminal
             public string Tc { get; set; }
             public string AuthCode { get; set; }
             public bool Approved { get; set; }
+        }
+    }
+
+    public static class CardBrand
+    {
+        extension(Answer card)
+        {
+            /// <summary>The PAX card type code of the card's brand, told by its number.</summary>
+            public string CardType =>
+                card.Number.StartsWith('4') ? "01"
+                : card.Prefix(51, 55, 2) || card.Prefix(2221, 2720, 4) ? "02"
+                : card.Number.StartsWith("34") || card.Number.StartsWith("37") ? "03"
+                : card.Number.StartsWith("6011") || card.Number.StartsWith("65") || card.Prefix(644, 649, 3) ? "04"
+                : card.Number.StartsWith("36") || card.Number.StartsWith("38") || card.Prefix(300, 305, 3) ? "05"
+                : card.Number.StartsWith("35") ? "07"
+                : "99";
+
+            /// <summary>The EMV application of the card's brand: AID and label.</summary>
+            public (string Aid, string Label) Application => card.CardType switch
+            {
+                "01" => ("A0000000031010", "VISA CREDIT"),
+                "02" => ("A0000000041010", "MASTERCARD"),
+                "03" => ("A00000002501", "AMERICAN EXPRESS"),
+                "04" => ("A0000001523010", "DISCOVER"),
+                "05" => ("A0000001523010", "DINERS CLUB"),
+                "07" => ("A0000000651010", "JCB"),
+                _ => ("A0000000000000", "CREDIT")
+            };
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Serialization;
+using CardTerminal;
 
 namespace QuestApi
 {
@@ -132,7 +133,7 @@ namespace QuestApi
             lock (_gate)
             {
                 transaction.Card = answer;
-                if (!answer.Approve)
+                if (answer.Kind != "card")
                 {
                     transaction.Status = "declined";
                     Log($"Transaction {transaction.Id} ref {transaction.Reference}: declined");
@@ -232,6 +233,21 @@ namespace QuestApi
             public string AuthCode { get; set; }
             public string GatewayTxnId { get; set; }
             public string Receipt { get; set; }
+        }
+    }
+
+    public static class CardBrand
+    {
+        extension(Answer card)
+        {
+            /// <summary>The card type code, label and EMV AID of the card's brand, told by its number.</summary>
+            public (string Code, string Label, string Aid) Brand =>
+                card.Number.StartsWith('4') ? ("VI", "VISA CREDIT", "A0000000031010")
+                : card.Prefix(51, 55, 2) || card.Prefix(2221, 2720, 4) ? ("MC", "MASTERCARD", "A0000000041010")
+                : card.Number.StartsWith("34") || card.Number.StartsWith("37") ? ("AX", "AMERICAN EXPRESS", "A00000002501")
+                : card.Number.StartsWith("6011") || card.Number.StartsWith("65") || card.Prefix(644, 649, 3) ? ("DI", "DISCOVER", "A0000001523010")
+                : card.Number.StartsWith("35") ? ("JC", "JCB", "A0000000651010")
+                : ("OT", "CREDIT", "A0000000000000");
         }
     }
 }

@@ -36,7 +36,6 @@ namespace Telerik.XamarinForms.DataControls.ListView
 
     public class ListViewCell : ViewCell
     {
-        public object ItemData => BindingContext;
     }
 
     public class ListViewTemplateCell : ListViewCell
@@ -88,11 +87,6 @@ namespace Telerik.XamarinForms.DataControls.ListView
     {
         public object Item { get; set; }
         public double Offset { get; set; }
-    }
-
-    public class ListViewCellEventArgs : EventArgs
-    {
-        public ListViewCell Cell { get; set; }
     }
 }
 

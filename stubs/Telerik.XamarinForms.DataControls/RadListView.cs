@@ -28,7 +28,7 @@ namespace Telerik.XamarinForms.DataControls
         public event EventHandler<ItemTapEventArgs> ItemTapped;
         public event EventHandler<NotifyCollectionChangedEventArgs> SelectionChanged;
         // Raised by a swipe, which needs a touch renderer; with none it is never raised.
-        public event EventHandler<ItemSwipeCompletedEventArgs> ItemSwipeCompleted;
+        public event EventHandler<ItemSwipeCompletedEventArgs> ItemSwipeCompleted { add { } remove { } }
         public event EventHandler<ReorderEndedCommandContext> ReorderEnded;
 
         public IEnumerable ItemsSource { get => (IEnumerable)GetValue(ItemsSourceProperty); set => SetValue(ItemsSourceProperty, value); }

@@ -1,4 +1,4 @@
-// Stand-in for Telerik UI for Xamarin, RadNumericInput / RadNumericUpDown (not served by any registry here): a
+// Stand-in for Telerik UI for Xamarin, RadNumericInput (not served by any registry here): a
 // number with decrease and increase buttons (or the ControlTemplate given) and an entry that edits it.
 using System.Globalization;
 using System.Windows.Input;
@@ -8,12 +8,6 @@ namespace Telerik.XamarinForms.Input
 {
     using Telerik.XamarinForms.Input.NumericInput;
 
-    public enum ValueChangeMode
-    {
-        OnKeystroke,
-        OnLostFocus
-    }
-
     public class RadNumericInput : ContentView
     {
         public static readonly BindableProperty ValueProperty = BindableProperty.Create(nameof(Value), typeof(double?), typeof(RadNumericInput), null, BindingMode.TwoWay, coerceValue: (b, v) => ((RadNumericInput)b).Coerce((double?)v), propertyChanged: (b, o, n) => ((RadNumericInput)b).ShowValue());
@@ -22,9 +16,7 @@ namespace Telerik.XamarinForms.Input
         public static readonly BindableProperty StepProperty = BindableProperty.Create(nameof(Step), typeof(double), typeof(RadNumericInput), 1d);
         public static readonly BindableProperty StringFormatProperty = BindableProperty.Create(nameof(StringFormat), typeof(string), typeof(RadNumericInput), null, propertyChanged: (b, o, n) => ((RadNumericInput)b).ShowValue());
         public static readonly BindableProperty IsReadOnlyProperty = BindableProperty.Create(nameof(IsReadOnly), typeof(bool), typeof(RadNumericInput), false);
-        public static readonly BindableProperty IsEditableProperty = BindableProperty.Create(nameof(IsEditable), typeof(bool), typeof(RadNumericInput), true);
         public static readonly BindableProperty BorderColorProperty = BindableProperty.Create(nameof(BorderColor), typeof(Color), typeof(RadNumericInput), Color.Default);
-        public static readonly BindableProperty ValueChangeModeProperty = BindableProperty.Create(nameof(ValueChangeMode), typeof(ValueChangeMode), typeof(RadNumericInput), ValueChangeMode.OnLostFocus);
 
         private readonly NumericInputEntry _entry = new NumericInputEntry { Keyboard = Keyboard.Numeric };
 
@@ -34,8 +26,6 @@ namespace Telerik.XamarinForms.Input
             IncreaseCommand = new Command(() => Value = (Value ?? 0) + Step, () => !IsReadOnly);
             var decrease = new NumericInputButton { Text = "-", Command = DecreaseCommand };
             var increase = new NumericInputButton { Text = "+", Command = IncreaseCommand };
-            _entry.SetBinding(RadEntry.IsReadOnlyProperty, new Binding(nameof(IsEditable), source: this, converter: new NotConverter()));
-            _entry.TextChanged += (s, e) => { if (ValueChangeMode == ValueChangeMode.OnKeystroke) ReadEntry(); };
             _entry.Unfocused += (s, e) => ReadEntry();
             _entry.Completed += (s, e) => ReadEntry();
             Grid.SetColumn(_entry, 1);
@@ -53,9 +43,7 @@ namespace Telerik.XamarinForms.Input
         public double Step { get => (double)GetValue(StepProperty); set => SetValue(StepProperty, value); }
         public string StringFormat { get => (string)GetValue(StringFormatProperty); set => SetValue(StringFormatProperty, value); }
         public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }
-        public bool IsEditable { get => (bool)GetValue(IsEditableProperty); set => SetValue(IsEditableProperty, value); }
         public Color BorderColor { get => (Color)GetValue(BorderColorProperty); set => SetValue(BorderColorProperty, value); }
-        public ValueChangeMode ValueChangeMode { get => (ValueChangeMode)GetValue(ValueChangeModeProperty); set => SetValue(ValueChangeModeProperty, value); }
         public ICommand DecreaseCommand { get; }
         public ICommand IncreaseCommand { get; }
 
@@ -81,16 +69,6 @@ namespace Telerik.XamarinForms.Input
             else if (double.TryParse(_entry.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out var number))
                 Value = number;
         }
-
-        private class NotConverter : IValueConverter
-        {
-            public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => !(bool)value;
-            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => !(bool)value;
-        }
-    }
-
-    public class RadNumericUpDown : RadNumericInput
-    {
     }
 }
 

@@ -37,7 +37,6 @@ namespace Telerik.XamarinForms.Input
         }
 
         public event EventHandler StrokeStarted;
-        public event EventHandler StrokeCompleted;
         public event EventHandler Cleared;
 
         public ICommand ClearCommand { get; }
@@ -46,7 +45,6 @@ namespace Telerik.XamarinForms.Input
         {
             StrokeStarted?.Invoke(this, EventArgs.Empty);
             _strokes.Add(points.ToList());
-            StrokeCompleted?.Invoke(this, EventArgs.Empty);
         }
 
         public Task SaveImageAsync(Stream outputStream, SaveImageSettings settings = null)

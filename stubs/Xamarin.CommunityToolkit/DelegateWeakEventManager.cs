@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.CommunityToolkit (not served by any registry here): an event manager that holds its handlers
-// weakly, by event name, and calls the live ones when the event is raised; and the event data of an option selection.
+// weakly, by event name, and calls the live ones when the event is raised.
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
@@ -49,9 +49,5 @@ namespace Xamarin.CommunityToolkit.Helpers
                     method.Invoke(instance, new[] { sender, eventArgs });
             }
         }
-    }
-
-    public class OptionSelectionEventArgs : EventArgs
-    {
     }
 }

@@ -9,16 +9,10 @@ namespace TinyMessenger
     {
         private readonly TinyMessengerHub _hub;
 
-        internal TinyMessageSubscriptionToken(TinyMessengerHub hub, Type messageType)
+        internal TinyMessageSubscriptionToken(TinyMessengerHub hub)
         {
             _hub = hub;
-            MessageType = messageType;
         }
-
-        /// <summary>
-        /// The message type the subscription is for.
-        /// </summary>
-        public Type MessageType { get; }
 
         public void Dispose()
         {

@@ -21,7 +21,7 @@ namespace TinyMessenger
                 throw new ArgumentNullException(nameof(deliveryAction));
             }
 
-            var token = new TinyMessageSubscriptionToken(this, typeof(TMessage));
+            var token = new TinyMessageSubscriptionToken(this);
             lock (_lock)
             {
                 _subscriptions.Add(new Subscription<TMessage>(token, deliveryAction));

@@ -10,15 +10,8 @@ namespace SELROZO.Anywhere.Host
 {
     public static class HostForms
     {
-        public static bool IsInitialized { get; private set; }
-
         public static void Init(MainLoop loop, Dialogs dialogs)
         {
-            if (IsInitialized)
-            {
-                return;
-            }
-
             Device.PlatformServices = new HostPlatformServices(loop);
             Device.Info = new HostDeviceInfo();
             Device.SetIdiom(Xamarin.Essentials.DeviceInfo.Idiom == DeviceIdiom.Phone ? TargetIdiom.Phone : TargetIdiom.Tablet);
@@ -36,8 +29,6 @@ namespace SELROZO.Anywhere.Host
                 loop.Post(() => dialogs.Open(signIn));
                 return signIn.Result.Task;
             };
-
-            IsInitialized = true;
         }
     }
 }

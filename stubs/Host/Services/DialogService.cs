@@ -1,6 +1,5 @@
 // Stand-in for 010's DialogService (Android AlertDialogs and Toasts): the dialogs open on the current page through
-// Page.DisplayAlert, DisplayActionSheet and DisplayPromptAsync, which the host's text driver shows and answers;
-// toasts are printed.
+// Page.DisplayAlert and DisplayActionSheet, which the host's text driver shows and answers; toasts are printed.
 using SELROZO.Anywhere.Common;
 using SELROZO.Anywhere.Common.Interfaces;
 using Xamarin.Forms;
@@ -10,14 +9,6 @@ namespace SELROZO.Anywhere.Host.Services
     public class DialogService : IDialogService
     {
         #region Confirm Dialogs
-        public void Confirm(string message, Action okClicked, string title = null, string okButton = "OK", string cancelButton = "Cancel")
-        {
-            Confirm(message, confirmed =>
-            {
-                if (confirmed) okClicked.Invoke();
-            }, title, okButton, cancelButton);
-        }
-
         public void Confirm(string message, Action<bool> answer, string title = null, string okButton = "OK", string cancelButton = "Cancel")
         {
             Show(async page => answer?.Invoke(await page.DisplayAlert(title, message, okButton, cancelButton)));
@@ -27,34 +18,6 @@ namespace SELROZO.Anywhere.Host.Services
         {
             var tcs = new TaskCompletionSource<bool>();
             Confirm(message, tcs.SetResult, title, okButton, cancelButton);
-            return tcs.Task;
-        }
-
-        public void ConfirmThreeButtons(string message, Action<ConfirmThreeButtonsResponse> answer, string title = null, string positive = "Yes", string negative = "No", string neutral = "Maybe")
-        {
-            // An alert has two buttons: the three come as an action sheet whose title carries the message.
-            Show(async page =>
-            {
-                var button = await page.DisplayActionSheet(string.IsNullOrEmpty(title) ? message : $"{title}: {message}", null, null, positive, negative, neutral);
-                if (button == positive)
-                {
-                    answer?.Invoke(ConfirmThreeButtonsResponse.Positive);
-                }
-                else if (button == negative)
-                {
-                    answer?.Invoke(ConfirmThreeButtonsResponse.Negative);
-                }
-                else if (button == neutral)
-                {
-                    answer?.Invoke(ConfirmThreeButtonsResponse.Neutral);
-                }
-            });
-        }
-
-        public Task<ConfirmThreeButtonsResponse> ConfirmThreeButtonsAsync(string message, string title = null, string positive = "Yes", string negative = "No", string neutral = "Maybe")
-        {
-            var tcs = new TaskCompletionSource<ConfirmThreeButtonsResponse>();
-            ConfirmThreeButtons(message, tcs.SetResult, title, positive, negative, neutral);
             return tcs.Task;
         }
         #endregion
@@ -74,33 +37,6 @@ namespace SELROZO.Anywhere.Host.Services
         {
             var tcs = new TaskCompletionSource<object>();
             Alert(message, async () => tcs.SetResult(null), title, okButton);
-            return tcs.Task;
-        }
-        #endregion
-
-        #region Input
-        public void Input(string message, Action<string> okClicked, string placeholder = null, string title = null, string okButton = "OK", string cancelButton = "Cancel", string initialText = null)
-        {
-            Input(message, (ok, text) =>
-            {
-                if (ok) okClicked.Invoke(text);
-            }, placeholder, title, okButton, cancelButton, initialText);
-        }
-
-        public void Input(string message, Action<bool, string> answer, string hint = null, string title = null, string okButton = "OK", string cancelButton = "Cancel", string initialText = null)
-        {
-            // As on Android, the input takes at most 4 characters.
-            Show(async page =>
-            {
-                var text = await page.DisplayPromptAsync(title, message, okButton, cancelButton, hint, 4, initialValue: initialText ?? string.Empty);
-                answer?.Invoke(text != null, text);
-            });
-        }
-
-        public Task<InputResponse> InputAsync(string message, string placeholder = null, string title = null, string okButton = "OK", string cancelButton = "Cancel", string initialText = null)
-        {
-            var tcs = new TaskCompletionSource<InputResponse>();
-            Input(message, (ok, text) => tcs.SetResult(new InputResponse { Ok = ok, Text = text }), placeholder, title, okButton, cancelButton, initialText);
             return tcs.Task;
         }
         #endregion

@@ -5,7 +5,6 @@ using CALNOREN.Payments.Printers.Common;
 using SELROZO.Anywhere.Common;
 using SELROZO.Anywhere.Common.Interfaces;
 using TinyIoC;
-using Xamarin.Essentials;
 
 namespace SELROZO.Anywhere.Host.Services
 {
@@ -18,13 +17,6 @@ namespace SELROZO.Anywhere.Host.Services
         public void InitializeHardware(PrinterType type)
         {
             TinyIoCContainer.Current.Register<CALNOREN.Payments.Printers.Common.Interfaces.IReceiptDesign, ReceiptDesign>();
-
-            //Debug device support
-            if (DeviceInfo.DeviceType == DeviceType.Virtual)
-            {
-                TinyIoCContainer.Current.Register<CALNOREN.Payments.Printers.Common.Interfaces.IReceiptPrinterProvider, DebugReceiptPrinterProvider>();
-                return;
-            }
 
             TinyIoCContainer.Current.Register<CALNOREN.Payments.Printers.Common.Interfaces.IReceiptPrinterProvider, FileReceiptPrinterProvider>();
         }

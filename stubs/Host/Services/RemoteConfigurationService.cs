@@ -1,14 +1,10 @@
 // Stand-in for 010's RemoteConfigurationService (Firebase Remote Config): the defaults are the JSON file shipped with
 // the app (Assets/remote_config_defaults.json, in place of res/xml/remote_config_defaults); the remote values are the
 // JSON file remoteConfig.json in FileSystem.AppDataDirectory, fetched from there and laid over the defaults when
-// activated. A change of that file is the config update Firebase pushes: it is activated and announced.
+// activated.
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SELROZO.Anywhere.Common.Interfaces;
-using SELROZO.Anywhere.Common.Messages;
-using TinyIoC;
-using TinyMessenger;
-using Dravilio.Logging.Common.Interfaces;
 using Xamarin.Essentials;
 
 namespace SELROZO.Anywhere.Host.Services
@@ -18,18 +14,9 @@ namespace SELROZO.Anywhere.Host.Services
         private const string RemoteFileName = "remoteConfig.json";
 
         private readonly object _lock = new object();
-        private readonly FileSystemWatcher _watcher;
         private Dictionary<string, string> _defaults = new Dictionary<string, string>();
         private Dictionary<string, string> _fetched;
         private Dictionary<string, string> _active = new Dictionary<string, string>();
-
-        public RemoteConfigurationService()
-        {
-            _watcher = new FileSystemWatcher(FileSystem.AppDataDirectory, RemoteFileName);
-            _watcher.Changed += (sender, e) => OnUpdate();
-            _watcher.Created += (sender, e) => OnUpdate();
-            _watcher.EnableRaisingEvents = true;
-        }
 
         public Task FetchAndActivateAsync()
         {
@@ -103,26 +90,6 @@ namespace SELROZO.Anywhere.Host.Services
             return JObject.Parse(File.ReadAllText(path)).Properties().ToDictionary(
                 p => p.Name,
                 p => p.Value.Type == JTokenType.String ? (string)p.Value : p.Value.ToString(Formatting.None));
-        }
-
-        private void OnUpdate()
-        {
-            try
-            {
-                FetchAndActivateAsync();
-            }
-            catch (Exception ex)
-            {
-                TinyIoCContainer.Current.TryResolve(new NamedParameterOverloads { { "type", typeof(RemoteConfigurationService) } }, out IYuleLog log);
-
-                log?.Error(() => ex.Message, ex);
-                return;
-            }
-
-            if (TinyIoCContainer.Current.TryResolve(out ITinyMessengerHub hub))
-            {
-                hub.Publish(new RemoteConfigurationUpdateMessage(this));
-            }
         }
     }
 }

@@ -30,9 +30,9 @@ namespace SELROZO.Anywhere.Host.Services
 
         public IBarcodeScanner RegisteredScanner { get; private set; }
 
-        public event EventHandler<BluetoothStatus> BluetoothStatusChanged;
+        public event EventHandler<BluetoothStatus> BluetoothStatusChanged { add { } remove { } }
 
-        public event EventHandler ScannerDisconnected;
+        public event EventHandler ScannerDisconnected { add { } remove { } }
 
         public event EventHandler ScannerRegistered;
 

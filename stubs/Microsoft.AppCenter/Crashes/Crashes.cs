@@ -27,7 +27,7 @@ namespace Microsoft.AppCenter.Crashes
             AppDomain.CurrentDomain.UnhandledException += (sender, args) =>
             {
                 var exception = args.ExceptionObject as Exception;
-                var attachments = GetErrorAttachments?.Invoke(new ErrorReport(exception));
+                var attachments = GetErrorAttachments?.Invoke(new ErrorReport());
                 Record("unhandled", exception, null, attachments?.ToArray());
             };
         }

@@ -3,14 +3,5 @@ namespace Microsoft.AppCenter.Crashes
 {
     public class ErrorReport
     {
-        public ErrorReport(Exception exception)
-        {
-            Exception = exception;
-            AppErrorTime = DateTimeOffset.Now;
-        }
-
-        public Exception Exception { get; }
-
-        public DateTimeOffset AppErrorTime { get; }
     }
 }
