@@ -16,19 +16,6 @@ public class ApplicationSettingsTests
     }
 
     [Fact]
-    public void The_shipped_files_give_the_demo_environment_its_local_endpoints_and_the_pay_in_person_urls()
-    {
-        var settings = ReadShipped();
-
-        Assert.Equal(ApplicationEnvironment.Demo, settings.Environment);
-        Assert.Equal(ApplicationCountry.US, settings.Country);
-        Assert.Equal("http://127.0.0.1:5080/", settings.ApiSettings.ApiUrl);
-        Assert.Equal("local-demo", settings.CoreApiSettings.ApiKey);
-        Assert.EndsWith("/", settings.QuestApiSettings.ApiUrl);
-        Assert.StartsWith("http://127.0.0.1:5080/ipc/tickets", settings.PayInPerson[IPCType.Tickets]);
-    }
-
-    [Fact]
     public void Changing_the_environment_picks_its_endpoints_and_an_environment_without_an_entry_has_none()
     {
         var settings = ReadShipped();

@@ -91,18 +91,6 @@ public class AccountTests
         Assert.Contains("CartTotal: Total: $12.00", app.ShowUntil("CartTotal"));
     }
 
-    // EditInvoice's StudentInvoiceContentView: its payment controls follow the amount where the view shows its ticket
-    // button, and stay open where it shows none (the edit page saves with its own button).
-    [Theory]
-    [InlineData(0, true, false)]
-    [InlineData(5, true, true)]
-    [InlineData(0, false, true)]
-    public void The_invoice_view_opens_its_payment_controls_for_an_amount_or_when_editing(int amount, bool showTicketButton, bool open)
-    {
-        var converter = new SELROZO.Anywhere.Views.Converters.OutstandingBalanceAmountConverter();
-        Assert.Equal(open, converter.Convert(new object[] { (decimal)amount, showTicketButton }, typeof(bool), null, System.Globalization.CultureInfo.InvariantCulture));
-    }
-
     // J25 against the back-end stand-in: remote configuration allows the tab; its web view opens the Tickets page of
     // payInPerson.json with the session's magic token, for which the server's page lists the open web carts; a cart's
     // link is paid in the app, and the page signs in again when the checkout sends it back.

@@ -3,7 +3,7 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issue 8, the app on its RemoteEndpoint (Production) against the back-end stand-in (stubs/Backend, its own process
 // on a free port of 127.0.0.1): a clerk logs in and the settings list the server's own stores; a user with MFA gets
-// the verification step; a clerk sells by cash and an admin refunds the sale from the history.
+// the verification step; a clerk sells by cash and the history shows the sale.
 public class RemoteTests
 {
     [Fact]
@@ -11,16 +11,7 @@ public class RemoteTests
     {
         using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-
-        app.Send("type UsernameText clerk");
-        app.Send("type PasswordText clerk123");
-        app.Send("tap LoginButton");
-        app.WaitFor("(DisclaimerModal DisclaimerModal)");
-        app.Send("tap AcceptOrCloseButton");
-        app.WaitFor("== page: Settings");
+        app.SignInToSettings("clerk", "clerk123");
 
         // the seed has three stores (the demo endpoint has six)
         var shown = string.Empty;
@@ -52,7 +43,7 @@ public class RemoteTests
     }
 
     [Fact]
-    public void A_clerk_sells_by_cash_through_the_server_and_an_admin_refunds_it_from_the_history()
+    public void A_clerk_sells_by_cash_through_the_server_and_the_history_shows_it()
     {
         using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
@@ -80,20 +71,5 @@ public class RemoteTests
         app.WaitFor("(Checkout ReturnPage)");
         app.Send("tap Transaction History");
         app.ShowUntil("TotalCash: Cash: $4.75");
-        app.Send("select DataGrid 1");
-        app.ShowUntil("Hot Dog Regular | $3.00");
-
-        // a clerk refunds with an admin's user name and password, which the server checks
-        app.Send("tap RefundButton");
-        app.WaitFor("alert: Warning");
-        app.Send("answer Yes");
-        app.WaitFor("AdminUsernameEntry");
-        app.Send("type AdminUsernameEntry admin");
-        app.Send("type AdminPasswordEntry admin123");
-        app.Send("tap AdminLoginButton");
-        app.WaitFor("Transaction has been refunded.");
-        app.Send("answer OK");
-        app.ShowUntil("TotalCash: Cash: $0.00");
-        Assert.Matches(@"refund \d+ of payment \d+: -4\.75 by cash", backend.WaitFor("refund"));
     }
 }

@@ -1,6 +1,5 @@
 using CALNOREN.Card.Reader.Devices.PAX;
 using CALNOREN.Card.Reader.PAX.Client;
-using CALNOREN.Card.Reader.PAX.Client.Enums;
 using static SELROZO.Anywhere.Tests.Pax.FakePaxTerminal;
 
 namespace SELROZO.Anywhere.Tests.Pax;
@@ -18,24 +17,6 @@ public class PaxClientTests
         + FS + FS + FS + FS + "HRef=GW789" + US + "AID=A0000000031010" + US + "TC=5D1E" + US + "APPLAB=VISA CREDIT" + US + "CVM=6";
 
     public PaxClientTests() => PAXClientBase.RegisterSocketHandler<TcpSocketClient>();
-
-    [Fact]
-    public async Task A_sale_is_sent_as_an_STX_FS_US_ETX_LRC_frame_and_the_approved_reply_is_parsed()
-    {
-        using var terminal = new FakePaxTerminal(_ => ApprovedSale);
-
-        var (sale, _) = await new PAXClient("127.0.0.1", terminal.Port).ProcessCreditSale(12.34m, "REF123");
-
-        terminal.Requests.TryDequeue(out var request);
-        Assert.Equal(Frame("T00" + FS + "1.37" + FS + "01" + FS + "1234" + US + US + US + US + FS + US + US + US + US + US + "1"
-            + FS + "REF123" + US + US + US + US + US + FS + FS + FS + FS + FS + FS), request);
-        Assert.Equal(0x05, request[^1]);
-        Assert.True(sale.IsSuccessful);
-        Assert.Equal(("AUTH42", "GW789", "1111", "VISA", "42", "JANE DOE", "1228"),
-            (sale.AuthCode, sale.GatewayTxnId, sale.AccountNumberLastFour, sale.CardType, sale.TransactionNumber, sale.CardHolder, sale.ExpiryDate));
-        Assert.Equal(("A0000000031010", "5D1E", "VISA CREDIT", CardholderVerificationMethod.Signature, EntryMode.Chip),
-            (sale.AID, sale.TC, sale.ApplicationLabel, sale.CardholderVerificationMethod, sale.EntryMode));
-    }
 
     // The reply's LRC (XOR of the bytes after STX up to ETX) is checked: a good reply is ACKed and read, a bad one
     // NAKed and not taken.

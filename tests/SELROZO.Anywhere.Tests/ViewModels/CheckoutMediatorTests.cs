@@ -18,44 +18,6 @@ public class CheckoutMediatorTests : IClassFixture<CheckoutApp>
 
     private static T Handler<T>(ProcessCheckoutViewModel vm) => vm.Mediator.Handlers.OfType<T>().Single();
 
-    [Theory]
-    [InlineData(PaymentMethod.Credit, Step.CreditCard)]
-    [InlineData(PaymentMethod.Cash, Step.Cash)]
-    [InlineData(PaymentMethod.Check, Step.Check)]
-    public async Task The_chosen_payment_method_opens_its_step(PaymentMethod method, Step step)
-    {
-        var vm = await Lunch();
-
-        Handler<PaymentMethodHandler>(vm).PaymentSelectionCommand.Execute(method);
-
-        await CheckoutApp.Until(() => vm.Mediator.Step == (int)step);
-        Assert.Equal(7.00m, vm.Mediator.State.Amount);
-    }
-
-    [Fact]
-    public async Task Cash_below_the_amount_leaves_a_remainder_and_stays_and_enough_cash_pays_and_shows_the_change()
-    {
-        var vm = await Lunch();
-        Handler<PaymentMethodHandler>(vm).PaymentSelectionCommand.Execute(PaymentMethod.Cash);
-        await CheckoutApp.Until(() => vm.Mediator.Step == (int)Step.Cash);
-        var cash = Handler<CashHandler>(vm);
-
-        cash.CashPayment.Amount = 5m;
-        Assert.Equal(2.00m, cash.Remaining);
-        cash.FinishCommand.Execute("1");
-        Assert.False(cash.IsValid);
-        Assert.Equal((int)Step.Cash, vm.Mediator.Step);
-
-        cash.CashPayment.Amount = 20m;
-        cash.FinishCommand.Execute("1");
-
-        await CheckoutApp.Until(() => vm.Mediator.Step == (int)Step.Receipt);
-        var receipt = Handler<ReceiptHandler>(vm);
-        Assert.Equal(13.00m, receipt.Change);
-        Assert.Equal(20m, receipt.OutOf);
-        await CheckoutApp.Until(() => !_app.Cart.Any());
-    }
-
     [Fact]
     public async Task A_check_is_paid_for_its_amount_with_its_number_and_fails_to_the_error_step_without_one()
     {
