@@ -1,5 +1,4 @@
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.Json;
 using CALNOREN.Card.Reader.Core.Enums;
@@ -15,16 +14,7 @@ internal static class QuestAddress
 {
     public const string ApiKey = "KEY-1", TerminalId = "TERM-7";
 
-    public static readonly string BaseUrl = FreeUrl();
-
-    private static string FreeUrl()
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
-        probe.Stop();
-        return url;
-    }
+    public static readonly string BaseUrl = $"http://127.0.0.1:{Jobs.StandInProcess.FreePort()}/";
 }
 
 public class QuestReaderProviderTests : IClassFixture<QuestReaderProviderTests.FakeQuestApi>

@@ -15,9 +15,7 @@ public class AccessTests
 
     private static void LogIn(HostApp app)
     {
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
+        app.LogIn("demo", "test12");
         app.WaitFor("button DeclineButton");
     }
 

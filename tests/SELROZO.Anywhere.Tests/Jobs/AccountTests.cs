@@ -10,9 +10,7 @@ public class AccountTests
         var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = "Phone" });
         app.SignInToSettings("demo", "test12");
         app.ShowUntil("Tickets Box Office");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.WaitFor("(Products ProductsPage)");
         return app;
     }
@@ -101,9 +99,7 @@ public class AccountTests
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
         app.SignInToSettings("clerk", "clerk123");
         app.ShowUntil("Tickets Box Office");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.Send("tap InPersonTab");
         var shown = app.ShowUntil("web    TicketsWebView:");
         Assert.Contains("AppBarTitle: Tickets Box Office", shown);

@@ -28,9 +28,7 @@ public class AfterSaleTests
         var app = StartAtSettings("oneda", idiom);
         app.Send("tap ShiftModeSwitch");
         app.WaitFor("switch ShiftModeSwitch: on");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("flyout ShiftMode: START SHIFT");
         return app;
     }
@@ -79,15 +77,7 @@ public class AfterSaleTests
         using var backend = StandInProcess.Backend();
         SellMealDeposit(backend.Url, "K1001", 10m);
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText clerk");
-        app.Send("type PasswordText clerk123");
-        app.Send("tap LoginButton");
-        app.WaitFor("(DisclaimerModal DisclaimerModal)");
-        app.Send("tap AcceptOrCloseButton");
-        app.WaitFor("== page: Settings");
+        app.SignInToSettings("clerk", "clerk123");
         Assert.Contains("#1 Meal account deposit | $10.00 | Success", OpenFirstOrder(app));
 
         foreach (var answer in new[] { "Transaction has been refunded.", "there was a problem refunding this transaction" })
@@ -193,10 +183,7 @@ public class AfterSaleTests
         app.Send("tap Log Out");
         app.WaitFor("Are you sure you want to log out?");
         app.Send("answer Yes");
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText oneda");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
+        app.LogIn("oneda", "test12");
 
         app.WaitFor("Would you like to start a shift?");
         app.Send("answer Yes");

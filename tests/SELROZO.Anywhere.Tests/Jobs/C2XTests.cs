@@ -84,11 +84,7 @@ public class C2XTests
 
     private static void Checkout(HostApp app)
     {
-        app.Send("select ProductsList 1");
-        app.WaitFor("Successfully Added Hot Dog To Cart");
-        app.Send("select RightBarButtons 2");
-        app.WaitFor("button CheckoutButton");
-        app.Send("tap CheckoutButton");
+        app.CheckOutFirstProduct();
         app.ShowUntil("Amount due: $3.25");
     }
 }

@@ -15,9 +15,7 @@ public class CartTests
 
         var app = HostApp.Start(environment, variables);
         app.SignInToSettings(user, password);
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.WaitFor("(Products ProductsPage)");
         return app;
     }

@@ -9,15 +9,9 @@ public class CheckoutTests
     {
         var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
         app.SignInToSettings("clerk", "clerk123");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("#1 Hot Dog");
-        app.Send("select ProductsList 1");
-        app.WaitFor("Successfully Added Hot Dog To Cart");
-        app.Send("select RightBarButtons 2");
-        app.WaitFor("button CheckoutButton");
-        app.Send("tap CheckoutButton");
+        app.CheckOutFirstProduct();
         app.ShowUntil("Credit Card | Cash | Check");
         return app;
     }

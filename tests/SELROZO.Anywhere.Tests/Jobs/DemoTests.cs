@@ -20,9 +20,7 @@ public class DemoTests
     {
         using var app = StartAtSettings();
 
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.WaitFor("(Products ProductsPage)");
     }
 

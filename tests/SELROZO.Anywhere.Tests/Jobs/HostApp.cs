@@ -94,15 +94,49 @@ public sealed class HostApp : IDisposable
     /// </summary>
     public void SignInToSettings(string user, string password, string notice = "Cancel")
     {
-        WaitFor("alert: Parents");
-        Send($"answer {notice}");
+        LogIn(user, password, notice);
+        WaitFor("button AcceptOrCloseButton");
+        Send("tap AcceptOrCloseButton");
+        ShowUntil("StoreSearchEntry");
+    }
+
+    /// <summary>
+    /// Logs in on the login page; on the first page of a first run, answers the parent-app notice first.
+    /// </summary>
+    public void LogIn(string user, string password, string notice = null)
+    {
+        if (notice != null)
+        {
+            WaitFor("alert: Parents");
+            Send($"answer {notice}");
+        }
+
         WaitFor("button LoginButton");
         Send($"type UsernameText {user}");
         Send($"type PasswordText {password}");
         Send("tap LoginButton");
-        WaitFor("button AcceptOrCloseButton");
-        Send("tap AcceptOrCloseButton");
-        ShowUntil("StoreSearchEntry");
+    }
+
+    /// <summary>
+    /// Saves the settings and answers OK to the app's note on them.
+    /// </summary>
+    public void SaveSettings()
+    {
+        Send("tap SaveSettingsButton");
+        WaitFor("alert: Info");
+        Send("answer OK");
+    }
+
+    /// <summary>
+    /// On the phone's store page: adds the first product (the back-end's Hot Dog) to the cart and opens the checkout.
+    /// </summary>
+    public void CheckOutFirstProduct()
+    {
+        Send("select ProductsList 1");
+        WaitFor("Successfully Added Hot Dog To Cart");
+        Send("select RightBarButtons 2");
+        WaitFor("button CheckoutButton");
+        Send("tap CheckoutButton");
     }
 
     /// <summary>

@@ -5,23 +5,11 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 // gets the app's own error and stays on the login page.
 public class LoginTests
 {
-    private static HostApp StartAtLogin()
-    {
-        var app = HostApp.Start("Demo");
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-        return app;
-    }
-
     [Fact]
     public void Login_with_the_demo_password_goes_on_to_the_terms_then_settings()
     {
-        using var app = StartAtLogin();
-
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
+        using var app = HostApp.Start("Demo");
+        app.LogIn("demo", "test12", "Cancel");
         app.WaitFor("(DisclaimerModal DisclaimerModal)");
 
         app.Send("tap AcceptOrCloseButton");
@@ -31,11 +19,8 @@ public class LoginTests
     [Fact]
     public void Login_with_a_wrong_password_shows_the_apps_error()
     {
-        using var app = StartAtLogin();
-
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText wrong");
-        app.Send("tap LoginButton");
+        using var app = HostApp.Start("Demo");
+        app.LogIn("demo", "wrong", "Cancel");
 
         var shown = app.WaitFor("Invalid username or password.");
         Assert.DoesNotContain("DisclaimerModal", shown);

@@ -29,14 +29,6 @@ public class OfflineTests : IClassFixture<CheckoutApp>, IDisposable
 
     private static T Resolve<T>() where T : class => TinyIoCContainer.Current.Resolve<T>();
 
-    private static void LogIn(HostApp app)
-    {
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
-    }
-
     [Fact]
     public void Demo_log_out_resets_the_demo_data()
     {
@@ -55,9 +47,7 @@ public class OfflineTests : IClassFixture<CheckoutApp>, IDisposable
     public void Offline_login_gets_the_apps_own_messages_and_the_qa_options_take_the_app_back_online()
     {
         using var app = HostApp.Start("Offline");
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        LogIn(app);
+        app.LogIn("demo", "test12", "Cancel");
         app.WaitFor(OfflineMessage);
         app.Send("answer OK");
         var shown = app.WaitFor("Invalid username or password.");
@@ -68,7 +58,7 @@ public class OfflineTests : IClassFixture<CheckoutApp>, IDisposable
         app.WaitFor("list   QAEnvironmentList:");
         app.Send("select QAEnvironmentList Demo");
         app.Send("tap QAEnvironmentSave");
-        LogIn(app);
+        app.LogIn("demo", "test12");
         app.WaitFor("button AcceptOrCloseButton");
     }
 

@@ -5,35 +5,20 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 // printer stand-in writes receipts/*.txt) without Print being tapped.
 public class PrinterTests
 {
-    private static void SignIn(HostApp app)
-    {
-        app.WaitFor("button LoginButton");
-        app.Send("type UsernameText demo");
-        app.Send("type PasswordText test12");
-        app.Send("tap LoginButton");
-    }
-
     [Fact]
     public void The_printer_set_up_in_the_settings_is_read_back_after_sign_in_and_prints_a_sale_by_itself()
     {
         using var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = "Phone" });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        SignIn(app);
-        app.WaitFor("button DeclineButton");
-        app.Send("tap AcceptOrCloseButton");
-        app.ShowUntil("StoreSearchEntry");
+        app.SignInToSettings("demo", "test12");
         app.Send("select PrinterTypePicker mPop");
         app.Send("tap EnableAutoPrintingSwitch");
         app.Send("select ReceiptsToAutoPrint 1");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("button LoadMoreButton");
         app.Send("tap Log Out");
         app.WaitFor("Are you sure you want to log out?");
         app.Send("answer Yes");
-        SignIn(app);
+        app.LogIn("demo", "test12");
         app.ShowUntil("button LoadMoreButton");
 
         app.Send("tap Settings");

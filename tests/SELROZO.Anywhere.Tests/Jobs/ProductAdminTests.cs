@@ -12,9 +12,7 @@ public class ProductAdminTests
         var app = HostApp.Start("Production", variables);
         app.SignInToSettings("admin", "admin123");
         app.ShowUntil("#3 Activities and Trips");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("button LoadMoreButton");
         return app;
     }
@@ -78,9 +76,7 @@ public class ProductAdminTests
     {
         using var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = "Phone" });
         app.SignInToSettings("demo", "test12");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("button LoadMoreButton");
         app.Send("select RightBarButtons 1");
         app.WaitFor("entry  searchBar");

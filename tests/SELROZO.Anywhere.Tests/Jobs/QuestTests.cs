@@ -20,15 +20,9 @@ public class QuestTests
         app.Send("select CardReaderList Quest");
         app.Send("type QuestTerminalIDField T100");
         app.Send("type QuestAPIKeyField key-123");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("#3 Bottled Water");
-        app.Send("select ProductsList 1");
-        app.WaitFor("Successfully Added Hot Dog To Cart");
-        app.Send("select RightBarButtons 2");
-        app.WaitFor("button CheckoutButton");
-        app.Send("tap CheckoutButton");
+        app.CheckOutFirstProduct();
         app.ShowUntil("Amount due: $3.00 | Credit Card");
         return app;
     }

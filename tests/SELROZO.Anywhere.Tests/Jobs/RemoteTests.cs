@@ -31,13 +31,7 @@ public class RemoteTests
     {
         using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url });
-        app.WaitFor("alert: Parents");
-        app.Send("answer Cancel");
-        app.WaitFor("button LoginButton");
-
-        app.Send("type UsernameText mfauser");
-        app.Send("type PasswordText mfa123");
-        app.Send("tap LoginButton");
+        app.LogIn("mfauser", "mfa123", "Cancel");
 
         Assert.Contains("(MFA MFAModal)", app.WaitFor("2-Step Verification"));
     }
@@ -48,9 +42,7 @@ public class RemoteTests
         using var backend = StandInProcess.Backend();
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
         app.SignInToSettings("clerk", "clerk123");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("#3 Bottled Water");
 
         app.Send("select ProductsList 1");

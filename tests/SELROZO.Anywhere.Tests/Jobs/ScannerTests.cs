@@ -44,9 +44,7 @@ public class ScannerTests
         using var backend = StandInProcess.Backend();
         using var app = StartAtSettings("Production", "clerk", "clerk123", new Dictionary<string, string> { ["API_URL"] = backend.Url });
         SetUpScanner(app);
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("button LoadMoreButton");
 
         app.Send("scan 999000999");
@@ -63,9 +61,7 @@ public class ScannerTests
     {
         using var backend = StandInProcess.Backend();
         using var app = StartAtSettings("Production", "clerk", "clerk123", new Dictionary<string, string> { ["API_URL"] = backend.Url });
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("button LoadMoreButton");
 
         app.Send("tap CameraScanButton");

@@ -9,9 +9,7 @@ public class SellingTests
     {
         var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = idiom });
         app.SignInToSettings("demo", "test12");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.ShowUntil("button LoadMoreButton");
         if (idiom == "Phone")
         {

@@ -26,12 +26,7 @@ public class SetupTests
         return app;
     }
 
-    private static void LogIn(HostApp app, string user, string password)
-    {
-        app.Send($"type UsernameText {user}");
-        app.Send($"type PasswordText {password}");
-        app.Send("tap LoginButton");
-    }
+    private static void LogIn(HostApp app, string user, string password) => app.LogIn(user, password);
 
     // The page loads its data after it shows: look again until the text is there; returns that screen.
     private static string ShowUntil(HostApp app, string text)
@@ -227,9 +222,7 @@ public class SetupTests
         app.Send("type locationPicker Oak");
         app.Send("select locationPicker Oak Middle School");
         app.Send("tap SaveLocationButton");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("If you need to change your settings in the future");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.WaitFor("(InvoiceMain InvoicesPage)");
 
         app.Send("tap Log Out");

@@ -18,17 +18,11 @@ public class TerminalTests
         app.Send("select CardReaderList PAX EMV");
         app.Send("type PAXEMVAddressField 127.0.0.1");
         app.Send($"type PAXEMVPortField {terminal.Port}");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
+        app.SaveSettings();
         terminal.WaitFor("A00 initialize");
-        app.Send("answer OK");
         app.ShowUntil("#3 Bottled Water");
 
-        app.Send("select ProductsList 1");
-        app.WaitFor("Successfully Added Hot Dog To Cart");
-        app.Send("select RightBarButtons 2");
-        app.WaitFor("button CheckoutButton");
-        app.Send("tap CheckoutButton");
+        app.CheckOutFirstProduct();
         app.ShowUntil("Payment Failed | DECLINE | Try Again");
         app.Send("tap Try Again");
         terminal.WaitFor("waiting for a card", 2);
