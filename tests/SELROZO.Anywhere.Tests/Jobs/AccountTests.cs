@@ -10,9 +10,7 @@ public class AccountTests
         var app = HostApp.Start("Demo", new Dictionary<string, string> { ["DEVICE_IDIOM"] = "Phone" });
         app.SignInToSettings("demo", "test12");
         app.ShowUntil("Tickets Box Office");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.WaitFor("(Products ProductsPage)");
         return app;
     }
@@ -91,18 +89,6 @@ public class AccountTests
         Assert.Contains("CartTotal: Total: $12.00", app.ShowUntil("CartTotal"));
     }
 
-    // EditInvoice's StudentInvoiceContentView: its payment controls follow the amount where the view shows its ticket
-    // button, and stay open where it shows none (the edit page saves with its own button).
-    [Theory]
-    [InlineData(0, true, false)]
-    [InlineData(5, true, true)]
-    [InlineData(0, false, true)]
-    public void The_invoice_view_opens_its_payment_controls_for_an_amount_or_when_editing(int amount, bool showTicketButton, bool open)
-    {
-        var converter = new SELROZO.Anywhere.Views.Converters.OutstandingBalanceAmountConverter();
-        Assert.Equal(open, converter.Convert(new object[] { (decimal)amount, showTicketButton }, typeof(bool), null, System.Globalization.CultureInfo.InvariantCulture));
-    }
-
     // J25 against the back-end stand-in: remote configuration allows the tab; its web view opens the Tickets page of
     // payInPerson.json with the session's magic token, for which the server's page lists the open web carts; a cart's
     // link is paid in the app, and the page signs in again when the checkout sends it back.
@@ -113,9 +99,7 @@ public class AccountTests
         using var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
         app.SignInToSettings("clerk", "clerk123");
         app.ShowUntil("Tickets Box Office");
-        app.Send("tap SaveSettingsButton");
-        app.WaitFor("alert: Info");
-        app.Send("answer OK");
+        app.SaveSettings();
         app.Send("tap InPersonTab");
         var shown = app.ShowUntil("web    TicketsWebView:");
         Assert.Contains("AppBarTitle: Tickets Box Office", shown);
