@@ -1177,7 +1177,7 @@ namespace SELROZO.Anywhere.ViewModels
                 Log.Error(() => $"[ViewDisappearing]", ex);
                 Microsoft.AppCenter.Crashes.Crashes.TrackError(ex,
                     new Dictionary<string, string>
-                    { { "Class", GetType().Name }, { "Method", $"{nameof(ShutDown)}()" } });
+                    { { "Class", GetType().Name }, { "Method", "ViewDisappearing()" } });
             }
 
             return base.ShutDown();

@@ -76,7 +76,7 @@ namespace SELROZO.Anywhere.Views
 
                 Grid.SetColumn(label, 1);
                 label.FontSize = Device.Idiom == TargetIdiom.Phone ? 14 : 20;
-                label.FontFamily = Application.Current.Resources["MediumFont"] as string;
+                label.FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["MediumFont"];
                 label.AutomationId = "SupportLabel";
                 grid.Children.Add(label);
                 #endregion
@@ -100,7 +100,7 @@ namespace SELROZO.Anywhere.Views
                         {
                             AutomationId = "SupportEmail",
                             FontSize = Device.Idiom == TargetIdiom.Phone ? 14 : 20,
-                            FontFamily = Application.Current.Resources["MediumFont"] as string,
+                            FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["MediumFont"],
                             HorizontalOptions = LayoutOptions.Center,
                             HorizontalTextAlignment = TextAlignment.Center,
                             VerticalTextAlignment = TextAlignment.Center,
@@ -138,7 +138,7 @@ namespace SELROZO.Anywhere.Views
                     Text = "Call: ",
                     TextColor = Color.Black,
                     FontSize = Device.Idiom == TargetIdiom.Phone ? 14 : 20,
-                    FontFamily = Application.Current.Resources["MediumFont"] as string,
+                    FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["MediumFont"],
                     FontAttributes = FontAttributes.Bold,
                     HorizontalTextAlignment = TextAlignment.Center,
                     VerticalTextAlignment = TextAlignment.Center,
@@ -153,7 +153,7 @@ namespace SELROZO.Anywhere.Views
                     AutomationId = "SupportNumber",
                     TextColor = (Color)Application.Current.Resources["PrimaryBlueColor"],
                     FontSize = Device.Idiom == TargetIdiom.Phone ? 14 : 20,
-                    FontFamily = Application.Current.Resources["MediumFont"] as string,
+                    FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["MediumFont"],
                     FontAttributes = FontAttributes.Bold,
                     TextDecorations = TextDecorations.Underline,
                     HorizontalTextAlignment = TextAlignment.Center,
@@ -206,7 +206,7 @@ namespace SELROZO.Anywhere.Views
                 {
                     TextColor = Color.Black,
                     FontSize = Device.Idiom == TargetIdiom.Phone ? 14 : 20,
-                    FontFamily = Application.Current.Resources["MediumFont"] as string,
+                    FontFamily = (string)(OnPlatform<string>)Application.Current.Resources["MediumFont"],
                     HorizontalOptions = LayoutOptions.Center,
                     FontAttributes = FontAttributes.Bold,
                     HorizontalTextAlignment = TextAlignment.Center,

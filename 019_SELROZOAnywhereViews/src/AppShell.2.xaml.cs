@@ -24,7 +24,7 @@ namespace SELROZO.Anywhere.Views
                 VerticalOptions = LayoutOptions.Start,
                 HorizontalTextAlignment = TextAlignment.Center,
                 TextColor = InfoTextColor,
-                FontFamily = FindResource("MediumFont") as string,
+                FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont"),
                 FontAttributes = FontAttributes.Bold,
                 FontSize = GetInfoFontSize(15)
             };
@@ -37,7 +37,7 @@ namespace SELROZO.Anywhere.Views
                 VerticalOptions = LayoutOptions.Start,
                 HorizontalTextAlignment = TextAlignment.Center,
                 TextColor = InfoTextColor,
-                FontFamily = FindResource("MediumFont") as string,
+                FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont"),
                 FontAttributes = FontAttributes.Bold,
                 FontSize = GetInfoFontSize(16)
             };
@@ -49,7 +49,7 @@ namespace SELROZO.Anywhere.Views
                 AutomationId = "EnvironmentLabel",
                 HorizontalOptions = LayoutOptions.Center,
                 TextColor = Color.Red,
-                FontFamily = FindResource("MediumFont") as string,
+                FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont"),
                 FontSize = GetInfoFontSize(15)
             };
             environmentLabel.SetBinding(Label.TextProperty, new Binding("BindingContext.AppEnvironment", BindingMode.OneWay));

@@ -13,6 +13,18 @@ namespace SELROZO.Anywhere.Views
     {
         #region Methods
 
+#if ANDROID
+        protected override bool OnBackButtonPressed()
+        {
+            if (ViewModel.IsPaymentValidationCheckEnabled && ViewModel.CanMakeMealPayment)
+            {
+                ViewModel.ShowLeavingScreenAlertCommand.Execute(null);
+                return true;
+            }
+            else
+                return base.OnBackButtonPressed();
+        }
+#endif
 
         /// <summary>
         /// Builds the list cell that shows one student with school and meal balance.

@@ -38,7 +38,7 @@ namespace SELROZO.Anywhere.Views
 					VerticalTextAlignment = TextAlignment.Center,
 					TextColor = Color.Black,
 					FontAttributes = FontAttributes.Bold,
-					FontFamily = (string)(OnPlatform<string>)FindStaticResource("MediumFont"),
+					FontFamily = FindStaticResource("MediumFont") as string,
 					FontSize = new OnIdiom<double> { Phone = 14, Tablet = 16 },
 					AutomationId = "SalesTagOptionsCheckboxLabel"
 				};

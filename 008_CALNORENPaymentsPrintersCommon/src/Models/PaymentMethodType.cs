@@ -9,6 +9,7 @@ namespace CALNOREN.Payments.Printers.Common.Models
         Cash,
         Check,
         NotSupported,
-        CashWithAccountCredit
+        CashWithAccountCredit,
+        _NONE_
     }
 }

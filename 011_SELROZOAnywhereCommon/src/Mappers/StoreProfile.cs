@@ -182,7 +182,8 @@ namespace SELROZO.Anywhere.Common.Mappers
             if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(url))
             {
                 url = url.Trim('/');
-                source = _isDemo ? ImageSource.FromFile(key) : ImageSource.FromUri(new Uri($"{url}{key}"));
+                var uri = new Uri($"{url}{key}");
+                source = _isDemo ? ImageSource.FromFile(key) : ImageSource.FromUri(uri);
             }
             else
             {

@@ -16,7 +16,7 @@ namespace SELROZO.Anywhere.Service.Helpers
         /// </summary>
         /// <param name="ticketList"></param>
         /// <returns></returns>
-        public static (Dictionary<string, decimal> invoicePayments, IEnumerable<MobileStoreItem> mobilePayments, Dictionary<string, decimal> mealPayments) GetFundingDetails(this ITicketList<TicketListItem> ticketList)
+        public static (Dictionary<string, decimal> phoneFundingDetails, IEnumerable<MobileStoreItem> storeFundingDetails, Dictionary<string, decimal> mealFundingDetails) GetFundingDetails(this ITicketList<TicketListItem> ticketList)
         {
             var invoicePayments = ticketList?.OfType<InvoiceTicketListItem>().Select(i =>
                                                         new
@@ -50,7 +50,7 @@ namespace SELROZO.Anywhere.Service.Helpers
         /// </summary>
         /// <param name="transaction"></param>
         /// <returns></returns>
-        public static (Dictionary<string, decimal> invoicePayments, IEnumerable<MobileStoreItem> mobilePayments, Dictionary<string, decimal> mealPayments) GetFundingDetails(this SELROZO.Anywhere.Models.Transaction transaction)
+        public static (Dictionary<string, decimal> phoneFundingDetails, IEnumerable<MobileStoreItem> storeFundingDetails, Dictionary<string, decimal> mealFundingDetails) GetFundingDetails(this SELROZO.Anywhere.Models.Transaction transaction)
         {
             var invoicePayments = transaction?.TransactionItems.Where(m => m.InvoiceKey != null && m.ProductKey == null).Select(i =>
                                                        new

@@ -28,7 +28,7 @@ namespace SELROZO.Anywhere.Service.Services
         public AcceptedPaymentMethods GetAllowedPaymentMethods(ITicketList<TicketListItem> ticketList) 
         {
             var fundingDetails = FundingDetailsHelpers.GetFundingDetails(ticketList);
-            var acceptedPaymentMethods = Endpoint.GetAcceptedPaymentMethods(fundingDetails.invoicePayments, fundingDetails.mobilePayments, fundingDetails.mealPayments);
+            var acceptedPaymentMethods = Endpoint.GetAcceptedPaymentMethods(fundingDetails.phoneFundingDetails, fundingDetails.storeFundingDetails, fundingDetails.mealFundingDetails);
             return new AcceptedPaymentMethods
             {
                 IsVisaAccepted = acceptedPaymentMethods.IsVisaAccepted,
@@ -55,7 +55,7 @@ namespace SELROZO.Anywhere.Service.Services
             else
             {
                 var fundingDetails = FundingDetailsHelpers.GetFundingDetails(ticketList);
-                acceptedPaymentMethods = Endpoint.GetAcceptedPaymentMethods(fundingDetails.invoicePayments, fundingDetails.mobilePayments, fundingDetails.mealPayments);
+                acceptedPaymentMethods = Endpoint.GetAcceptedPaymentMethods(fundingDetails.phoneFundingDetails, fundingDetails.storeFundingDetails, fundingDetails.mealFundingDetails);
             }
 
             return new AcceptedPaymentMethods
@@ -149,7 +149,7 @@ namespace SELROZO.Anywhere.Service.Services
         {
             var fundingDetails = FundingDetailsHelpers.GetFundingDetails(transaction);
             MobilePaymentDetails paymentDetails = GetPaymentDetails(swipeData, manualEntryCardData, type, checkNumber);
-            return Mapper.Map<Checkout>(Endpoint.Checkout(fundingDetails.invoicePayments, fundingDetails.mobilePayments, fundingDetails.mealPayments, paymentDetails, location, promoCodeId, shiftKey, null));
+            return Mapper.Map<Checkout>(Endpoint.Checkout(fundingDetails.phoneFundingDetails, fundingDetails.storeFundingDetails, fundingDetails.mealFundingDetails, paymentDetails, location, promoCodeId, shiftKey, null));
         }
 
         public Checkout Checkout(ITicketList<TicketListItem> ticketList, EmvData emvData, PaymentMethodType type, string correlationId = null,

@@ -98,7 +98,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
 			await Notify(state);
 
 			// Log transaction
-			LogTransaction(PaymentType.POS);
+			LogTransaction(PaymentType.Pinpad);
 		}
 		
 		public string MerchantRef { get; private set; }

@@ -210,7 +210,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                         var paymentInfo = new PaymentInfo
                         {
                             AuthorizationCode = firstOrderItem.AuthorizationCode,
-                            PaymentMethodType = Enum.TryParse(State.EmvData.CardType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType.NotSupported, // not all EMV card types are supported
+                            PaymentMethodType = Enum.TryParse(State.EmvData.CardType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType._NONE_, // not all EMV card types are supported
                             GatewayTxnId = firstOrderItem.GatewayTxnId,
                             CreditCardData = new CreditCardData
                             {
@@ -373,7 +373,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             var paymentInfo = new PaymentInfo
                             {
                                 AuthorizationCode = firstOrderItem.AuthorizationCode,
-                                PaymentMethodType = Enum.TryParse(State.SwipeData.CardType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType.NotSupported, // not all EMV card types are supported
+                                PaymentMethodType = Enum.TryParse(State.SwipeData.CardType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType._NONE_, // not all EMV card types are supported
                                 GatewayTxnId = firstOrderItem.GatewayTxnId,
                                 CreditCardData = new CreditCardData
                                 {
@@ -560,7 +560,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             var paymentInfo = new PaymentInfo
                             {
                                 AuthorizationCode = firstOrderItem.AuthorizationCode,
-                                PaymentMethodType = Enum.TryParse(State.CreditCardPayment.Type.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType.NotSupported,
+                                PaymentMethodType = Enum.TryParse(State.CreditCardPayment.Type.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType._NONE_,
                                 CreditCardData = new CreditCardData
                                 {
                                     CardHolderName = State.CreditCardPayment.Name,
@@ -587,7 +587,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             var change = paymentMethodType == PaymentMethodType.Cash ? State.CashPayment.Amount - State.Amount : 0m;
                             var paymentInfo = new PaymentInfo
                             {
-                                PaymentMethodType = Enum.TryParse(paymentMethodType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType.NotSupported,
+                                PaymentMethodType = Enum.TryParse(paymentMethodType.ToString(), out PrinterPaymentMethodType pMethod) ? pMethod : PrinterPaymentMethodType._NONE_,
                                 GatewayTxnId = firstOrderItem.GatewayTxnId,
                                 CashTendered = paymentMethodType == PaymentMethodType.Cash ? State.CashPayment.Amount : State.CheckPayment.Amount,
                                 CashChange = change,

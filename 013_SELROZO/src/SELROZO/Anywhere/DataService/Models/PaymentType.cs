@@ -7,6 +7,7 @@ namespace SELROZO.Anywhere.DataService.Models
         CreditCard,
         Cash,
         Check,
-        POS
+        POS,
+        Pinpad
     }
 } // SELROZO.Anywhere.DataService.Models
