@@ -1,6 +1,8 @@
 // Stand-in for Telerik UI for Xamarin, RadListView (not served by any registry here): builds one row per item of
 // ItemsSource (sorted by SortDescriptors) through ItemTemplate, in a stack or in rows of SpanCount for a grid
 // layout; a tap on a row selects it and raises ItemTapped and SelectionChanged; a drag (Reorder) raises ReorderEnded.
+// With IsItemSwipeEnabled, a row holds its ItemSwipeContentTemplate's content under the item, as the control lays it
+// out; with no touch to swipe the item aside, both are shown.
 using System.Collections;
 using System.Collections.Specialized;
 using Telerik.XamarinForms.Common;
@@ -21,6 +23,8 @@ namespace Telerik.XamarinForms.DataControls
         public static readonly BindableProperty ItemStyleProperty = BindableProperty.Create(nameof(ItemStyle), typeof(ListViewItemStyle), typeof(RadListView), null, propertyChanged: (b, o, n) => ((RadListView)b).ApplyStyles());
         public static readonly BindableProperty SelectedItemStyleProperty = BindableProperty.Create(nameof(SelectedItemStyle), typeof(ListViewItemStyle), typeof(RadListView), null, propertyChanged: (b, o, n) => ((RadListView)b).ApplyStyles());
         public static readonly BindableProperty PressedItemStyleProperty = BindableProperty.Create(nameof(PressedItemStyle), typeof(ListViewItemStyle), typeof(RadListView), null);
+        public static readonly BindableProperty IsItemSwipeEnabledProperty = BindableProperty.Create(nameof(IsItemSwipeEnabled), typeof(bool), typeof(RadListView), false, propertyChanged: (b, o, n) => ((RadListView)b).BuildRows());
+        public static readonly BindableProperty ItemSwipeContentTemplateProperty = BindableProperty.Create(nameof(ItemSwipeContentTemplate), typeof(DataTemplate), typeof(RadListView), null, propertyChanged: (b, o, n) => ((RadListView)b).BuildRows());
         public static readonly BindableProperty SortDescriptorsProperty = BindableProperty.Create(nameof(SortDescriptors), typeof(IEnumerable<SortDescriptorBase>), typeof(RadListView), null, propertyChanged: (b, o, n) => ((RadListView)b).BuildRows());
 
         private readonly Dictionary<View, object> _rows = new Dictionary<View, object>();
@@ -39,6 +43,8 @@ namespace Telerik.XamarinForms.DataControls
         public ListViewItemStyle ItemStyle { get => (ListViewItemStyle)GetValue(ItemStyleProperty); set => SetValue(ItemStyleProperty, value); }
         public ListViewItemStyle SelectedItemStyle { get => (ListViewItemStyle)GetValue(SelectedItemStyleProperty); set => SetValue(SelectedItemStyleProperty, value); }
         public ListViewItemStyle PressedItemStyle { get => (ListViewItemStyle)GetValue(PressedItemStyleProperty); set => SetValue(PressedItemStyleProperty, value); }
+        public bool IsItemSwipeEnabled { get => (bool)GetValue(IsItemSwipeEnabledProperty); set => SetValue(IsItemSwipeEnabledProperty, value); }
+        public DataTemplate ItemSwipeContentTemplate { get => (DataTemplate)GetValue(ItemSwipeContentTemplateProperty); set => SetValue(ItemSwipeContentTemplateProperty, value); }
         public IEnumerable<SortDescriptorBase> SortDescriptors { get => (IEnumerable<SortDescriptorBase>)GetValue(SortDescriptorsProperty); set => SetValue(SortDescriptorsProperty, value); }
 
         // Swiping needs a touch renderer; with none, no swipe is ever open, so there is none to end.
@@ -105,6 +111,8 @@ namespace Telerik.XamarinForms.DataControls
                 row = content as View ?? new Label { Text = item?.ToString() };
             }
             row.BindingContext = item;
+            if (IsItemSwipeEnabled && ItemSwipeContentTemplate?.CreateContent() is View swipeContent)
+                row = new Grid { BindingContext = item, Children = { swipeContent, row } };
             row.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => OnRowTapped(item)) });
             _rows[row] = item;
             return row;

@@ -16,6 +16,7 @@ namespace SELROZO.Anywhere.Views.Modals
         public Checkout()
         {
             InitializeComponent();
+            TicketListView.ItemSwipeContentTemplate = new DataTemplate(LoadDataTemplate);
         }
 
         #endregion

@@ -83,10 +83,10 @@ public class SellingTests
         app.ShowUntil("CartTotal: Total: $7.50");
         app.Send("tap CartQuantityIncreaseButton");
         app.ShowUntil("CartTotal: Total: $11.25");
-        // a removal takes one off the quantity; at one it takes the line away
-        app.Send("tap CartItemRemoveButton");
+        // a delete (the swipe content's button) takes one off the quantity; at one it takes the line away
+        app.Send("tap DeleteButton");
         app.ShowUntil("CartTotal: Total: $7.50");
-        app.Send("tap CartItemRemoveButton");
+        app.Send("tap DeleteButton");
         var shown = app.ShowUntil("CartTotal: Total: $3.75");
         Assert.DoesNotContain("Single Barcode Scan Product |", shown);
     }
