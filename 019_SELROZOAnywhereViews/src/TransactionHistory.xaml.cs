@@ -12,6 +12,15 @@ namespace SELROZO.Anywhere.Views
 		public TransactionHistory()
 		{
 			InitializeComponent();
+
+			var rowTemplate = BindableLayout.GetItemTemplate(TransactionItems);
+			var selectionTemplate = CreateTransactionItemSelectionTemplate();
+			BindableLayout.SetItemTemplate(TransactionItems, new DataTemplate(() =>
+			{
+				var row = (StackLayout)rowTemplate.CreateContent();
+				row.Children.Insert(0, (View)selectionTemplate.CreateContent());
+				return row;
+			}));
 		}
 
         protected override void OnAppearing()
