@@ -19,6 +19,8 @@ namespace SELROZO.Anywhere.Views
         public AppShell()
         {
             InitializeComponent();
+            SetMenuItemTemplate(TransactionHistoryMenuItem, new DataTemplate(CreateTransactionHistoryMenuItem));
+            SetMenuItemTemplate(LogOutMenuItem, new DataTemplate(CreateLogOutView));
             SetMenuItemTemplate(NeedHelpMenuItem, LoadDataTemplate());
             SetMenuItemTemplate(AppInfoMenuItem, new DataTemplate(CreateAppInfoView));
             SetMenuItemTemplate(ShiftMenuItem, ShiftModeTemplate);

@@ -201,13 +201,9 @@ namespace SELROZO.Anywhere.Host
                 }
 
                 // a flyout menu item drawn by its own template (bound to the menu item): what it shows
-                foreach (var menuItem in FlyoutItems(shell).Select(i => i.GetType().GetProperty("MenuItem", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(i)).OfType<MenuItem>())
+                foreach (var (menuItem, view) in FlyoutItems(shell).Select(FlyoutView).Where(v => v.View != null))
                 {
-                    if (Shell.GetMenuItemTemplate(menuItem)?.CreateContent() is View view)
-                    {
-                        view.BindingContext = menuItem;
-                        yield return $"flyout {Id(menuItem) ?? "-"}: {RowText(menuItem, view)}";
-                    }
+                    yield return $"flyout {Id(menuItem) ?? "-"}: {RowText(menuItem, view)}";
                 }
 
                 var tabs = shell.CurrentItem?.Items.Where(s => s.IsVisible).ToList();
@@ -337,6 +333,21 @@ namespace SELROZO.Anywhere.Host
                 default:
                     return null;
             }
+        }
+
+        /// <summary>
+        /// A flyout menu item drawn by its own template: the menu item and the view the template gives, bound to it.
+        /// </summary>
+        public static (MenuItem MenuItem, View View) FlyoutView(BaseShellItem item)
+        {
+            if (item.GetType().GetProperty("MenuItem", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(item) is MenuItem menuItem
+                && Shell.GetMenuItemTemplate(menuItem)?.CreateContent() is View view)
+            {
+                view.BindingContext = menuItem;
+                return (menuItem, view);
+            }
+
+            return (null, null);
         }
 
         /// <summary>

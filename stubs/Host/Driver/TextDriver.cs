@@ -270,7 +270,7 @@ namespace SELROZO.Anywhere.Host
             {
                 var shell = _screen.Shell;
                 var shellItem = shell == null ? null : Screen.FlyoutItems(shell).Cast<BaseShellItem>().Concat(shell.CurrentItem?.Items ?? Enumerable.Empty<BaseShellItem>())
-                    .FirstOrDefault(i => i.AutomationId == target || string.Equals(i.Title, target, StringComparison.OrdinalIgnoreCase));
+                    .FirstOrDefault(i => i.AutomationId == target || string.Equals(i.Title, target, StringComparison.OrdinalIgnoreCase) || FlyoutViewShows(i, target));
                 if (shellItem != null)
                 {
                     return TapShellItem(shell, shellItem);
@@ -326,6 +326,14 @@ namespace SELROZO.Anywhere.Host
             }
 
             return null;
+        }
+
+        // A flyout menu item drawn by its own template is touched where its view shows the id or text.
+        private static bool FlyoutViewShows(BaseShellItem item, string target)
+        {
+            var view = Screen.FlyoutView(item).View;
+            return view != null && new Element[] { view }.Concat(((IElementController)view).Descendants())
+                .Any(e => Screen.Id(e) == target || string.Equals(Screen.Text(e)?.Trim(), target, StringComparison.OrdinalIgnoreCase));
         }
 
         private static string TapShellItem(Shell shell, BaseShellItem item)
