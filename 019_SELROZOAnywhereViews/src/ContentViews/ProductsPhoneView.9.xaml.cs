@@ -1,10 +1,7 @@
 using SELROZO.Anywhere.Common.Helpers;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Common.Pages.Base;
 using SELROZO.Anywhere.Models;
-using SELROZO.Anywhere.ViewModel;
 using SELROZO.Anywhere.Views.Converters;
-using SELROZO.Anywhere.Views.Helpers;
 using Telerik.XamarinForms.DataControls.ListView;
 using Telerik.XamarinForms.DataControls.ListView.Commands;
 using Xamarin.Forms;
@@ -14,28 +11,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductsPhoneView : ContentView
     {
-        private ProductsViewModel productsViewModel;
         private bool filteredList;
-
-        public ProductsPhoneView()
-        {
-            InitializeComponent();
-        }
-        async void AdjustType(object sender, ItemTapEventArgs e)
-        {
-
-            productsViewModel = (ProductsViewModel)((ProductsContentPage)Parent).ViewModel;
-            productsViewModel.IsBusy = false;
-            SchoolModel schoolItem = (SchoolModel)e.Item;
-            var clickedproductsItem = schoolItem.UniqueId;
-            await productsViewModel.SearchCommand.ExecuteAsync(schoolItem);
-            productsViewModel.IsBusy = false;
-
-            productsViewModel.QuerySearch.ChosenSuggestion = (schoolItem.UniqueId.ToString());
-            productsViewModel.LocationId = schoolItem.UniqueId;
-            Trackers.TrackEvent($"{GetType().ToString()}->{clickedproductsItem}");
-
-        }
         public string QueryUniqueId {get; set;}
         public string QuerySchoolName { get; set; }
 

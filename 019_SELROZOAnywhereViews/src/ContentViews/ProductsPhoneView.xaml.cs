@@ -21,6 +21,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
             StoreList.ItemTemplate = new DataTemplate(() => new gl { parentValues = new object[] { StoreList, this } }.LoadDataTemplate());
             CategoryList.ItemTemplate = new DataTemplate(() => new gm { parentValues = new object[] { CategoryList, this } }.LoadDataTemplate());
             GradeFilterList.ItemTemplate = new DataTemplate(() => new gp { parentValues = new object[] { GradeFilterList, this } }.LoadDataTemplate());
+            SchoolResult.ItemTemplate = LoadSchoolNameTemplate();
             BindableLayout.SetItemTemplate(SchoolFilterStack, new DataTemplate(LoadDataTemplate));
 
             if (Device.RuntimePlatform == Device.iOS)

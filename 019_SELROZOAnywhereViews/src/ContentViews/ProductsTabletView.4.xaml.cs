@@ -2,7 +2,6 @@ using FFImageLoading.Forms;
 using SELROZO.Anywhere.Common.Controls;
 using SELROZO.Anywhere.Common.Helpers;
 using SELROZO.Anywhere.Common.Pages;
-using SELROZO.Anywhere.Models.Entities;
 using SELROZO.Anywhere.ViewModels;
 using Telerik.XamarinForms.DataControls.ListView;
 using Telerik.XamarinForms.DataControls.ListView.Commands;
@@ -13,41 +12,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductsTabletView : ContentView
     {
-        private CategoriesListView listView;
-
-        public ProductsTabletView(CategoriesListView listView, ProductsSharedViewModel viewModel)
-        {
-            BindingContext = viewModel;
-
-            InitializeComponent();
-
-            SetListView(listView);
-
-            CategoriesListView.DisplayFooterInList = true;
-            CategoriesListView.CellTapped += CategoriesListView_CellTapped;
-        }
-
-        private void SetListView(CategoriesListView listView)
-        {
-            this.listView = listView;
-
-            var bindingProperty = ItemsLayoutExtensions.ItemDataTemplateSelectorBindingProperty;
-            this.listView.SetBinding(bindingProperty, new Binding(nameof(BaseProductsPage.GroupsTemplateSelector), source: this));
-
-            this.listView.SetBinding(ListView.AutoFitModeProperty, new Binding(nameof(ListView.AutoFitMode), source: CategoriesListView));
-            this.listView.SetBinding(ListView.BackgroundColorProperty, new Binding(nameof(ListView.BackgroundColor), source: CategoriesListView));
-
-            CategoriesListViewContainer.Content = this.listView;
-        }
-
-        private void CategoriesListView_CellTapped(object sender, ListViewCellEventArgs e)
-        {
-            var categoryGroup = e.Cell.ItemData as ICategoryGroup;
-            var listViewViewModel = this.listView.BindingContext as ProductsListViewViewModel;
-            listViewViewModel?.CommandGroupSelected.Execute(categoryGroup);
-        }
-
-        private DataTemplate LoadDataTemplate()
+        private DataTemplate LoadCategoryTemplate()
         {
             return new DataTemplate(() =>
             {
@@ -102,10 +67,10 @@ namespace SELROZO.Anywhere.Views.ContentViews
 
                 var titleLabel = new Label
                 {
-                    FontFamily = (string) Application.Current.Resources["MediumFont"],
+                    FontFamily = (string)(OnPlatform<string>) Application.Current.Resources["MediumFont"],
                     FontAttributes = FontAttributes.Bold,
                     FontSize = 19,
-                    AutomationId = nameof(AutomationIds.ProductSideDrawerGroupsName),
+                    AutomationId = "ProductSideDrawerGroupsName",
                     Triggers =
                     {
                         new DataTrigger(typeof(Label))
@@ -133,14 +98,14 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 var arrowIcon = new Label
                 {
                     Text = "\uF00C",
-                    FontFamily = (string) Application.Current.Resources["IconsFont"],
+                    FontFamily = (string)(OnPlatform<string>) Application.Current.Resources["IconsFont"],
                     VerticalTextAlignment = TextAlignment.Center,
                     HorizontalOptions = LayoutOptions.End,
                     VerticalOptions = LayoutOptions.Center,
                     TextColor = (Color) Application.Current.Resources["PrimaryBlueColor"],
                     IsVisible = false,
                     FontSize = 16,
-                    AutomationId = nameof(AutomationIds.ProductSideDrawerGroupSelectIcon),
+                    AutomationId = "ProductSideDrawerGroupSelectIcon",
                     Triggers =
                     {
                         new DataTrigger(typeof(Label))

@@ -32,6 +32,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
             InitializeComponent();
             ProductsList.ItemTemplate = new DataTemplate(() => new gy { parentValues = new object[] { ProductsList, this } }.LoadDataTemplate());
             StoreList.ItemTemplate = new DataTemplate(() => new gt().LoadDataTemplate());
+            CategoryList.ItemTemplate = LoadCategoryTemplate();
             GradeFilterList.ItemTemplate = new DataTemplate(() => new gx { parentValues = new object[] { GradeFilterList, this } }.LoadDataTemplate());
             SchoolResult.ItemTemplate = CreateSchoolItemTemplate();
             BindableLayout.SetItemTemplate(SchoolFilterStack, CreateSchoolFilterTemplate());
