@@ -17,7 +17,7 @@ namespace SELROZO.Anywhere.Views
 					TextColor = Color.Black,
 					AutomationId = "InvoiceScheduleDates"
 				};
-				scheduleDatesLabel.SetBinding(Label.TextProperty, new Binding());
+				scheduleDatesLabel.SetBinding(Label.TextProperty, new Binding("."));
 				scheduleDatesLabel.Style = FindStaticStyle("GridAmountLabelStyle");
 
 				var border = new RadBorder
