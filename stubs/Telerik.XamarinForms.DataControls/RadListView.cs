@@ -1,8 +1,8 @@
 // Stand-in for Telerik UI for Xamarin, RadListView (not served by any registry here): builds one row per item of
 // ItemsSource (sorted by SortDescriptors) through ItemTemplate, in a stack or in rows of SpanCount for a grid
 // layout; a tap on a row selects it and raises ItemTapped and SelectionChanged; a drag (Reorder) raises ReorderEnded.
-// With IsItemSwipeEnabled, a row holds its ItemSwipeContentTemplate's content under the item, as the control lays it
-// out; with no touch to swipe the item aside, both are shown.
+// With IsItemSwipeEnabled, a row holds its ItemSwipeContentTemplate's content (under the item on a device) after the
+// item; with no touch to swipe the item aside, both are shown.
 using System.Collections;
 using System.Collections.Specialized;
 using Telerik.XamarinForms.Common;
@@ -112,7 +112,7 @@ namespace Telerik.XamarinForms.DataControls
             }
             row.BindingContext = item;
             if (IsItemSwipeEnabled && ItemSwipeContentTemplate?.CreateContent() is View swipeContent)
-                row = new Grid { BindingContext = item, Children = { swipeContent, row } };
+                row = new Grid { BindingContext = item, Children = { row, swipeContent } };
             row.GestureRecognizers.Add(new TapGestureRecognizer { Command = new Command(() => OnRowTapped(item)) });
             _rows[row] = item;
             return row;
