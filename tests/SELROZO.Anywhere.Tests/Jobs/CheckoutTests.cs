@@ -2,7 +2,7 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issues 11.8 and 11.9 through the host against the back-end stand-in: a hot dog ($3.25 with its store's tax) checked
 // out by check, its receipt texted and e-mailed from the receipt step; and by a card keyed by hand, whose expired date
-// the form refuses until a valid one is typed.
+// the form refuses until a valid one is typed, after which the receipt options show and the paid line leaves the cart.
 public class CheckoutTests
 {
     private static HostApp StartAtPaymentMethods(StandInProcess backend)
@@ -60,7 +60,9 @@ public class CheckoutTests
 
         app.Send($"type CreditCardExpirationDate 12/{DateTime.Today.Year % 100 + 2}");
         app.Send("tap CreditCardPayButton");
-        app.ShowUntil("Payment Complete");
+        app.ShowUntil("| Email Receipt | Send");
         backend.WaitFor("3.25 by visa");
+        app.Send("tap Done");
+        app.ShowUntil("CartTotal: Total: $0.00");
     }
 }

@@ -579,6 +579,13 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             {
                                 Mediator.Finish?.Invoke(true);
                             }
+
+                            MainThread.InvokeOnMainThreadAsync(() =>
+                            {
+                                RemoveCompletedProductsFromTicketList(response.Items);
+                                RemoveCompletedInvoicesFromTicketList(response.Items);
+                                RemoveCompletedMealPaymentsFromTicketList(response.Items);
+                            });
                         }
                         else
                         {

@@ -101,11 +101,12 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
             Change = State.PaymentResults?.Sum(x => x.Value.Change) ?? 0;
 
             var printerAvailable = await (_printer?.PrinterAvailable() ?? Task.FromResult(false));
+            var items = new List<IReceiptItem>();
             if (!IsAustralia)
-                Items.Add(new ReceiptItem("\uf4b0", "Text Receipt", "Send", new AsyncCommand<IReceiptItem>(r => EmailOrSms(r, true),
+                items.Add(new ReceiptItem("\uf4b0", "Text Receipt", "Send", new AsyncCommand<IReceiptItem>(r => EmailOrSms(r, true),
                     (r) => !string.IsNullOrEmpty(r?.Text) && Regex.IsMatch(r.Text, PhoneRegex))) { IsEntry = true, Mask = EntryMask.PhoneNumber, IsVisible = !HideReceipts });
 
-            ((List<IReceiptItem>)Items).AddRange(new List<IReceiptItem>
+            items.AddRange(new List<IReceiptItem>
             {
                 new ReceiptItem("\uf1d8", "Email Receipt", "Send",
                     new AsyncCommand<IReceiptItem>(
@@ -158,6 +159,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                     }
                 }, _ => printerAvailable)){IsEnabled = printerAvailable},
             });
+            Items = items;
 
             await RaisePropertyChanged(() => IsPromoCodeApplied);
             await RaisePropertyChanged(() => TotalSavings);
