@@ -87,7 +87,7 @@ public class CheckoutMediatorTests : IClassFixture<CheckoutApp>
     }
 
     [Fact]
-    public async Task A_partly_declined_order_goes_to_the_error_step_and_keeps_only_the_declined_items_in_the_cart()
+    public async Task A_partly_declined_order_goes_to_the_error_step_keeps_only_the_declined_items_in_the_cart_and_asks_for_them_again()
     {
         var vm = await _app.Checkout(("LUNCH", 1, 3.50m), ("SHIRT", 1, 12.00m));
         Handler<PaymentMethodHandler>(vm).PaymentSelectionCommand.Execute(PaymentMethod.Cash);
@@ -98,5 +98,9 @@ public class CheckoutMediatorTests : IClassFixture<CheckoutApp>
         await CheckoutApp.Until(() => vm.Mediator.Step == (int)Step.Error);
         Assert.StartsWith("One or more transactions did not process successfully.", Handler<ErrorHandler>(vm).Error.Message);
         Assert.Equal(new[] { "SHIRT" }, _app.Cart.OfType<ProductTicketListItem>().Select(p => p.Product.ProductKey));
+
+        // Try Again asks for what remains
+        Handler<ErrorHandler>(vm).NextCommand.Execute(null);
+        await CheckoutApp.Until(() => vm.Mediator.Step == (int)Step.PaymentMethods && vm.Mediator.State.Amount == 12.00m);
     }
 }

@@ -636,11 +636,13 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             RemoveCompletedProductsFromTicketList(response.Items);
                             RemoveCompletedInvoicesFromTicketList(response.Items);
                             RemoveCompletedMealPaymentsFromTicketList(response.Items);
+                            TinyIoCContainer.Current.Resolve<TinyMessenger.ITinyMessengerHub>().Publish(new TicketListUpdateMessage(this));
                         });
 
                         State.Error = new CheckoutError
                         {
-                            Message = $"One or more transactions did not process successfully. {response.Items.Select(arg => GetFundingResultDescription(arg.Result)).Aggregate((arg1, arg2) => $"{arg1}, {arg2}")}"
+                            Message = $"One or more transactions did not process successfully. {response.Items.Select(arg => GetFundingResultDescription(arg.Result)).Aggregate((arg1, arg2) => $"{arg1}, {arg2}")}",
+                            AfterError = () => Mediator.TransitionTo<StartHandler>(State)
                         };
 
                         await Mediator.TransitionTo<ErrorHandler>(State);
