@@ -421,8 +421,10 @@ namespace SELROZO.Anywhere.ViewModels
                 {
                     invoiceItem.PaymentAmount = invoiceItem.RemainingAmount + invoiceItem.PaymentAmount;
                 }
-                TicketCommand.Execute(invoiceItem);
-                await DialogService.SendToastAsync($"Successfully Added Invoice {invoiceItem.InvoiceID}", new ToastOptions(ToastType.Info));
+                await TicketCommand.ExecuteAsync(invoiceItem);
+                invoiceItem.IsAddedToCart = TicketList?.Any(x => (x as InvoiceTicketListItem)?.Invoice?.InvoiceID == invoiceItem.InvoiceID && (x as InvoiceTicketListItem)?.Student?.StudentKey == invoiceItem.StudentKey) == true;
+                if (invoiceItem.IsAddedToCart)
+                    await DialogService.SendToastAsync($"Successfully Added Invoice {invoiceItem.InvoiceID}", new ToastOptions(ToastType.Info));
             }
         }
 

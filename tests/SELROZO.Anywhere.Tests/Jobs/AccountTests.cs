@@ -40,10 +40,11 @@ public class AccountTests
         app.Send("tap InvoicePayButton");
         app.Send("tap PartialAmountCheckBox");
         app.Send("tap InvoiceTicketButton");
-        app.WaitFor("Payment amount cannot be less than or equal to zero.");
+        Assert.DoesNotContain("Successfully Added", app.WaitFor("Payment amount cannot be less than or equal to zero."));
         app.Send("answer OK");
         app.Send("tap InvoicePayButton");
-        app.Send("tap InvoiceTicketButton");
+        Assert.DoesNotContain("Remove from Cart", app.ShowUntil("button InvoiceTicketButton"));
+        app.Send("tap PartialAmountCheckBox");
         app.Send("type PaymentAmountPickerEntry 25");
         app.Send("tap InvoiceTicketButton");
         app.WaitFor("Successfully Added Invoice");
