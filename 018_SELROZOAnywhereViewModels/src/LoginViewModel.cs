@@ -286,6 +286,9 @@ namespace SELROZO.Anywhere.ViewModels
                 {
                     if (t.Exception?.InnerException is NotAuthenticatedException)
                     {
+                        Persister.SetValue("RememberMeLoginToken", null);
+                        Persister.SetValue("RememberMeUserName", null);
+                        Persister.SetBooleanValue("RememberMeKey", RememberMe);
                         await DialogService.AlertAsync(
                             "Your token has expired. Please login again.",
                             "Authentication Failed", "OK");

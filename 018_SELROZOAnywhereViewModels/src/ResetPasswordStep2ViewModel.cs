@@ -23,6 +23,7 @@ namespace SELROZO.Anywhere.ViewModels
 
         private string _validationCode;
         private bool _makingApiCall;
+        private bool _isEmailCode;
 
         #endregion
 
@@ -43,7 +44,16 @@ namespace SELROZO.Anywhere.ViewModels
 
         #region Bindable Properties
 
-        public bool IsEmailCode { get; set; }
+        public bool IsEmailCode
+        {
+            get => _isEmailCode;
+            set
+            {
+                SetProperty(ref _isEmailCode, value);
+                RaisePropertyChanged(nameof(DescriptionText));
+            }
+        }
+
         public string DescriptionText => IsEmailCode ? "Please Enter the validation code from the email we sent you:" : "Please enter the validation code from the text we sent you:";
 
         public string ValidationCode

@@ -130,8 +130,15 @@ public class SetupTests
             }
 
             using var restarted = StandInProcess.Backend();
-            using var expired = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = restarted.Url, ["APP_DATA_DIRECTORY"] = data });
-            expired.WaitFor("Your token has expired. Please login again.");
+            using (var expired = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = restarted.Url, ["APP_DATA_DIRECTORY"] = data }))
+            {
+                expired.WaitFor("Your token has expired. Please login again.");
+            }
+
+            // the refused token is forgotten: the next start asks for nothing and the clerk signs in by hand
+            using var next = StartAtLogin(restarted.Url, data);
+            LogIn(next, "clerk", "clerk123");
+            Assert.DoesNotContain("Authentication Failed", next.WaitFor("Hello, clerk |"));
         }
         finally
         {
@@ -178,6 +185,7 @@ public class SetupTests
         app.Send("tap EmailCodeButton");
         app.Send("type ContactInfoEntry locked@maplevalley.example");
         app.Send("tap NextButton");
+        app.ShowUntil("validation code from the email we sent you");
         var pin = backend.Match(@"reset pin (\d{6}) for lockeduser");
         app.Send($"type ValidationCodeEntry {(pin == "000000" ? "111111" : "000000")}");
         for (var attempt = 1; attempt < 3; attempt++)
