@@ -42,6 +42,9 @@ public class DemoTests
         {
             Assert.Contains($"{entry["name"]} | {entry["version"]} | {entry["license"]}", shown);
         }
+
+        app.Send("tap AcknowledgementLicense");
+        app.WaitFor($"[Essentials] open {shipped.First()["license"]}");
     }
 
     [Fact]
