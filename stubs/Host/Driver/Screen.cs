@@ -201,13 +201,9 @@ namespace SELROZO.Anywhere.Host
                 }
 
                 // a flyout menu item drawn by its own template (bound to the menu item): what it shows
-                foreach (var menuItem in FlyoutItems(shell).Select(i => i.GetType().GetProperty("MenuItem", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(i)).OfType<MenuItem>())
+                foreach (var (menuItem, view) in FlyoutTemplateViews(shell))
                 {
-                    if (Shell.GetMenuItemTemplate(menuItem)?.CreateContent() is View view)
-                    {
-                        view.BindingContext = menuItem;
-                        yield return $"flyout {Id(menuItem) ?? "-"}: {RowText(menuItem, view)}";
-                    }
+                    yield return $"flyout {Id(menuItem) ?? "-"}: {RowText(menuItem, view)}";
                 }
 
                 var tabs = shell.CurrentItem?.Items.Where(s => s.IsVisible).ToList();
@@ -338,6 +334,24 @@ namespace SELROZO.Anywhere.Host
                     return null;
             }
         }
+
+        // The flyout menu items drawn by their own templates, each with the view its template draws, bound to the menu item.
+        private static IEnumerable<(MenuItem Item, View View)> FlyoutTemplateViews(Shell shell)
+        {
+            foreach (var menuItem in FlyoutItems(shell).Select(i => i.GetType().GetProperty("MenuItem", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(i)).OfType<MenuItem>())
+            {
+                if (Shell.GetMenuItemTemplate(menuItem)?.CreateContent() is View view)
+                {
+                    view.BindingContext = menuItem;
+                    yield return (menuItem, view);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The visible elements that the flyout's menu items draw with their own templates (the Need Help box's links).
+        /// </summary>
+        public static IEnumerable<Element> FlyoutElements(Shell shell) => FlyoutTemplateViews(shell).SelectMany(t => InRow(t.View));
 
         /// <summary>
         /// The shell's flyout entries: the visible flyout items and menu items.

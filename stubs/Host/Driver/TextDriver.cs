@@ -3,8 +3,9 @@
 // answer <button>, show, quit; a card at the card reader: swipe <card>, dip <card> [app1,app2], tap <card number>; a
 // stroke on a signature pad, as the touch renderer hands it over: sign <pad id> <x,y> <x,y>...; a link tapped in the
 // page a web view shows: follow <web view id> <link text>. A command whose element
-// or dialog isn't there yet waits for it a while.
-// What the page itself lacks is looked for in the lists' rows (and in lists shown inside a row).
+// or dialog isn't there yet waits for it a while. "<id or text>#n" names the n-th of several elements that share it.
+// What the page itself lacks is looked for in the lists' rows (and in lists shown inside a row); a tap, also in what
+// the flyout's menu items draw with their own templates. select on a control drawn around a picker chooses in its picker.
 using System.Globalization;
 using System.Net;
 using System.Reflection;
@@ -249,10 +250,26 @@ namespace SELROZO.Anywhere.Host
         private Element Find(string idOrText, Func<Element, bool> usable, bool inRows = false)
         {
             // inRows: what the lists' rows show (and the rows of lists inside them), for what the page itself lacks
-            var elements = (inRows ? _screen.Elements().Where(Screen.IsList).SelectMany(Screen.RowElements) : _screen.Elements()).Where(usable).ToList();
-            return elements.FirstOrDefault(e => Screen.Id(e) == idOrText)
-                ?? elements.FirstOrDefault(e => string.Equals(Screen.Text(e)?.Trim(), idOrText, StringComparison.OrdinalIgnoreCase))
-                ?? elements.FirstOrDefault(e => Screen.Text(e)?.Contains(idOrText, StringComparison.OrdinalIgnoreCase) == true);
+            return Match((inRows ? _screen.Elements().Where(Screen.IsList).SelectMany(Screen.RowElements) : _screen.Elements()).Where(usable).ToList(), idOrText);
+        }
+
+        private static Element Match(List<Element> elements, string idOrText)
+        {
+            return Names(idOrText).Select(n => elements.Where(e => Screen.Id(e) == n.Name).Skip(n.Skip).FirstOrDefault()
+                ?? elements.Where(e => string.Equals(Screen.Text(e)?.Trim(), n.Name, StringComparison.OrdinalIgnoreCase)).Skip(n.Skip).FirstOrDefault()
+                ?? elements.Where(e => Screen.Text(e)?.Contains(n.Name, StringComparison.OrdinalIgnoreCase) == true).Skip(n.Skip).FirstOrDefault())
+                .FirstOrDefault(e => e != null);
+        }
+
+        // What an element is called by: the whole id or text, or else "name#n", the n-th of the elements called name.
+        private static IEnumerable<(string Name, int Skip)> Names(string idOrText)
+        {
+            yield return (idOrText, 0);
+            var nth = Regex.Match(idOrText, @"^(.+)#(\d+)$");
+            if (nth.Success && int.TryParse(nth.Groups[2].Value, out var number) && number >= 1)
+            {
+                yield return (nth.Groups[1].Value, number - 1);
+            }
         }
 
         private string Tap(string target)
@@ -276,7 +293,9 @@ namespace SELROZO.Anywhere.Host
                     return TapShellItem(shell, shellItem);
                 }
 
-                element = Find(target, e => TapTarget(e) != null, true);
+                // else a row's element, or one a flyout menu item's own template draws
+                element = Find(target, e => TapTarget(e) != null, true)
+                    ?? (shell == null ? null : Match(Screen.FlyoutElements(shell).Where(e => TapTarget(e) != null).ToList(), target));
                 if (element == null)
                 {
                     return $"?nothing to tap called '{target}'";
@@ -351,10 +370,10 @@ namespace SELROZO.Anywhere.Host
         private string Type(string target, string text)
         {
             Func<Element, bool> usable = e => e is InputView || e.GetType().GetProperty("Text")?.CanWrite == true && !(e is Label) && !(e is Button);
-            // an entry shown in a list's row (the first visible one of that id)
-            var element = Find(target, usable) ?? _screen.Elements().Where(Screen.IsList).SelectMany(Screen.Rows).Where(r => r.View != null)
-                .SelectMany(r => ((IElementController)r.View).Descendants().Where(e => Screen.Id(e) == target && usable(e) && ShownIn(e, r.View)))
-                .FirstOrDefault();
+            // an entry shown in a list's row (the first visible one of that id, or the n-th of "id#n")
+            var element = Find(target, usable) ?? Names(target).Select(n => _screen.Elements().Where(Screen.IsList).SelectMany(Screen.Rows).Where(r => r.View != null)
+                .SelectMany(r => ((IElementController)r.View).Descendants().Where(e => Screen.Id(e) == n.Name && usable(e) && ShownIn(e, r.View)))
+                .Skip(n.Skip).FirstOrDefault()).FirstOrDefault(e => e != null);
             if (element == null)
             {
                 return $"?no entry called '{target}'";
@@ -458,6 +477,12 @@ namespace SELROZO.Anywhere.Host
             if (element == null)
             {
                 return $"?no list called '{target}'";
+            }
+
+            // a control drawn around a picker (a DropDown): its picker takes the choice
+            if (element is Layout layout && BindableLayout.GetItemsSource(layout) == null && ((IElementController)layout).Descendants().OfType<Picker>().FirstOrDefault() is Picker drawn)
+            {
+                element = drawn;
             }
 
             if (element is Picker picker)

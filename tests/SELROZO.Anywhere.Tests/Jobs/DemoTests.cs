@@ -53,5 +53,8 @@ public class DemoTests
         var shown = app.WaitFor("flyout AppInfo:");
         Assert.Contains("flyout NeedHelp: Need Help? | (800) 555-0100", shown);
         Assert.Contains("flyout AppInfo: v.1.0.0 | Hello, oneclerk | Demo", shown);
+
+        app.Send("tap (800) 555-0100");
+        app.WaitFor("open tel: (800) 555-0100");
     }
 }
