@@ -384,7 +384,8 @@ namespace SELROZO.Anywhere.Host
                 return $"'{target}' is disabled";
             }
 
-            if (element is InputView input)
+            // as a user types: into the entry itself, also where a layout of the app's is drawn around it (its style entry)
+            if ((element as InputView ?? (element is Layout ? ((IElementController)element).Descendants().OfType<InputView>().FirstOrDefault() : null)) is InputView input)
             {
                 input.Text = text;
             }

@@ -204,7 +204,7 @@ public class AfterSaleTests
     }
 
     [Fact]
-    public void The_administrator_adds_a_shift_user_and_removes_it()
+    public void The_administrator_adds_a_shift_user_and_removes_it_and_a_clerk_adds_one_with_the_administrator_s_credentials()
     {
         using var app = StartInShiftMode();
         app.Send("tap ShiftMode");
@@ -227,6 +227,22 @@ public class AfterSaleTests
         app.Send("type UserAutoComplete Pat");
 
         Assert.DoesNotContain("Pat Lee", app.WaitFor("SelectedShiftUser"));
+
+        app.Send("tap Log Out");
+        app.Send("answer Yes");
+        app.Send("type UsernameText demo");
+        app.Send("type PasswordText test12");
+        app.Send("tap LoginButton");
+        app.WaitFor("Would you like to start a shift?");
+        app.Send("answer Yes");
+        app.Send("tap AddShiftUserButton");
+        app.Send("type AddUserPopUpFirstName Pat");
+        app.Send("type AddUserPopUpSecondName Lee");
+        app.Send("tap AddUserPopUpAddButton");
+        app.Send("type AdminAuthenticationPopUpUsername OneDA");
+        app.Send("type AdminAuthenticationPopUpPassword test12");
+        app.Send("tap AdminAuthenticationPopUpValidateButton");
+        app.WaitFor("User added successfully");
     }
 
     [Fact]
