@@ -14,6 +14,7 @@ public partial class EndOfDayReconciliation : BaseContentPage<EndOfDayReconcilia
     {
         InitializeComponent();
         BindableLayout.SetItemTemplate(BillDetailsList, new DataTemplate(LoadBillDetailsTemplate));
+        BindableLayout.SetItemTemplate(CheckDetailsList, CreateCheckDetailsTemplate());
         StepsSlideView.ItemTemplateSelector = new TemplateSelectors.EndOfDayTemplateSelector
         {
             StepOne = new DataTemplate(() => new SetupStepTemplate().LoadDataTemplate()),

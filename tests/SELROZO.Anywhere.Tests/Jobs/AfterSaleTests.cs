@@ -280,9 +280,13 @@ public class AfterSaleTests
         app.ShowUntil("button EODNextButton: Count your drawer");
         app.Send("tap EODNextButton");
         app.ShowUntil("button EODNextButton: Continue to summary and reports (disabled)");
-        app.Send("type BillCountEntry 100");
+        app.Send("type BillCountEntry#7 1");
+        app.Send("tap ChecksButton");
+        app.Send("select CheckDetailsList 2");
+        app.Send("tap CheckCreditSaveButton");
+        app.ShowUntil("1 of 3 Checks Reconciled");
         app.Send("tap EODNextButton");
-        app.ShowUntil("#4 Print | Email | Preview");
+        app.ShowUntil("#4 Total cash: $100.00 | Checks: $5.00 | Credit: $0.00 | Total: $105.00 | Print | Email | Preview");
         app.Send("tap PrintSummaryButton");
         app.Send("tap EODNextButton");
         app.Send("tap PrintConfirmButton");
@@ -290,7 +294,7 @@ public class AfterSaleTests
 
         Assert.Matches(@"#1 Sam Harper \| [^|]+ \| [^|]+ \| \$100\.00 \| Reconciled", app.ShowUntil("| Reconciled"));
         var printed = Directory.GetFiles(Path.Combine(app.DataDirectory, "receipts"), "*.txt").Select(File.ReadAllText).Single();
-        Assert.Matches(@"\$1\.00 +100 +\$100\.00", printed);
+        Assert.Matches(@"\$100\.00 +1 +\$100\.00", printed);
     }
 
     // A clerk's cash deposit to a student's meal account, as the app's checkout sends it.
