@@ -174,7 +174,7 @@ namespace Backend
                 confirmation.OrderGroupId = sale.Wire.OrderGroupId;
                 confirmation.AuthorizationCode = code is "cash" or "check" ? null : sale.Wire.Confirmation;
                 confirmation.GatewayTxnId = details.IsProcessedExternally ? details.GatewayTxnId : $"TXN{sale.Wire.PaymentId}";
-                Console.WriteLine($"[backend] sale {sale.Wire.OrderId}: {priced.Lines.Count} line(s), {Wire.Money(confirmation.Total)} by {code}{(priced.Applied != null ? $", promo {priced.Applied.Id}" : string.Empty)}{(details.SignatureImage?.Length > 0 ? ", signed" : string.Empty)}");
+                Console.WriteLine($"[backend] sale {sale.Wire.OrderId}: {priced.Lines.Count} line(s), {Wire.Money(confirmation.Total)} by {code}{(priced.Applied != null ? $", promo {priced.Applied.Id}" : string.Empty)}{(details.SignatureImage?.Length > 0 ? ", signed" : string.Empty)}, salesTag \"{body.Location}\"");
             }
             else
             {

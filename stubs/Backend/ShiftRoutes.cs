@@ -44,7 +44,7 @@ namespace Backend
                 var shift = new MobileShift { ShiftKey = Guid.NewGuid().ToString(), StoreId = body.StoreId, DeviceName = body.DeviceName };
                 Update(shift, body);
                 state.Shifts.Add(shift);
-                Console.WriteLine($"[backend] shift {shift.ShiftKey} of {shift.Name} started by {session.User.LoginId} with {Wire.Money(shift.StartingCash)}");
+                Console.WriteLine($"[backend] shift {shift.ShiftKey} of {shift.Name} started by {session.User.LoginId} with {Wire.Money(shift.StartingCash)} at location \"{shift.SalesTag}\"");
                 return Wire.Json(new MobileShiftStartEndResult { Result = 1, ShiftKey = shift.ShiftKey, Status = "Created", Type = "Shift" });
             });
 

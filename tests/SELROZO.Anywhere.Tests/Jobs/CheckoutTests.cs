@@ -1,7 +1,7 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issues 11.8 and 11.9 through the host against the back-end stand-in: a hot dog ($3.25 with its store's tax) checked
-// out by check, its receipt texted and e-mailed from the receipt step; and by a card keyed by hand, whose expired date
+// out by check at a typed location (its sales tag), its receipt texted and e-mailed from the receipt step; and by a card keyed by hand, whose expired date
 // the form refuses until a valid one is typed.
 public class CheckoutTests
 {
@@ -9,6 +9,10 @@ public class CheckoutTests
     {
         var app = HostApp.Start("Production", new Dictionary<string, string> { ["API_URL"] = backend.Url, ["DEVICE_IDIOM"] = "Phone" });
         app.SignInToSettings("clerk", "clerk123");
+        app.Send("tap RecordLocationSwitch");
+        app.Send("select SalesTagOptions Free Text");
+        app.Send("type locationPicker Gym Booth B");
+        app.Send("tap SaveLocationButton");
         app.Send("tap SaveSettingsButton");
         app.WaitFor("alert: Info");
         app.Send("answer OK");
@@ -32,7 +36,7 @@ public class CheckoutTests
         app.Send("type CheckNumber 1234");
         app.Send("tap CheckPayButton");
         app.ShowUntil("Payment Complete");
-        backend.WaitFor("3.25 by check");
+        Assert.Contains("3.25 by check, salesTag \"Gym Booth B\"", backend.WaitFor("salesTag"));
 
         app.Send("type PhoneNumberEntry 5555550123");
         app.Send("tap PhoneNumberButton");
