@@ -3,7 +3,8 @@ namespace SELROZO.Anywhere.Tests.Jobs;
 
 // Issue 8, the app on its RemoteEndpoint (Production) against the back-end stand-in (stubs/Backend, its own process
 // on a free port of 127.0.0.1): a clerk logs in and the settings list the server's own stores; a user with MFA gets
-// the verification step; a clerk sells by cash and an admin refunds the sale from the history.
+// the verification step; a clerk sells by cash (a student the server marks with an outstanding invoice is not added,
+// a set price is typed) and an admin refunds the sale from the history.
 public class RemoteTests
 {
     [Fact]
@@ -64,15 +65,25 @@ public class RemoteTests
 
         app.Send("select ProductsList 1");
         app.WaitFor("Successfully Added Hot Dog To Cart");
-        app.Send("select ProductsList 3");
-        app.WaitFor("Successfully Added Bottled Water To Cart");
+        // the server's eligibility: a student with an outstanding invoice can't be added; a set price is typed
+        app.Send("select ProductsList Zoo Field Trip");
+        app.Send("type AutocompleteRemoteSearch Emma");
+        app.Send("select AutocompleteRemoteSearch 1");
+        app.ShowUntil("StudentErrorMessage: Has outstanding invoice(s)");
+        app.Send("tap TicketButton");
+        app.WaitFor("'TicketButton' is disabled");
+        app.Send("back");
+        app.Send("select ProductsList Library Donation");
+        app.Send("type SetPriceEntry 1.50");
+        app.Send("tap TicketButton");
+        app.WaitFor("Successfully Added Library Donation To Cart");
         app.Send("select RightBarButtons 2");
         app.WaitFor("button CheckoutButton");
         app.Send("tap CheckoutButton");
         app.ShowUntil("Credit Card | Cash | Check");
         app.Send("tap CashPaymentButton");
 
-        // the server's total: 3.00 + 1.50, and its store's 8.25 % on the taxable hot dog
+        // the server's total: 3.00 + the 1.50 set, and its store's 8.25 % on the taxable hot dog
         app.ShowUntil("Pay $4.75");
         app.Send("tap CashPayButton");
         app.ShowUntil("Payment Complete");
