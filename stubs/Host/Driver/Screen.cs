@@ -336,6 +336,11 @@ namespace SELROZO.Anywhere.Host
         }
 
         /// <summary>
+        /// The visible elements that the flyout's menu items draw with their own templates (the Need Help box's links).
+        /// </summary>
+        public static IEnumerable<Element> FlyoutElements(Shell shell) => FlyoutItems(shell).Select(FlyoutView).Where(v => v.View != null).SelectMany(t => InRow(t.View));
+
+        /// <summary>
         /// A flyout menu item drawn by its own template: the menu item and the view the template gives, bound to it.
         /// </summary>
         public static (MenuItem MenuItem, View View) FlyoutView(BaseShellItem item)

@@ -191,7 +191,7 @@ public class AfterSaleTests
     }
 
     [Fact]
-    public void The_administrator_adds_a_shift_user_and_removes_it()
+    public void The_administrator_adds_a_shift_user_and_removes_it_and_a_clerk_adds_one_with_the_administrator_s_credentials()
     {
         using var app = StartInShiftMode();
         app.Send("tap ShiftMode");
@@ -214,6 +214,22 @@ public class AfterSaleTests
         app.Send("type UserAutoComplete Pat");
 
         Assert.DoesNotContain("Pat Lee", app.WaitFor("SelectedShiftUser"));
+
+        app.Send("tap Log Out");
+        app.Send("answer Yes");
+        app.Send("type UsernameText demo");
+        app.Send("type PasswordText test12");
+        app.Send("tap LoginButton");
+        app.WaitFor("Would you like to start a shift?");
+        app.Send("answer Yes");
+        app.Send("tap AddShiftUserButton");
+        app.Send("type AddUserPopUpFirstName Pat");
+        app.Send("type AddUserPopUpSecondName Lee");
+        app.Send("tap AddUserPopUpAddButton");
+        app.Send("type AdminAuthenticationPopUpUsername OneDA");
+        app.Send("type AdminAuthenticationPopUpPassword test12");
+        app.Send("tap AdminAuthenticationPopUpValidateButton");
+        app.WaitFor("User added successfully");
     }
 
     [Fact]
@@ -251,9 +267,13 @@ public class AfterSaleTests
         app.ShowUntil("button EODNextButton: Count your drawer");
         app.Send("tap EODNextButton");
         app.ShowUntil("button EODNextButton: Continue to summary and reports (disabled)");
-        app.Send("type BillCountEntry 100");
+        app.Send("type BillCountEntry#7 1");
+        app.Send("tap ChecksButton");
+        app.Send("select CheckDetailsList 2");
+        app.Send("tap CheckCreditSaveButton");
+        app.ShowUntil("1 of 3 Checks Reconciled");
         app.Send("tap EODNextButton");
-        app.ShowUntil("#4 Print | Email | Preview");
+        app.ShowUntil("#4 Total cash: $100.00 | Checks: $5.00 | Credit: $0.00 | Total: $105.00 | Print | Email | Preview");
         app.Send("tap PrintSummaryButton");
         app.Send("tap EODNextButton");
         app.Send("tap PrintConfirmButton");
@@ -261,7 +281,7 @@ public class AfterSaleTests
 
         Assert.Matches(@"#1 Sam Harper \| [^|]+ \| [^|]+ \| \$100\.00 \| Reconciled", app.ShowUntil("| Reconciled"));
         var printed = Directory.GetFiles(Path.Combine(app.DataDirectory, "receipts"), "*.txt").Select(File.ReadAllText).Single();
-        Assert.Matches(@"\$1\.00 +100 +\$100\.00", printed);
+        Assert.Matches(@"\$100\.00 +1 +\$100\.00", printed);
     }
 
     // A clerk's cash deposit to a student's meal account, as the app's checkout sends it.
