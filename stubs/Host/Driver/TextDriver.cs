@@ -347,12 +347,13 @@ namespace SELROZO.Anywhere.Host
             return null;
         }
 
-        // A flyout menu item drawn by its own template is touched where its view shows the id or text.
+        // A flyout menu item drawn by its own template is touched where its view shows the id or text (what the template
+        // makes tappable itself, such as Need Help's number, is tapped as a row's element).
         private static bool FlyoutViewShows(BaseShellItem item, string target)
         {
             var view = Screen.FlyoutView(item).View;
             return view != null && new Element[] { view }.Concat(((IElementController)view).Descendants())
-                .Any(e => Screen.Id(e) == target || string.Equals(Screen.Text(e)?.Trim(), target, StringComparison.OrdinalIgnoreCase));
+                .Any(e => (Screen.Id(e) == target || string.Equals(Screen.Text(e)?.Trim(), target, StringComparison.OrdinalIgnoreCase)) && TapTarget(e) == null);
         }
 
         private static string TapShellItem(Shell shell, BaseShellItem item)
