@@ -26,8 +26,6 @@ public class SetupTests
         return app;
     }
 
-    private static void LogIn(HostApp app, string user, string password) => app.LogIn(user, password);
-
     // The page loads its data after it shows: look again until the text is there; returns that screen.
     private static string ShowUntil(HostApp app, string text)
     {
@@ -51,7 +49,7 @@ public class SetupTests
         {
             using (var app = StartAtLogin(backend.Url, data))
             {
-                LogIn(app, "mfauser", "mfa123");
+                app.LogIn("mfauser", "mfa123");
                 app.WaitFor("list   OptionsStack:");
                 app.Send("select OptionsStack Text code to");
                 var code = backend.Match(@"MFA code (\d{6}) for mfauser sent by text");
@@ -68,7 +66,7 @@ public class SetupTests
 
             using (var app = StartAtLogin(backend.Url, data))
             {
-                LogIn(app, "mfauser", "mfa123");
+                app.LogIn("mfauser", "mfa123");
                 Assert.DoesNotContain("MFAModal", app.WaitFor("(DisclaimerModal DisclaimerModal)"));
             }
         }
@@ -114,7 +112,7 @@ public class SetupTests
                 using (var app = StartAtLogin(backend.Url, data))
                 {
                     app.Send("tap RememberMeCheckBox");
-                    LogIn(app, "clerk", "clerk123");
+                    app.LogIn("clerk", "clerk123");
                     app.WaitFor("button AcceptOrCloseButton");
                     app.Send("tap AcceptOrCloseButton");
                     app.WaitFor("== page: Settings");
@@ -132,7 +130,7 @@ public class SetupTests
 
             // the refused token is forgotten: the next start asks for nothing and the clerk signs in by hand
             using var next = StartAtLogin(restarted.Url, data);
-            LogIn(next, "clerk", "clerk123");
+            next.LogIn("clerk", "clerk123");
             Assert.DoesNotContain("Authentication Failed", next.WaitFor("Hello, clerk |"));
         }
         finally
@@ -163,7 +161,7 @@ public class SetupTests
         app.Send("answer OK");
         app.WaitFor("button LoginButton");
 
-        LogIn(app, "clerk", "Fresh#2027x");
+        app.LogIn("clerk", "Fresh#2027x");
         app.WaitFor("(DisclaimerModal DisclaimerModal)");
     }
 
@@ -172,7 +170,7 @@ public class SetupTests
     {
         using var backend = StandInProcess.Backend();
         using var app = StartAtLogin(backend.Url);
-        LogIn(app, "lockeduser", "locked123");
+        app.LogIn("lockeduser", "locked123");
         app.WaitFor("temporarily locked out due to multiple failed login attempts");
         app.Send("answer OK");
 
@@ -205,7 +203,7 @@ public class SetupTests
         app.Send("tap QAEnvironmentSave");
         app.WaitFor("button LoginButton");
 
-        LogIn(app, "demo", "test12");
+        app.LogIn("demo", "test12");
         app.WaitFor("button AcceptOrCloseButton");
         app.Send("tap AcceptOrCloseButton");
         Assert.Matches(@"flyout AppInfo: .* \| Demo\r?\n", app.WaitFor("== page: Settings"));
@@ -216,7 +214,7 @@ public class SetupTests
     {
         using var backend = StandInProcess.Backend();
         using var app = StartAtLogin(backend.Url);
-        LogIn(app, "clerk", "clerk123");
+        app.LogIn("clerk", "clerk123");
         app.WaitFor("button AcceptOrCloseButton");
         app.Send("tap AcceptOrCloseButton");
         ShowUntil(app, "PreferredHomePage:" + System.Environment.NewLine + "      #1 Store");
@@ -237,7 +235,7 @@ public class SetupTests
         app.WaitFor("Are you sure you want to log out?");
         app.Send("answer Yes");
         app.WaitFor("button LoginButton");
-        LogIn(app, "clerk", "clerk123");
+        app.LogIn("clerk", "clerk123");
         app.WaitFor("(InvoiceMain InvoicesPage)");
 
         app.Send("tap Settings");
