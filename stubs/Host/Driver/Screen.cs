@@ -200,10 +200,15 @@ namespace SELROZO.Anywhere.Host
                     yield return "flyout: " + string.Join(" | ", flyout);
                 }
 
-                // a flyout menu item drawn by its own template (bound to the menu item): what it shows
+                // a flyout menu item drawn by its own template (bound to the menu item): what it shows; one whose
+                // template shows nothing is not drawn
                 foreach (var (menuItem, view) in FlyoutItems(shell).Select(FlyoutView).Where(v => v.View != null))
                 {
-                    yield return $"flyout {Id(menuItem) ?? "-"}: {RowText(menuItem, view)}";
+                    var text = RowText(null, view);
+                    if (text != null)
+                    {
+                        yield return $"flyout {Id(menuItem) ?? "-"}: {text}";
+                    }
                 }
 
                 var tabs = shell.CurrentItem?.Items.Where(s => s.IsVisible).ToList();

@@ -110,5 +110,9 @@ public class SellingTests
 
         app.ShowUntil("$26.25 change out of $30.00");
         Assert.Contains("cash drawer opened", File.ReadAllText(Path.Combine(app.DataDirectory, "receipts", "cashDrawer.log")));
+
+        // Done goes back to the cart, which lists nothing: the sold line left the ticket list and the page's copy
+        app.Send("tap Done");
+        app.ShowUntil("list   TicketListView:" + System.Environment.NewLine + "  label  CartSubTotal: Subtotal: $0.00");
     }
 }

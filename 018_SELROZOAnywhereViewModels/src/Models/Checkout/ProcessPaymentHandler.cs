@@ -636,7 +636,6 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                             RemoveCompletedProductsFromTicketList(response.Items);
                             RemoveCompletedInvoicesFromTicketList(response.Items);
                             RemoveCompletedMealPaymentsFromTicketList(response.Items);
-                            TinyIoCContainer.Current.Resolve<TinyMessenger.ITinyMessengerHub>().Publish(new TicketListUpdateMessage(this));
                         });
 
                         State.Error = new CheckoutError
@@ -721,6 +720,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
         {
             var keys = response.Where(arg => arg.Result == FundingResult.Approved).SelectMany(arg => arg.StudentKeys);
             State.TicketList.RemoveAll<string, MealPaymentTicketListItem>(keys, (item, arg) => item.Student.StudentKey == arg);
+            TinyIoCContainer.Current.Resolve<TinyMessenger.ITinyMessengerHub>().Publish(new TicketListUpdateMessage(this));
         }
 
         private static string CreateCcKeyHash(string nameOnCard, string panLastFour, string expiryDate)
