@@ -102,9 +102,10 @@ public sealed class CheckoutApp
         }
     }
 
+    // As patient as the job tests' HostApp: the Demo server sleeps a second per call, longer while the job tests load the machine.
     public static async Task Until(Func<bool> condition)
     {
-        for (var i = 0; i < 200 && !condition(); i++)
+        for (var i = 0; i < 1200 && !condition(); i++)
         {
             await Task.Delay(50);
         }
