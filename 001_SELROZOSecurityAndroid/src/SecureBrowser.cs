@@ -18,7 +18,11 @@ namespace SELROZO.Security.Android
         }
 
         public Action OnDismissed { get; set; }
-        public async Task DismissAsync() { }
+        public async Task DismissAsync()
+        {
+            _secureBrowser?.UnbindService();
+            _secureBrowser = null;
+        }
         
         public Action<string> CallbackHandler { get; set; }
 
@@ -31,6 +35,7 @@ namespace SELROZO.Security.Android
                     throw new Exception("Cannot get current top activity");
                 }
 
+                _secureBrowser?.UnbindService();
                 _secureBrowser = new CustomTabsActivityManager((Activity)_context);
                 _secureBrowser.CustomTabsServiceConnected += (a, b) => { _secureBrowser.LaunchUrl(startUrl, null); };
                 _secureBrowser.CustomTabsServiceDisconnected += (a) => { OnDismissed?.Invoke(); };
