@@ -42,7 +42,8 @@ namespace CALNOREN.Card.Reader.Core.Helpers
             CardType rv = CardType.NotSupported;
 
             // Prefixes
-            int n2 = int.Parse(maskedPan.Substring(1, 1));
+            if (maskedPan.Length < 2 || !int.TryParse(maskedPan.Substring(1, 1), out int n2))
+                n2 = -1;
 
             switch (maskedPan.Substring(0, 1))
             {
@@ -60,8 +61,7 @@ namespace CALNOREN.Card.Reader.Core.Helpers
                 case "2":
                     if (maskedPan.Length == 16)
                     {
-                        int prefix = int.Parse(maskedPan.Substring(0, 4));
-                        if (prefix >= 2221 && prefix <= 2720)
+                        if (int.TryParse(maskedPan.Substring(0, 4), out int prefix) && prefix >= 2221 && prefix <= 2720)
                         {
                             rv = CardType.MasterCard;
                         }
