@@ -78,8 +78,8 @@ namespace CALNOREN.Card.Reader.Devices.C2X
 
         public void OnBTReturnScanResults(IList<BluetoothDevice> p0)
         {
-            var devices = (p0?.Select(GetDevice).ToList()) ?? Enumerable.Empty<C2XDevice>().ToList();
-            OnLog?.Invoke(GetLog($"Bluetooth scan results returned", LogType.BluetoothScan, devices.ToDictionary(x => x.Name, x => x.Identifier)));
+            var devices = (p0?.Select(GetDevice).Where(x => x != null).ToList()) ?? Enumerable.Empty<C2XDevice>().ToList();
+            OnLog?.Invoke(GetLog($"Bluetooth scan results returned", LogType.BluetoothScan, devices.GroupBy(x => x.Name ?? string.Empty).ToDictionary(g => g.Key, g => string.Join(",", g.Select(x => x.Identifier)))));
             OnBluetoothDevicesArrived?.Invoke(devices);
             InternalArrival?.Invoke(devices);
         }
@@ -321,15 +321,15 @@ namespace CALNOREN.Card.Reader.Devices.C2X
             _tcs?.TrySetResult(result);
             switch (result)
             {
-                case Core.Enums.CheckCardResult.MCR:
+                case Core.Enums.CheckCardResult.Msr:
                     var card = GetSwipeData(p1);
                     OnLog?.Invoke(GetLog($"Card Swiped", LogType.RequestCheckCardResult));
                     OnSwipe?.Invoke(card);
                     break;
-                case Core.Enums.CheckCardResult.ICC:
+                case Core.Enums.CheckCardResult.InsertedCard:
                     OnDipTapDetected?.Invoke(ContactlessType.Dip);
                     break;
-                case Core.Enums.CheckCardResult.NFC_Other:
+                case Core.Enums.CheckCardResult.TapCardDetected:
                     OnDipTapDetected?.Invoke(ContactlessType.Tap);
                     break;
                 default:
