@@ -89,7 +89,7 @@ public class OTAListener : Java.Lang.Object, BBDeviceOTAController.IBBDeviceOTAC
         {
             foreach (var (key, value) in HashToDictionary(hashTable))
             {
-                flatDictionary.Add(key, value);
+                flatDictionary[key] = value;
             }
         }
 
