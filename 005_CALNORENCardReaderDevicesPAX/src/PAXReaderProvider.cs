@@ -184,6 +184,7 @@ public sealed class PAXReaderProvider : IReaderProvider, ISwipeProvider, INetwor
         if (_client == null || CurrentConnection?.IpAddress?.Equals(ipAddress) != true ||
             CurrentConnection?.Port != port)
         {
+            _isInitialized = false;
             _client = new PAXClient(ipAddress, port, false, () =>
             {
                 CurrentConnection = new NetworkConnection
