@@ -24,7 +24,11 @@ namespace CALNOREN.Card.Reader.Devices.PAX
         {
             try
             {
-                _backingTcpClient.BeginConnect(address, port, null, null).AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(4));
+                IAsyncResult connectResult = _backingTcpClient.BeginConnect(address, port, null, null);
+                if (connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(4)))
+                {
+                    _backingTcpClient.EndConnect(connectResult);
+                }
                 if (!_backingTcpClient.Connected)
                 {
                     throw new TimeoutException();
