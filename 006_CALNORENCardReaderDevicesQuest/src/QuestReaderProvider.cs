@@ -158,7 +158,7 @@ public sealed class QuestReaderProvider : ISwipeProvider, ITransactionProvider<I
         var regex = new Regex(@"TC\s*([A-Za-z0-9]*)");
         if (regex.IsMatch(value))
         {
-            return regex.Match(value).Groups[0].Value;
+            return regex.Match(value).Groups[1].Value;
         }
 
         return string.Empty;
@@ -169,7 +169,7 @@ public sealed class QuestReaderProvider : ISwipeProvider, ITransactionProvider<I
         var regex = new Regex(@"AID\s*([A-Za-z0-9]*)");
         if (regex.IsMatch(value))
         {
-            return regex.Match(value).Groups[0].Value;
+            return regex.Match(value).Groups[1].Value;
         }
 
         return string.Empty;
