@@ -37,7 +37,7 @@ namespace CALNOREN.Card.Reader.PAX.Client.Extensions
                 .Select(property => new { property.property, property.getMethod, setMethod = property.property.SetMethod })
                 .Where(property => property.getMethod != null || property.setMethod != null)
                 .Where(property => (flags & BindingFlags.Public) != BindingFlags.Public || (NullSafeIsPublic(property.getMethod) || NullSafeIsPublic(property.setMethod)))
-                .Where(property => (flags & BindingFlags.Instance) != BindingFlags.Instance || (!NullSafeIsStatic(property.getMethod) || !NullSafeIsStatic(property.setMethod)))
+                .Where(property => (flags & BindingFlags.Instance) != BindingFlags.Instance || !(NullSafeIsStatic(property.getMethod) || NullSafeIsStatic(property.setMethod)))
                 .Where(property => (flags & BindingFlags.Static) != BindingFlags.Static || (NullSafeIsStatic(property.getMethod) || NullSafeIsStatic(property.setMethod)))
                 .Select(property => property.property)
                 .ToArray();
