@@ -136,8 +136,7 @@ namespace CALNOREN.Card.Reader.PAX.Client.Extensions
                 }
                 else if (stream.Peek() == 0x03)
                 {
-                    stream.ReadByte();
-                    continue;
+                    break;
                 }
 
                 object? value = null;
