@@ -131,7 +131,7 @@ namespace CALNOREN.Card.Reader.PAX.Client.Extensions
             var line = stream.ReadString(seperators);
             if (line?.IndexOf('=') > 0)
             {
-                var keyValue = line.Split('=');
+                var keyValue = line.Split(new[] { '=' }, 2);
                 if (keyValue.Length == 2)
                     result = new KeyValuePair<string, string>(keyValue[0], keyValue[1]);
             }
@@ -264,16 +264,16 @@ namespace CALNOREN.Card.Reader.PAX.Client.Extensions
 
             do
             {
-                var cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromMilliseconds(timeout));
-                read = await stream.ReadAsync(buffer, offset, count, cancellationTokenSource.Token);
-                if (read != -1 && ((validateSuccess == null) || validateSuccess(buffer[0])))
+                using (var cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromMilliseconds(timeout)))
+                    read = await stream.ReadAsync(buffer, offset, count, cancellationTokenSource.Token);
+                if (read > 0 && ((validateSuccess == null) || validateSuccess(buffer[0])))
                 {
                     return true;
                 }
 
                 failed?.Invoke();
                 attemptCount++;
-            } while (read == -1 && attemptCount < retries);
+            } while (read == 0 && attemptCount < retries);
 
             return false;
         }
@@ -292,7 +292,7 @@ namespace CALNOREN.Card.Reader.PAX.Client.Extensions
             }
             catch (IOException ex)
             {
-                throw new CommunicationFailureException(ex.Message, ex.InnerException);
+                throw new CommunicationFailureException(ex.Message, ex);
             }
         }
 
@@ -309,8 +309,8 @@ namespace CALNOREN.Card.Reader.PAX.Client.Extensions
                     int read;
                     do
                     {
-                        var cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromMilliseconds(timeout));
-                        read = await stream.ReadAsync(buffer, 0, buffer.Length, cancellationTokenSource.Token);
+                        using (var cancellationTokenSource = new CancellationTokenSource(TimeSpan.FromMilliseconds(timeout)))
+                            read = await stream.ReadAsync(buffer, 0, buffer.Length, cancellationTokenSource.Token);
                         dataStream.Write(buffer, 0, read);
                     } while (read == buffer.Length);
 
