@@ -225,10 +225,10 @@ namespace CALNOREN.Card.Reader.PAX.Client
 
         public void ShowMessage(string message)
         {
-            SendRequest(new ShowMessageRequest
+            Task.Run(() => SendRequest(new ShowMessageRequest
             {
                 DisplayMessage = message
-            });
+            })).GetAwaiter().GetResult();
         }
 
         public async Task ShowCenteredMessage(int timeout, string title = "", string message1 = "", string message2 = "")
