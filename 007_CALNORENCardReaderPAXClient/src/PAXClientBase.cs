@@ -96,7 +96,7 @@ namespace CALNOREN.Card.Reader.PAX.Client
                         else
                         {
                             stream = new SslStream(socket.GetStream(), false, new RemoteCertificateValidationCallback(CertificateValidationCallback));
-                            await ((SslStream)stream).AuthenticateAsClientAsync("", null, SslProtocols.Ssl2, false);
+                            await ((SslStream)stream).AuthenticateAsClientAsync(_terminalAddress, null, SslProtocols.Tls12, false);
                         }                                                                        
 
                         await stream.WriteBytes(message, 6, 3000, 3);
@@ -136,7 +136,7 @@ namespace CALNOREN.Card.Reader.PAX.Client
             X509Chain chain,
             SslPolicyErrors sslPolicyErrors)
         {
-            return true;
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
 
         public static void RegisterSocketHandler<T>() where T : class
