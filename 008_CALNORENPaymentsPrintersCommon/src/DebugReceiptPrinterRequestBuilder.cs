@@ -41,7 +41,7 @@ namespace CALNOREN.Payments.Printers.Common
                 int padCount = 0;
                 if(_tabStops?.Length > index)
                 {
-                    padCount = _tabStops[index] - _lineLocation;
+                    padCount = Math.Max(0, _tabStops[index] - _lineLocation);
                 }
 
                 var columnData = indexOfTabs[index].PadRight(padCount);
@@ -103,12 +103,12 @@ namespace CALNOREN.Payments.Printers.Common
                 var substrings = Split(value, LineWidth - 8);
                 foreach (var sub in substrings)
                 {
-                    AppendRasterFormat(Center(sub, LineWidth - 8, ' '));
+                    AppendRasterLine(Center(sub, LineWidth - 8, ' '));
                 }
             }
             else
             {
-                AppendRasterFormat(Center(value, LineWidth - 8, ' '));
+                AppendRasterLine(Center(value, LineWidth - 8, ' '));
             }
         }
 
