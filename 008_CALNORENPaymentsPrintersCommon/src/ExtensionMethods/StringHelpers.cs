@@ -14,6 +14,11 @@ namespace CALNOREN.Payments.Printers.Common.ExtensionMethods
             for (var i = 0; i < numOfLines; i++)
             {
                 var x = i * lineLength;
+                if (x + shift > text.Length)
+                {
+                    yield break;
+                }
+
                 var r = text.Substring(x + shift, Math.Min(lineLength, text.Length - (x + shift)));
                 if (r.StartsWith(" ", StringComparison.OrdinalIgnoreCase))
                 {
