@@ -69,13 +69,13 @@ namespace CALNOREN.Payments.Printers.Common
                 decimal totalTransactions = 0;
                 decimal totalTax = 0;
 
-                if (products?.Count > 0)
+                if (products?.Count > 0 || invoices?.Count > 0)
                 {
                     builder.ConfigureHorizontalTabs(new int[] { 4, 32, 40});
                     builder.AppendLine("Qty\tDescription\tUnit\tTotal");
                     builder.AppendLine("".PadLeft(builder.LineWidth, '-'));
 
-                    foreach (var product in products)
+                    foreach (var product in (products ?? new List<Product>()).Concat(invoices ?? new List<Product>()))
                     {
                         var firstLine = true;
                         foreach (var line in product.Name.GetLines(27))
@@ -115,7 +115,7 @@ namespace CALNOREN.Payments.Printers.Common
                             }
                             else
                             {
-                                builder.AppendFormat("\t{0}\n", line);
+                                builder.AppendFormat("{0}\n", line);
                             }
                         }
 
