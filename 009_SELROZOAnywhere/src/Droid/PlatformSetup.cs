@@ -13,6 +13,7 @@ using CALNOREN.Card.Reader.Devices.PAX;
 using CALNOREN.Card.Reader.Devices.Quest;
 using SELROZO.Anywhere.Android.Common.PlatformSpecific;
 using SELROZO.Anywhere.Common;
+using SELROZO.Anywhere.Common.Extensions;
 using SELROZO.Anywhere.Common.Helpers;
 using SELROZO.Anywhere.Common.Interfaces;
 using SELROZO.Anywhere.Core;
@@ -42,6 +43,7 @@ namespace SELROZO.Anywhere.Droid
 	{
 		private const YuleLogLevel LogLevel = YuleLogLevel.All;
 		private const bool ShowFullTypeName = true;
+		private bool _c2xBluetoothHandlerAdded;
 
 		public Context ApplicationContext { get; }
 
@@ -105,6 +107,7 @@ namespace SELROZO.Anywhere.Droid
 					FactoryMethod = async cardReader =>
 					{
 						QuestReaderProvider questReaderProvider = QuestReaderProvider.Instance;
+						questReaderProvider.OnLog -= Logger;
 						questReaderProvider.OnLog += Logger;
 
 						string apiUrl = TinyIoCContainer.Current.Resolve<IApplicationSettings>().QuestApiSettings.ApiUrl;
@@ -137,11 +140,16 @@ namespace SELROZO.Anywhere.Droid
 
 							OtaUpdateChecker.DeviceConnected = null;
 							C2XReader.Instance.Init("lorbetix1", "lorbetix1", "lorbetix2", "lorbetix2", "https://api.emms.lorbetix.com/");
+							C2XReader.Instance.OnLog -= Logger;
 							C2XReader.Instance.OnLog += Logger;
-							C2XReader.Instance.OnBluetoothConnected += device =>
+							if (!_c2xBluetoothHandlerAdded)
 							{
-								OtaUpdateChecker.DeviceConnected?.Invoke();
-							};
+								_c2xBluetoothHandlerAdded = true;
+								C2XReader.Instance.OnBluetoothConnected += device =>
+								{
+									OtaUpdateChecker.DeviceConnected?.Invoke();
+								};
+							}
 
 							if (!string.IsNullOrEmpty(cardReader.BluetoothName) && cardReader.IsBluetooth)
 							{
@@ -188,9 +196,9 @@ namespace SELROZO.Anywhere.Droid
 								SetDevice(cardReader, C2XReader.Instance.CurrentDevice);
 							}
 						}
-						catch (Exception)
+						catch (Exception ex)
 						{
-
+							this.GetLogger()?.Error(() => "C2X/C3X reader setup failed.", ex);
 						}
 					}
 				});
