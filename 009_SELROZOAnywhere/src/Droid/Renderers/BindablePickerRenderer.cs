@@ -213,7 +213,7 @@ namespace SELROZO.Anywhere.Droid.Renderers
 				Control.CompoundDrawablePadding = RequestToPixels(25);
 				Control.Gravity = GravityFlags.CenterVertical | GravityFlags.Right;
 				Drawable drawable = GetDrawable(imgPath);
-				Control.SetCompoundDrawables(null, null, drawable, null);
+				Control.SetCompoundDrawablesWithIntrinsicBounds(null, null, drawable, null);
 			}
 		}
 
