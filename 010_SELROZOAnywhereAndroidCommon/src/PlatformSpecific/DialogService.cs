@@ -60,7 +60,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
                 if (CurrentActivity == null) return;
 
                 var builder = new AlertDialog.Builder(CurrentActivity);
-                builder.SetMessage(message).SetTitle(title)
+                builder.SetMessage(message).SetTitle(title).SetCancelable(false)
                             .SetPositiveButton(positive, (sender, args) => answer?.Invoke(ConfirmThreeButtonsResponse.Success))
                             .SetNegativeButton(negative, (sender, args) => answer?.Invoke(ConfirmThreeButtonsResponse.Failure))
                             .SetNeutralButton(neutral, (sender, args) => answer?.Invoke(ConfirmThreeButtonsResponse.Retry));
@@ -121,6 +121,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
                 new AlertDialog.Builder(CurrentActivity)
                     .SetMessage(message)
                     .SetTitle(title)
+                    .SetCancelable(false)
                     .SetView(input)
                     .SetPositiveButton(okButton, (sender, args) => answer?.Invoke(true, input.Text))
                     .SetNegativeButton(cancelButton, (sender, args) => answer?.Invoke(false, input.Text))
