@@ -53,7 +53,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
         /// <returns></returns>
         public string GetDeviceUniqueIdentifier()
         {
-            return PrepareVendorIdentifier().GetAwaiter().GetResult();
+            return Task.Run(() => PrepareVendorIdentifier()).GetAwaiter().GetResult();
         }
 
         private async Task<string> PrepareVendorIdentifier()
