@@ -15,6 +15,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
     {
         private readonly global::Android.Content.Context _context;
         private readonly IReceiptDesign _design;
+        private WebView _webView;
 
         public PlatformPrinterProvider(IReceiptDesign design)
         {
@@ -39,13 +40,16 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
                 return Task.CompletedTask;
             }
             var webView = new WebView(_context);
-            webView.LoadDataWithBaseURL(null, receiptText, "text/plain", "UTF-8", null);
+            webView.SetWebViewClient(new ReceiptWebViewClient(loadedView =>
+            {
+                var printAdapter = loadedView.CreatePrintDocumentAdapter("temp");
+                var builder = new PrintAttributes.Builder();
+                builder.SetMinMargins(new PrintAttributes.Margins(15,15,15,15));
 
-            var printAdapter = webView.CreatePrintDocumentAdapter("temp");
-            var builder = new PrintAttributes.Builder();
-            builder.SetMinMargins(new PrintAttributes.Margins(15,15,15,15));
-            
-            printManager.Print("Receipt", printAdapter, builder.Build());
+                printManager.Print("Receipt", printAdapter, builder.Build());
+            }));
+            webView.LoadDataWithBaseURL(null, receiptText, "text/plain", "UTF-8", null);
+            _webView = webView;
 
             return Task.CompletedTask;
         }
@@ -82,7 +86,6 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
                 IsPromoCodeApplied = isPromoCodeApplied
             };
             var bytes = await Print(receiptData, numReceiptsToPrint, openCashDrawer);
-            await Print(Encoding.ASCII.GetString(bytes));
         }
 
         public Task OpenCashDrawer()
@@ -96,5 +99,27 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
         }
 
         public string FirmwareModelName => "Android Print";
+
+        private class ReceiptWebViewClient : WebViewClient
+        {
+            private readonly Action<WebView> _onLoaded;
+            private bool _handled;
+
+            public ReceiptWebViewClient(Action<WebView> onLoaded)
+            {
+                _onLoaded = onLoaded;
+            }
+
+            public override void OnPageFinished(WebView view, string url)
+            {
+                base.OnPageFinished(view, url);
+                if (_handled)
+                {
+                    return;
+                }
+                _handled = true;
+                _onLoaded(view);
+            }
+        }
     }
 }
