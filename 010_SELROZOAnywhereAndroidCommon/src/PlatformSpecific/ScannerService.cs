@@ -83,7 +83,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
             }
             catch (Exception ex)
             {
-                _log.Error(() => ex.Message, ex);
+                _log?.Error(() => ex.Message, ex);
             }
         }
 
@@ -110,7 +110,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
             }
             catch (Exception ex)
             {
-                _log.Error(() => "Error while searching available scanners.", ex);
+                _log?.Error(() => "Error while searching available scanners.", ex);
             }
 
             return new ReadOnlyCollection<IBarcodeScanner>(new List<IBarcodeScanner>());
@@ -140,8 +140,8 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
         }
 
         /// <summary>
-        /// All four permissions are checked on every API level against Application.Context, not the
-        /// Context property.
+        /// Scan and connect are checked only from API 31, where they exist; all are checked against
+        /// Application.Context, not the Context property.
         /// </summary>
         public List<string> NotAllowedPermissions()
         {
@@ -155,14 +155,17 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
                 notAllowedPermissions.Add(Manifest.Permission.BluetoothAdmin);
             }
 
-            if (ContextCompat.CheckSelfPermission(Application.Context, Manifest.Permission.BluetoothScan) != Permission.Granted)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
-                notAllowedPermissions.Add(Manifest.Permission.BluetoothScan);
-            }
+                if (ContextCompat.CheckSelfPermission(Application.Context, Manifest.Permission.BluetoothScan) != Permission.Granted)
+                {
+                    notAllowedPermissions.Add(Manifest.Permission.BluetoothScan);
+                }
 
-            if (ContextCompat.CheckSelfPermission(Application.Context, Manifest.Permission.BluetoothConnect) != Permission.Granted)
-            {
-                notAllowedPermissions.Add(Manifest.Permission.BluetoothConnect);
+                if (ContextCompat.CheckSelfPermission(Application.Context, Manifest.Permission.BluetoothConnect) != Permission.Granted)
+                {
+                    notAllowedPermissions.Add(Manifest.Permission.BluetoothConnect);
+                }
             }
 
             return notAllowedPermissions;
@@ -200,7 +203,6 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
                 var intent = new Intent();
                 intent.SetAction(global::Android.Provider.Settings.ActionBluetoothSettings);
                 intent.AddCategory(Intent.CategoryDefault);
-                intent.SetData(global::Android.Net.Uri.Parse("package:" + Context.PackageName));
 
                 var activityFlags = ActivityFlags.NoHistory | ActivityFlags.NewTask | ActivityFlags.ExcludeFromRecents;
                 // Launch-adjacent is only added from API 24, where multi-window exists.
@@ -214,7 +216,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
             }
             catch (ActivityNotFoundException)
             {
-                _log.Debug(() => "ActionBluetoothSettings Unsupported.  Switching to legacy.");
+                _log?.Debug(() => "ActionBluetoothSettings Unsupported.  Switching to legacy.");
                 //Legacy fallback, mostly for KitKat
                 var intent = new Intent(Intent.ActionMain);
                 intent.AddCategory(Intent.CategoryLauncher);
@@ -227,12 +229,12 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
                 }
                 catch (Exception e)
                 {
-                    _log.Error(() => "Error opening bluetooth settings via legacy method.", e);
+                    _log?.Error(() => "Error opening bluetooth settings via legacy method.", e);
                 }
             }
             catch (Exception ex)
             {
-                _log.Error(() => "Error opening bluetooth settings.", ex);
+                _log?.Error(() => "Error opening bluetooth settings.", ex);
             }
         }
 
@@ -251,6 +253,10 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
 
             // The scanner is stored and ScannerRegistered raised before Init, so listeners see it
             // even when Init then returns false.
+            if (RegisteredScanner != null)
+            {
+                await RegisteredScanner.Close();
+            }
             RegisteredScanner = scanner;
             ScannerRegistered?.Invoke(this, EventArgs.Empty);
 
