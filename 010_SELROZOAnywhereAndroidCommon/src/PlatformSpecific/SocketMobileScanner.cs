@@ -48,6 +48,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
             _helper.DeviceArrival -= OnDeviceArrival;
             _helper.DeviceRemoval -= OnDeviceRemoval;
             _helper.Terminate -= OnTerminate;
+            _hasBeenInitialized = false;
 
             await _helper.SetAbortAsync();
 
@@ -63,12 +64,15 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
                 return true;
             }
 
+            _helper.DeviceArrival -= OnDeviceArrival;
+            _helper.DeviceRemoval -= OnDeviceRemoval;
+            _helper.Terminate -= OnTerminate;
             _helper.DeviceArrival += OnDeviceArrival;
             _helper.DeviceRemoval += OnDeviceRemoval;
             _helper.Terminate += OnTerminate;
 
             var result = await OpenClient();
-            return _hasBeenInitialized = SktErrors.SKTSUCCESS(result);
+            return _hasBeenInitialized = SktErrors.SKTSUCCESS(result) && IsConnected;
         }
 
         private async Task<long> OpenClient()
@@ -97,6 +101,7 @@ namespace SELROZO.Anywhere.Android.Common.PlatformSpecific
             catch (Exception ex)
             {
                 _log.Error(() => "[SocketMobileScanner] failed to open scanner.", ex);
+                IsConnected = false;
             }
             return result;
         }
