@@ -41,10 +41,10 @@ namespace SELROZO.Anywhere.Android.Common.Renderers
                     // specify a BCReturnKeyType for the keyboard in the entry with the "ReturnKeyType" property in the Entry.
                     Control.SetImeActionLabel(element.ReturnKeyType.ToString(), ImeAction.Done);
 
-                    if (!element.IsPassword)
+                    if (element.IsPassword)
                     {
                         // Make sure the input type of the un-empty entry's don't lose their password formatting.
-                        Control.InputType = InputTypes.TextFlagNoSuggestions | InputTypes.TextVariationPassword;
+                        Control.InputType = InputTypes.ClassText | InputTypes.TextFlagNoSuggestions | InputTypes.TextVariationPassword;
                     }
 
                     // Make numeric entry show numbers only
