@@ -26,6 +26,12 @@ namespace SELROZO.Anywhere.Android.Common.Renderers
 
         }
 
+        /// <summary>Formats a colour as CSS #RRGGBBAA hex, with the alpha last.</summary>
+        private static string ToCssHex(Color color)
+        {
+            return $"#{(int)(color.R * 255):X2}{(int)(color.G * 255):X2}{(int)(color.B * 255):X2}{(int)(color.A * 255):X2}";
+        }
+
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.WebView> e)
         {
             base.OnElementChanged(e);
@@ -38,7 +44,7 @@ namespace SELROZO.Anywhere.Android.Common.Renderers
             {
                 // Braces are doubled because this is an interpolated string; only the background
                 // colour and the body content are substituted.
-                var html = $@"<!DOCTYPE html><html><head><link rel=""stylesheet"" type=""text/css"" href=""webform.css""></style><style>body {{ background-color: {webView.PageBackgroundColor.ToHex()}; }} span.p-span:not(:last-child) {{
+                var html = $@"<!DOCTYPE html><html><head><link rel=""stylesheet"" type=""text/css"" href=""webform.css""></style><style>body {{ background-color: {ToCssHex(webView.PageBackgroundColor)}; }} span.p-span:not(:last-child) {{
                                 margin-bottom: 10px;
                             }}
                             span.p-span {{
