@@ -24,7 +24,7 @@ namespace SELROZO.Anywhere.Common.Appenders
         public override void WriteLine(YuleLogLevel logLevel, string message, Dictionary<string, string> data, Exception ex)
         {
             if (logLevel >= YuleLogLevel.Fatal || ex != null)
-                Write(ex, data);
+                Write(ex ?? new Exception(message), data);
         }
 
         void Write(Exception exception, IDictionary<string, string> parameters)
