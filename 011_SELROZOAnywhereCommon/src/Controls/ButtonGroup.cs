@@ -96,6 +96,8 @@ namespace SELROZO.Anywhere.Common.Controls
             set
             {
                 SetValue(BorderColorProperty, value);
+                for (int i = 0; i < Children.Count; i++)
+                    SetSelectedState(i, i == SelectedIndex);
             }
         }
 
@@ -109,6 +111,8 @@ namespace SELROZO.Anywhere.Common.Controls
             set
             {
                 SetValue(SelectedBorderColorProperty, value);
+                for (int i = 0; i < Children.Count; i++)
+                    SetSelectedState(i, i == SelectedIndex);
             }
         }
 
@@ -122,6 +126,8 @@ namespace SELROZO.Anywhere.Common.Controls
             set
             {
                 SetValue(TextColorProperty, value);
+                for (int i = 0; i < Children.Count; i++)
+                    SetSelectedState(i, i == SelectedIndex);
             }
         }
 
@@ -135,6 +141,8 @@ namespace SELROZO.Anywhere.Common.Controls
             set
             {
                 SetValue(SelectedTextColorProperty, value);
+                for (int i = 0; i < Children.Count; i++)
+                    SetSelectedState(i, i == SelectedIndex);
             }
         }
 
@@ -213,6 +221,7 @@ namespace SELROZO.Anywhere.Common.Controls
                 {
                     control.AddButton(item);
                 }
+                control.SetSelectedState(control.SelectedIndex, true);
             }
         }
         static void OnSelectedIndexChanged(BindableObject bindable, object oldValue, object newValue)
