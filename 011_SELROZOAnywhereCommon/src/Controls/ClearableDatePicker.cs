@@ -6,7 +6,7 @@ namespace SELROZO.Anywhere.Common.Controls
     public class ClearableDatePicker : DatePicker
     {
         public string _originalFormat;
-        static Color _textColor;
+        Color _textColor;
 
         public ClearableDatePicker()
         {
@@ -101,7 +101,8 @@ namespace SELROZO.Anywhere.Common.Controls
             if (BindingContext != null)
             {
                 _originalFormat = Format;
-                _textColor = TextColor;
+                if (NullableDate != null || TextColor != WatermarkTextColor)
+                    _textColor = TextColor;
                 UpdateDate();
             }
         }
