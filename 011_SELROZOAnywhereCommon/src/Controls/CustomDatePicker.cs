@@ -95,6 +95,10 @@ namespace SELROZO.Anywhere.Common.Controls
             {
                 NullableDate = Date;
             }
+            else if (propertyName == nameof(NullableDate))
+            {
+                UpdateDate();
+            }
         }
     }
 }
