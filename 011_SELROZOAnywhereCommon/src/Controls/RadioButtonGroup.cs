@@ -100,6 +100,8 @@ namespace SELROZO.Anywhere.Common.Controls
             {
                 comp.AddRadioButton(child);
             }
+
+            comp.SetSelectedState(comp.SelectedIndex, true);
         }
 
         private void AddRadioButton(KeyValuePair<string, string> item)
@@ -171,6 +173,10 @@ namespace SELROZO.Anywhere.Common.Controls
             }
             
             comp.SetSelectedState(newSelectedIndex, true);
+            if (comp.ItemsSource != null && newSelectedIndex < comp.ItemsSource.Count)
+            {
+                comp.SetValue(SelectedValueProperty, comp.ItemsSource.ElementAt(newSelectedIndex).Key);
+            }
         }
 
         private void SetSelectedState(int index, bool isSelected)
