@@ -111,7 +111,7 @@ namespace SELROZO.Anywhere.Common.Controls
                     var view = control.CreateChildViewFor(item);
                     if (view == null)
                     {
-                        return;
+                        continue;
                     }
 
                     control.Children.Add(view);
@@ -131,10 +131,21 @@ namespace SELROZO.Anywhere.Common.Controls
 
         private void OnItemsSourceCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
+            if (e.Action == NotifyCollectionChangedAction.Reset)
+            {
+                ItemsChanged(this, this.ItemsSource, this.ItemsSource);
+                return;
+            }
+
+            var stride = this.SeparatorVisibility == SeparatorVisibility.Default ? 2 : 1;
             var sendInvalidate = false;
             if (e.OldItems != null)
             {
-                this.Children.RemoveAt(e.OldStartingIndex);
+                for (var i = 0; i < e.OldItems.Count * stride; i++)
+                {
+                    this.Children.RemoveAt(e.OldStartingIndex * stride);
+                }
+
                 sendInvalidate = true;
             }
 
@@ -148,8 +159,9 @@ namespace SELROZO.Anywhere.Common.Controls
                         return;
                     }
 
-                    this.Children.Insert(i + e.NewStartingIndex, view);
+                    this.Children.Insert((i + e.NewStartingIndex) * stride, view);
                     this.OnItemCreated(view);
+                    this.InsertSeparator(((i + e.NewStartingIndex) * stride) + 1);
                 }
 
                 sendInvalidate = true;
@@ -174,6 +186,22 @@ namespace SELROZO.Anywhere.Common.Controls
                 };
 
                 this.Children.Add(separator);
+                this.OnItemCreated(separator);
+            }
+        }
+
+        private void InsertSeparator(int index)
+        {
+            if (this.SeparatorVisibility == SeparatorVisibility.Default)
+            {
+                var separator = new BoxView()
+                {
+                    HeightRequest = 1,
+                    BackgroundColor = this.SeparatorColor,
+                    Margin = this.SeparatorMargin
+                };
+
+                this.Children.Insert(index, separator);
                 this.OnItemCreated(separator);
             }
         }
