@@ -166,13 +166,13 @@ namespace SELROZO.Anywhere.Common.Controls
                 using var imageBitmap = SKBitmap.Decode(StudentImage.Source);
 
                 // NOTE: Needed for iOS which is bugged in the photo returned from the device camera
-                if (Device.RuntimePlatform == Device.iOS)
+                if (imageBitmap != null && Device.RuntimePlatform == Device.iOS)
                 {
                     using var rotated90Bitmamp = RotateBitmap(imageBitmap, 90);
 
                     DrawScaledBitmap(info, canvas, circleRadius, circleMiddle, rotated90Bitmamp);
                 }
-                else
+                else if (imageBitmap != null)
                 {
                     DrawScaledBitmap(info, canvas, circleRadius, circleMiddle, imageBitmap);
                 }
@@ -195,7 +195,7 @@ namespace SELROZO.Anywhere.Common.Controls
 
         private void DrawBalanceIndicator(SKImageInfo info, SKCanvas canvas, int circleRadius, int circleMiddle)
         {
-            var indicatorPaint = new SKPaint
+            using var indicatorPaint = new SKPaint
             {
                 Style = SKPaintStyle.Fill,
                 Color = GetIndicatorColor(),
@@ -243,7 +243,7 @@ namespace SELROZO.Anywhere.Common.Controls
 
         private SKBitmap RotateBitmap(SKBitmap bitmap, int degrees)
         {
-            var result = new SKBitmap(bitmap.Width, bitmap.Height);
+            var result = new SKBitmap(bitmap.Height, bitmap.Width);
             using (var surface = new SKCanvas(result))
             {
                 surface.Translate(result.Width, 0);
