@@ -49,21 +49,21 @@ namespace SELROZO.Anywhere.Common.Handler
                 case 302: return new Error() { ErrorDescription = "Can't open AttachedFile.", ErrorCode = code };
                 case 301: return new Error() { ErrorDescription = "Interrupted.", ErrorCode = code };
 
-                // Only the certificate and security codes 270 to 284 set Acceptable. For these
-                // Evaluate returns true, and for every other code it returns false. A new security
-                // code must set Acceptable itself, or it is treated like any other failure.
-                case 274: return new Error() { ErrorDescription = "Cannot find certificate chain.", ErrorCode = code, Acceptable = true };
-                case 273: return new Error() { ErrorDescription = "Cannot acquire security credentials.", ErrorCode = code, Acceptable = true };
-                case 272: return new Error() { ErrorDescription = "Cannot find specified certificate.", ErrorCode = code, Acceptable = true };
-                case 271: return new Error() { ErrorDescription = "Cannot open certificate store.", ErrorCode = code, Acceptable = true };
-                case 270: return new Error() { ErrorDescription = "Cannot load specified security library.", ErrorCode = code, Acceptable = true };
-                case 275: return new Error() { ErrorDescription = "Cannot verify certificate chain.", ErrorCode = code, Acceptable = true };
-                case 283: return new Error() { ErrorDescription = "Error encrypting data.", ErrorCode = code, Acceptable = true };
-                case 280: return new Error() { ErrorDescription = "Error verifying certificate.", ErrorCode = code, Acceptable = true };
-                case 281: return new Error() { ErrorDescription = "Could not find client certificate.", ErrorCode = code, Acceptable = true };
-                case 282: return new Error() { ErrorDescription = "Could not find server certificate.", ErrorCode = code, Acceptable = true };
-                case 276: return new Error() { ErrorDescription = "Error during handshake.", ErrorCode = code, Acceptable = true };
-                case 284: return new Error() { ErrorDescription = "Error decrypting data.", ErrorCode = code, Acceptable = true };
+                // The certificate and security codes 270 to 284 leave Acceptable false, so
+                // Evaluate returns false for them as for every other code. A new security
+                // code that sets Acceptable itself is tolerated by Evaluate.
+                case 274: return new Error() { ErrorDescription = "Cannot find certificate chain.", ErrorCode = code };
+                case 273: return new Error() { ErrorDescription = "Cannot acquire security credentials.", ErrorCode = code };
+                case 272: return new Error() { ErrorDescription = "Cannot find specified certificate.", ErrorCode = code };
+                case 271: return new Error() { ErrorDescription = "Cannot open certificate store.", ErrorCode = code };
+                case 270: return new Error() { ErrorDescription = "Cannot load specified security library.", ErrorCode = code };
+                case 275: return new Error() { ErrorDescription = "Cannot verify certificate chain.", ErrorCode = code };
+                case 283: return new Error() { ErrorDescription = "Error encrypting data.", ErrorCode = code };
+                case 280: return new Error() { ErrorDescription = "Error verifying certificate.", ErrorCode = code };
+                case 281: return new Error() { ErrorDescription = "Could not find client certificate.", ErrorCode = code };
+                case 282: return new Error() { ErrorDescription = "Could not find server certificate.", ErrorCode = code };
+                case 276: return new Error() { ErrorDescription = "Error during handshake.", ErrorCode = code };
+                case 284: return new Error() { ErrorDescription = "Error decrypting data.", ErrorCode = code };
 
                 // Codes 100 to 213 report settings that can't change while a connection is active,
                 // plus blocking, timeout and state errors.
