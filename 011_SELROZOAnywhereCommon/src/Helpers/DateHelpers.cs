@@ -35,10 +35,11 @@ namespace SELROZO.Anywhere.Common.Helpers
                         continue;
                     }
 
-                    dateRange = new DateRange {Start = dates[listIndex]};
+                    dateRange = new DateRange {Start = dates[listIndex].Date};
                 }
 
-                if (listIndex != dates.Count - 1 && dates[listIndex].Date.AddDays(1) == dates[listIndex + 1].Date)
+                if (listIndex != dates.Count - 1 && (dates[listIndex].Date.AddDays(1) == dates[listIndex + 1].Date ||
+                                                     dates[listIndex].Date == dates[listIndex + 1].Date))
                 {
                     continue;
                 }
