@@ -38,8 +38,9 @@ namespace SELROZO.Anywhere.Common.Helpers
 
         public bool TryGetParameter<T>(string key, out T parameter)
         {
+            var isPresent = _parameters.TryGetValue(key, out var storedValue) && storedValue is T;
             parameter = GetParameter<T>(key);
-            if (EqualityComparer<T>.Default.Equals(parameter, default))
+            if (!isPresent)
             {
                 return false;
             }
