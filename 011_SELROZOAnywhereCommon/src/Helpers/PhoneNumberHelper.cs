@@ -52,7 +52,7 @@ namespace SELROZO.Anywhere.Common.Helpers
                     SetPositionsLandlineAU();
                 }
 
-                if (number.Length > MaskAUMobile.Length)
+                if (number.Length > MaskAUMobile.Length - _positions.Count)
                 {
                     number = number.Remove(number.Length - 1);
                     return number;
@@ -60,7 +60,7 @@ namespace SELROZO.Anywhere.Common.Helpers
             }
             else
             {
-                if (number.Length > Mask.Length)
+                if (number.Length > Mask.Length - _positions.Count)
                 {
                     number = number.Remove(number.Length - 1);
                     return number;
