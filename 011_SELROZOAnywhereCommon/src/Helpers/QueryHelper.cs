@@ -44,7 +44,7 @@ namespace SELROZO.Anywhere.Common.Helpers
 
                     string name = queryString.Substring(startIndex, equalSignIndex - startIndex);
                     string value = queryString.Substring(equalSignIndex + 1, andSignIndex - equalSignIndex - 1);
-                    result.Add(Uri.UnescapeDataString(name.Replace('+', ' ')), Uri.UnescapeDataString(value.Replace('+', ' ')));
+                    result[Uri.UnescapeDataString(name.Replace('+', ' '))] = Uri.UnescapeDataString(value.Replace('+', ' '));
                     equalSignIndex = queryString.IndexOf('=', andSignIndex);
                     if (equalSignIndex == -1)
                     {
@@ -55,7 +55,7 @@ namespace SELROZO.Anywhere.Common.Helpers
                 {
                     if (andSignIndex > startIndex)
                     {
-                        result.Add(queryString.Substring(startIndex, andSignIndex - startIndex), string.Empty);
+                        result[queryString.Substring(startIndex, andSignIndex - startIndex)] = string.Empty;
                     }
                 }
 
@@ -126,9 +126,9 @@ namespace SELROZO.Anywhere.Common.Helpers
             foreach (var parameter in queryString)
             {
                 sb.Append((containsQuestionMark) ? '&' : '?');
-                sb.Append(parameter.Key);
+                sb.Append(Uri.EscapeDataString(parameter.Key));
                 sb.Append('=');
-                sb.Append(parameter.Value);
+                sb.Append(Uri.EscapeDataString(parameter.Value));
                 containsQuestionMark = true;
             }
 
