@@ -1,3 +1,4 @@
+using System.Globalization;
 using AutoMapper;
 using SELROZO.Anywhere.Models;
 
@@ -26,7 +27,7 @@ namespace SELROZO.Anywhere.Common.Mappers
 
         private static decimal ParseDecimal(string s)
         {
-            if (decimal.TryParse(s, out decimal result))
+            if (decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal result))
             {
                 return result;
             }
