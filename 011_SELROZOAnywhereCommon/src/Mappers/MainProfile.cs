@@ -52,9 +52,8 @@ namespace SELROZO.Anywhere.Common.Mappers
             CreateMap<Models.TransactionItem, Dto.TransactionItem>();
             CreateMap<Models.TicketListItem, Dto.TransactionItem>()
                 .ForMember(s => s.InvoiceKey, opt => opt.MapFrom(src => (src as Models.InvoiceTicketListItem).Invoice.InvoiceKey))
-                .ForMember(s => s.StudentKey, opt => opt.MapFrom(src => (src as Models.MealPaymentTicketListItem).Student.StudentKey))
+                .ForMember(s => s.StudentKey, opt => opt.MapFrom(src => src is Models.MealPaymentTicketListItem ? (src as Models.MealPaymentTicketListItem).Student.StudentKey : (src as Models.ProductTicketListItem).Student.StudentKey))
                 .ForMember(s => s.ProductKey, opt => opt.MapFrom(src => (src as Models.ProductTicketListItem).Product.ProductKey))
-                .ForMember(s => s.StudentKey, opt => opt.MapFrom(src => (src as Models.ProductTicketListItem).Student.StudentKey))
                 .ForMember(s => s.StockOptionID, opt => opt.MapFrom(src => (src as Models.ProductTicketListItem).StockOption.StockOptionID));
             #region Payment Request Mappings
             CreateMap<Service.MobilePayment, Models.Transaction>()
