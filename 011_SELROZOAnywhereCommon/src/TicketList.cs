@@ -104,12 +104,15 @@ namespace SELROZO.Anywhere.Common
 
         public void ClearItems()
         {
-            MainThread.BeginInvokeOnMainThread(() => base.ClearItems());
+            MainThread.BeginInvokeOnMainThread(() =>
+            {
+                base.ClearItems();
 
-            Preview = null;
-            UpdateTotals();
-            var hub = TinyIoCContainer.Current.Resolve<ITinyMessengerHub>();
-            hub.Publish(new TicketListUpdateMessage(this));
+                Preview = null;
+                UpdateTotals();
+                var hub = TinyIoCContainer.Current.Resolve<ITinyMessengerHub>();
+                hub.Publish(new TicketListUpdateMessage(this));
+            });
         }
 
         public void Update(TicketListItem ticketListItem)
@@ -127,8 +130,11 @@ namespace SELROZO.Anywhere.Common
             var sameWebformItems = this.Where(tli => tli.Equals(ticketListItem) && ticketListItem.WebFormDiffernce).ToList();
             if (sameWebformItems.Count > 1)
             {
-                sameWebformItems[1].Quantity = sameWebformItems.Sum(i => i.Quantity);
-                base.Remove(sameWebformItems[0]);
+                sameWebformItems[sameWebformItems.Count - 1].Quantity = sameWebformItems.Sum(i => i.Quantity);
+                for (int i = 0; i < sameWebformItems.Count - 1; i++)
+                {
+                    base.Remove(sameWebformItems[i]);
+                }
             }
             UpdateTotals();
         }
