@@ -59,7 +59,7 @@ namespace SELROZO.Anywhere.Common
                 return;
             }
 
-            currentVersion = new Version(currentVersion.Major, currentVersion.Minor, currentVersion.Build);
+            currentVersion = new Version(currentVersion.Major, currentVersion.Minor, Math.Max(0, currentVersion.Build));
             if (!_updates.ContainsKey(currentVersion))
             {
                 return;
