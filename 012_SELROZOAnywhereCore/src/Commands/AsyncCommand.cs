@@ -65,23 +65,30 @@ namespace SELROZO.Anywhere.Core.Commands
         /// </summary>
         public Task ExecuteAsync()
         {
-            return _execute();
+            return _execute != null ? _execute() : _execute2(null);
         }
 
         public void RaiseCanExecuteChanged() => _weakEventManager.HandleEvent(this, EventArgs.Empty, nameof(CanExecuteChanged));
 
         public async Task ExecuteAsync(object obj)
         {
-            await _execute2(obj);
+            await (_execute2 != null ? _execute2(obj) : _execute());
         }
 
         async void ICommand.Execute(object parameter)
         {
-            if (_execute != null)
-                await _execute();
+            try
+            {
+                if (_execute != null)
+                    await _execute();
 
-            if (_execute2 != null)
-                await _execute2(parameter);
+                if (_execute2 != null)
+                    await _execute2(parameter);
+            }
+            catch (Exception ex) when (_onException != null)
+            {
+                _onException(ex);
+            }
 
 
         }
