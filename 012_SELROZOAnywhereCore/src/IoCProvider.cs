@@ -54,6 +54,10 @@ namespace SELROZO.Anywhere.Core
         public object Construct(Type type, object[] parameters)
         {
             var firstConstructor = GetBestConstructor(type, parameters);
+            if (firstConstructor == null)
+            {
+                throw new MvvmSetupException($"The type '{type.Name}' does not contain a constructor whose parameters can be resolved.");
+            }
             var constructorParameters = this.GetIoCParameterValues(type, firstConstructor, parameters).ToArray();
             var result = firstConstructor?.Invoke(constructorParameters);
 
@@ -224,12 +228,12 @@ namespace SELROZO.Anywhere.Core
 
         public void RegisterType<TType>(TType parameters)
         {
-            Container.Register(typeof(TType)).UsingConstructor(() => parameters);
+            Container.Register(typeof(TType), parameters);
         }
 
         public void RegisterType<TInterface, TType>(TType parameters) where TInterface : class where TType : class, TInterface
         {
-            Container.Register<TInterface, TType>().UsingConstructor(() => parameters);
+            Container.Register<TInterface, TType>(parameters);
         }
 
         public void RegisterType<TInterface, TType>() where TInterface : class where TType : class, TInterface
@@ -429,7 +433,7 @@ namespace SELROZO.Anywhere.Core
 
                 try
                 {
-                    var value = parameters.Single(p => p.GetType() == property.PropertyType);
+                    var value = parameters.Single(p => property.PropertyType.IsInstanceOfType(p));
                     property.SetValue(entity, value, null);
                 }
                 catch (Exception ex)
@@ -494,13 +498,13 @@ namespace SELROZO.Anywhere.Core
         {
             var result = Construct(serviceType, parameters);
 
-            Container.Register(result);
+            Container.Register(serviceType, result);
             
         }
 
         public object Get<TViewModel>(params object[] parameters) where TViewModel : INavigationViewModel
         {
-            if (_registeredViews.TryGetValue(typeof(TViewModel), out var viewType))
+            if (_registeredViewModels.TryGetValue(typeof(TViewModel), out var viewType))
             {
                 return Construct(viewType, parameters);
             }
