@@ -100,10 +100,11 @@ namespace SELROZO.Anywhere.Core
         {
             _whenStarting?.Invoke();
 
-            // Returning here skips the finally block, so WhenFinished is not called when offline.
+            // Returning here skips the finally block, so WhenFinished is called directly when offline.
             if (!_connectivityService.IsThereInternet)
             {
                 _loggingService.Warn(() => "There's no Internet access");
+                _whenFinished?.Invoke();
                 return Helpers.Error();
             }
 
