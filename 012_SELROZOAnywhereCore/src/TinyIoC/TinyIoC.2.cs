@@ -167,7 +167,7 @@ namespace TinyIoC
         {
             lock (this._lock)
             {
-                return this._Dictionary.Remove(item.Key);
+                return ((ICollection<KeyValuePair<TKey, TValue>>)this._Dictionary).Remove(item);
             }
         }
 
