@@ -26,6 +26,7 @@ namespace SELROZO.Anywhere.Core.Views
 
         
         private readonly HashSet<TinyMessageSubscriptionToken> _subscriptions = new HashSet<TinyMessageSubscriptionToken>();
+        private bool _isShown;
 
         #endregion
 
@@ -148,6 +149,7 @@ namespace SELROZO.Anywhere.Core.Views
                 WireQueryParameters(viewModel);
 
                 BindingContext = viewModel; //Don't remove, renders content
+                _isShown = true;
                 // The view model work is deferred by 200 ms. It runs once, because OnTimer returns
                 // false.
                 Device.StartTimer(TimeSpan.FromMilliseconds(200), OnTimer);
@@ -156,6 +158,8 @@ namespace SELROZO.Anywhere.Core.Views
 
         private bool OnTimer()
         {
+            if (!_isShown)
+                return false;
             // The flag is set only after Initialize completes without a fault. A faulted run is
             // retried on the next appearance. An appearance before completion starts Initialize
             // again.
@@ -166,6 +170,10 @@ namespace SELROZO.Anywhere.Core.Views
                     if (!t.IsFaulted)
                     {
                         ViewModel.HasBeenInitialized = true;
+                    }
+                    else
+                    {
+                        Log.Debug(() => $"Initialize failed: {t.Exception}");
                     }
                 });
             }
@@ -182,6 +190,7 @@ namespace SELROZO.Anywhere.Core.Views
         /// <inheritdoc />
         protected override void OnDisappearing()
         {
+            _isShown = false;
             // Mirrors the RegisterEvents call made in OnAppearing.
             if (ViewModel is IHandleEvents events)
                 events.UnRegisterEvents();
