@@ -30,7 +30,7 @@ namespace SELROZO.Anywhere.Core.Views
         ///     Defines the <see cref="IsVisibleProperty" />.
         /// </summary>
         public static BindableProperty IsVisibleProperty = BindableProperty.Create(
-            nameof(IsHidden),
+            nameof(IsVisible),
             typeof(bool),
             typeof(CustomFlyoutItem<TEnum>),
             true, BindingMode.OneWay, null, OnIsVisibleChanged);
