@@ -84,7 +84,7 @@ namespace SELROZO.Anywhere.Core.Views
                 return;
             }
             
-            var items = parentShellItem.Items.ToList();
+            var items = parentShellItem.Items;
 
             if (boolValue && !items.Contains(item))
             {
