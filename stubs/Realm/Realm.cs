@@ -7,7 +7,7 @@ using Realms.Weaving;
 
 namespace Realms
 {
-    public class Realm
+    public class Realm : IDisposable
     {
         private const BindingFlags InstanceMembers = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
         private static readonly ConcurrentDictionary<Type, IRealmObjectHelper> _helpers = new ConcurrentDictionary<Type, IRealmObjectHelper>();
@@ -22,6 +22,11 @@ namespace Realms
         public static Realm GetInstance(RealmConfiguration config)
         {
             return new Realm(RealmStore.Open(config.DatabasePath));
+        }
+
+        /// <summary>Every instance on one path shares its store, so closing one releases nothing.</summary>
+        public void Dispose()
+        {
         }
 
         public Transaction BeginWrite()

@@ -33,7 +33,10 @@ namespace SELROZO.Anywhere.DataService
         /// </summary>
         public void Write(Action action)
         {
-            Realm.GetInstance(_realmConfiguration).Write(action);
+            using (var realm = Realm.GetInstance(_realmConfiguration))
+            {
+                realm.Write(action);
+            }
         }
 
         /// <summary>
