@@ -37,7 +37,8 @@ namespace SELROZO.Anywhere.DataService
             // Looks up by primary key and gives null when nothing matches.
             TEntity entity = realm.Find<TEntity>(id);
 
-            Delete(entity);
+            if (entity != null)
+                Delete(entity, realm);
         }
 
         public void Delete(long id, Realm realm = null)
@@ -49,7 +50,8 @@ namespace SELROZO.Anywhere.DataService
 
             TEntity entity = realm.Find<TEntity>(id);
 
-            Delete(entity);
+            if (entity != null)
+                Delete(entity, realm);
         }
 
         public void Delete(TEntity entity, Realm realm = null)
