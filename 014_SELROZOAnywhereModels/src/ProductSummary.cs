@@ -32,7 +32,7 @@ namespace SELROZO.Anywhere.Models
         public ImageSource ImageSource { get; set; }
 
         [Ignore]
-        public bool HasImageSource => ImageSource.IsEmpty;
+        public bool HasImageSource => ImageSource == null || ImageSource.IsEmpty;
 
         public string ImagePath { get; set; }
 
