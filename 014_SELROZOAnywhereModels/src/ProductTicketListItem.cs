@@ -112,7 +112,7 @@ namespace SELROZO.Anywhere.Models
         {
             get
             {
-                var salesTax = Product?.Store?.SalesTax == 0 ? decimal.Divide(_appSession.CurrentDistrict?.SalesTax ?? decimal.Zero, 100) : decimal.Divide(Product?.Store?.SalesTax ?? decimal.Zero, 100);
+                var salesTax = (Product?.Store?.SalesTax ?? decimal.Zero) == 0 ? decimal.Divide(_appSession.CurrentDistrict?.SalesTax ?? decimal.Zero, 100) : decimal.Divide(Product?.Store?.SalesTax ?? decimal.Zero, 100);
 
                 var isTaxable = (Product?.Taxable ?? false) ? 1 : 0;
                 IsValidQuantity = ValidQuantity();
@@ -125,7 +125,7 @@ namespace SELROZO.Anywhere.Models
         {
             get
             {
-                var salesTax = Product?.Store?.SalesTax == 0 ? decimal.Divide(_appSession?.CurrentDistrict?.SalesTax ?? decimal.Zero, (_appSession?.CurrentDistrict?.SalesTax ?? decimal.Zero) + 100) : decimal.Divide(Product?.Store?.SalesTax ?? decimal.Zero, (Product?.Store?.SalesTax ?? decimal.Zero) + 100);
+                var salesTax = (Product?.Store?.SalesTax ?? decimal.Zero) == 0 ? decimal.Divide(_appSession?.CurrentDistrict?.SalesTax ?? decimal.Zero, (_appSession?.CurrentDistrict?.SalesTax ?? decimal.Zero) + 100) : decimal.Divide(Product?.Store?.SalesTax ?? decimal.Zero, (Product?.Store?.SalesTax ?? decimal.Zero) + 100);
 
                 var isTaxable = (Product?.Taxable ?? false) ? 1 : 0;
                 IsValidQuantity = ValidQuantity();
