@@ -144,7 +144,7 @@ namespace SELROZO.Anywhere.Models
         /// Initials of student.
         /// </summary>
         [Ignore]
-        public string Initials => $"{FirstName?.First()}{LastName?.First()}".ToUpper();
+        public string Initials => $"{(string.IsNullOrEmpty(FirstName) ? null : FirstName.Substring(0, 1))}{(string.IsNullOrEmpty(LastName) ? null : LastName.Substring(0, 1))}".ToUpper();
 
 
         /// <summary>
