@@ -36,7 +36,13 @@ namespace SELROZO.Anywhere.Models
         public decimal UnitPrice
         {
             get => _unitPrice;
-            set => SetProperty(ref _unitPrice, value);
+            set
+            {
+                SetProperty(ref _unitPrice, value);
+                OnPropertyChanged(nameof(IsPromoApplied));
+                OnPropertyChanged(nameof(PromoPrice));
+                OnPropertyChanged(nameof(Subtotal));
+            }
         }
 
         public Student Student
