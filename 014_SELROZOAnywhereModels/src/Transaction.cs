@@ -121,9 +121,9 @@ namespace SELROZO.Anywhere.Models
                     case "mastercard":
                     case "discover":
                     case "amex":
-                        return $"{PaymentMethod} {AccountNumber.Substring(AccountNumber.Length - 4)}"; //take last 4 digits for card
+                        return $"{PaymentMethod} {(AccountNumber == null || AccountNumber.Length < 4 ? AccountNumber : AccountNumber.Substring(AccountNumber.Length - 4))}"; //take last 4 digits for card
                     case "check":
-                        return $"{PaymentMethod} #{(AccountNumber.Length < 4 ? AccountNumber : AccountNumber.Substring(AccountNumber.Length - 4))}"; //take last 4 digits
+                        return $"{PaymentMethod} #{(AccountNumber == null || AccountNumber.Length < 4 ? AccountNumber : AccountNumber.Substring(AccountNumber.Length - 4))}"; //take last 4 digits
                     case "cash":
                         return $"Cash";
                     default:
@@ -142,12 +142,12 @@ namespace SELROZO.Anywhere.Models
                     case "mastercard":
                     case "discover":
                     case "amex":
-                        if (AccountNumber != string.Empty)
-                            return AccountNumber.Substring(AccountNumber.Length - 4); //take last 4 digits for card
+                        if (!string.IsNullOrEmpty(AccountNumber))
+                            return AccountNumber.Length < 4 ? AccountNumber : AccountNumber.Substring(AccountNumber.Length - 4); //take last 4 digits for card
                         else
                             return string.Empty;
                     case "check":
-                        return AccountNumber.Length < 4 ? $"#{AccountNumber}" : $"#{AccountNumber.Substring(AccountNumber.Length - 4)}"; //take last 4 digits
+                        return AccountNumber == null || AccountNumber.Length < 4 ? $"#{AccountNumber}" : $"#{AccountNumber.Substring(AccountNumber.Length - 4)}"; //take last 4 digits
                     case "cash":
                         return $"Cash";
                     default:
