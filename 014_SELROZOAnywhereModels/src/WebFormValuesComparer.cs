@@ -7,7 +7,7 @@ namespace SELROZO.Anywhere.Models
         public bool Equals(WebFormValues x, WebFormValues y)
         {
             if (x.Id == y.Id &&
-                x.Value.ToLower() == y.Value.ToLower() &&
+                x.Value?.ToLower() == y.Value?.ToLower() &&
                 x.Label == y.Label)
             {
                 return true;
@@ -20,7 +20,7 @@ namespace SELROZO.Anywhere.Models
 
         public int GetHashCode(WebFormValues obj)
         {
-            return obj.GetHashCode();
+            return (obj.Value?.ToLower() ?? string.Empty).GetHashCode();
         }
     }
 }
