@@ -14,8 +14,8 @@ namespace SELROZO.Anywhere.Service
             var prices = new[] { 12.25, 5.43, 2.25, 4.86, 2, 1.5, 8.5, 9.25, 10.00 };
             var newWebForms = new string[] { "SpiritwearShirt", "Volunteer", "BurgerToppings", "HotDogToppings"};
             var randomWebForms = WebForms.Where(x => !newWebForms.Any(n => x.FormFieldId.Contains(n))).ToList();
-            var eligibilityMode = eligibilityModes[_random.Next(0, 3)];
-            var price = prices[_random.Next(0, 8)];
+            var eligibilityMode = eligibilityModes[_random.Next(0, eligibilityModes.Length)];
+            var price = prices[_random.Next(0, prices.Length)];
             var randomStockOptions = GetRandomList(StockOptions);
             Products.Add(GenerateProduct(1));
             Products.Add(GenerateProduct(2));
