@@ -85,8 +85,8 @@ namespace SELROZO.Anywhere.Service
             var prices = new double[] { 12.25, 5.43, 2.25, 4.86, 2.0, 1.5, 8.50, 9.25, 10.0 };
             var newWebForms = new string[] { "SpiritwearShirt", "Volunteer", "BurgerToppings", "HotDogToppings" };
             var webForms = WebForms.Where(x => !newWebForms.Any(n => x.FormFieldId.Contains(n))).ToList();
-            var promptOption = promptOptions[_random.Next(0, 3)];
-            var price = prices[_random.Next(0, 8)];
+            var promptOption = promptOptions[_random.Next(0, promptOptions.Length)];
+            var price = prices[_random.Next(0, prices.Length)];
             var randomStockOptions = GetRandomList(StockOptions);
 
             return new MobileProduct
