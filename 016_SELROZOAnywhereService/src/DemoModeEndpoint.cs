@@ -412,7 +412,7 @@ namespace SELROZO.Anywhere.Service
 
                 if (!string.IsNullOrEmpty(barcode))
                 {
-                    products = products.Where(x => x.StockOptions?.Any(s => s.Barcode?.ToLower().Trim() == barcode) ?? false);
+                    products = products.Where(x => x.StockOptions?.Any(s => s.Barcode?.ToLower().Trim() == barcode.ToLower().Trim()) ?? false);
                 }
 
                 if (districtWide)
@@ -601,7 +601,8 @@ namespace SELROZO.Anywhere.Service
 
                 decimal.TryParse(isPercentage ? promoCodeId.Split('%').LastOrDefault() : promoCodeId.Split('$').LastOrDefault(), out var price);
 
-                promoAppliedProducts?.ForEach(p =>
+                if (isPromoCodeValid)
+                    promoAppliedProducts?.ForEach(p =>
                                               {
                                                   var appliedPrice = DemoData.Products?.FirstOrDefault(x => x.ProductKey == p.ProductKey)?.StandardPrice.ToString();
                                                   decimal.TryParse(appliedPrice, out var subtractedPrice);
@@ -919,7 +920,7 @@ namespace SELROZO.Anywhere.Service
             }
             var payment = DemoData.Payments.Where(x => x.PaymentId == payments.PaymentId).FirstOrDefault();
 
-            payment.CanBeRefunded = refundFullAmount;
+            payment.CanBeRefunded = !refundFullAmount;
             payment.PaymentRefundReason = refundReason;
             payment.PaymentItems.Where(x => payments.PaymentItems.Where(y => y.IsTransactionItemSelected).Select(z => z.ItemRef).Contains(x.ItemRef) ).ToList().ForEach(x => x.CanBeRefunded = false);
 
@@ -1095,7 +1096,7 @@ namespace SELROZO.Anywhere.Service
         {
             int result = 1;
             string message = string.Empty;
-            if ((shiftUser.AdminUserName.ToLower() == "oneda" && shiftUser.AdminPassword.ToLower() == "test12")
+            if ((shiftUser.AdminUserName?.ToLower() == "oneda" && shiftUser.AdminPassword?.ToLower() == "test12")
                 || (string.IsNullOrEmpty(shiftUser.AdminUserName) && string.IsNullOrEmpty(shiftUser.AdminPassword)))
             {
                 if (DemoData.ShiftUsers.Where(x => x.Value == shiftUser.Value)?.Count() == 0)
@@ -1125,7 +1126,7 @@ namespace SELROZO.Anywhere.Service
             string status = "Success";
             int result = 1;
             string message = string.Empty;
-            if ((shiftUser.AdminUserName.ToLower() == "oneda" && shiftUser.AdminPassword.ToLower() == "test12")
+            if ((shiftUser.AdminUserName?.ToLower() == "oneda" && shiftUser.AdminPassword?.ToLower() == "test12")
                 || (string.IsNullOrEmpty(shiftUser.AdminUserName) && string.IsNullOrEmpty(shiftUser.AdminPassword)))
             {
                 if (DemoData.ShiftUsers.Where(x => x.Value == shiftUser.Value)?.Count() != 0)
