@@ -137,6 +137,7 @@ namespace SELROZO.Anywhere.Service
                 catch (Exception ex)
                 {
                     Logger.Error(() => ex.Message, ex);
+                    result.Exception = ex;
                 }
                 finally
                 {
