@@ -94,7 +94,7 @@ namespace SELROZO.Anywhere.Service
             }
 
 
-            if (errResponse.Message.ToLower().Contains("account locked"))
+            if (errResponse?.Message?.ToLower().Contains("account locked") == true)
             {
                 return new MobileLogin
                 {
@@ -344,8 +344,13 @@ namespace SELROZO.Anywhere.Service
                 }, Session.SessionCancellationToken));
             
             // Detect duplicate barcode errors, and throw an exception containing the supplied barcode.
-            if ( errResponse != null && errResponse.Message.Contains("supplied barcode is already assigned") ) {
+            if ( errResponse?.Message?.Contains("supplied barcode is already assigned") == true ) {
                 throw new DuplicateBarcodeException(barcode);
+            }
+
+            if (updateBarcodeResponse == null)
+            {
+                throw new Exception(errResponse?.Message);
             }
 
             return updateBarcodeResponse.StockOptions;
@@ -637,6 +642,11 @@ namespace SELROZO.Anywhere.Service
             if (!string.IsNullOrEmpty(errResponse?.Message))
             {
                 throw new Exception(errResponse.Message);
+            }
+
+            if (response?.PaymentTypes == null)
+            {
+                return new MobileAcceptedPaymentMethods();
             }
 
             var comparer = StringComparer.InvariantCultureIgnoreCase;
@@ -1013,9 +1023,10 @@ namespace SELROZO.Anywhere.Service
             {
                 var request = (HttpWebRequest)HttpWebRequest.Create(apiSettings.ApiUrl);
                 request.Method = "HEAD";
-                HttpWebResponse response = request.GetResponse() as HttpWebResponse;
-
-                return response?.StatusCode == HttpStatusCode.OK;
+                using (HttpWebResponse response = request.GetResponse() as HttpWebResponse)
+                {
+                    return response?.StatusCode == HttpStatusCode.OK;
+                }
             }
             catch (Exception ex)
             {
