@@ -48,8 +48,9 @@ namespace SELROZO.Anywhere.Service.Services
                 var client = new JsonServiceClient(ServiceUrl, 300);
                 result = func(client);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("Core service call to {0} failed: {1}", ServiceUrl, ex);
             }
 
             return result;
