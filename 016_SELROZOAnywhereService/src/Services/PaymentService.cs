@@ -27,7 +27,7 @@ namespace SELROZO.Anywhere.Service.Services
                 {
                     payments.Add(Mapper.Map<MobilePayment, Transaction>(mobilePayment));
                 }
-                catch (Exception) { }
+                catch (Exception ex) { System.Diagnostics.Trace.TraceError("Payment {0} could not be mapped: {1}", mobilePayment?.PaymentId, ex); }
             }
             return payments;
         }
