@@ -23,7 +23,7 @@ public class MobileProduct : IEquatable<MobileProduct>
         return !string.IsNullOrEmpty(ProductKey) && ProductKey.Equals(other.ProductKey);
     }
 
-    public override int GetHashCode() => ProductKey.GetHashCode();
+    public override int GetHashCode() => ProductKey?.GetHashCode() ?? 0;
 
     #endregion
     
