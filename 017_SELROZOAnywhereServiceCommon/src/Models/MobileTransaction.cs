@@ -28,7 +28,7 @@ namespace SELROZO.Anywhere.Service.Common.Models
         public decimal Tax { get; set; }
         public decimal Total { get; set; }
         public string TransactionResult { get; set; }
-        public IList<MobileTransactionItem> TransactionItems { get; }
+        public IList<MobileTransactionItem> TransactionItems { get; } = new List<MobileTransactionItem>();
         public string VoidAuthCode { get; set; }
         public string VoidCorrelationId { get; set; }
         public string CreditCardType { get; set; }
