@@ -377,7 +377,7 @@ namespace SELROZO.Anywhere.ViewModels
                         ShiftPopupOnLogin();                        
                     }                    
                 });
-                if (AppSession.UserSettings.IsLoggedin) ShiftExecute(AppSession.UserSettings.IsLoggedin);
+                if (AppSession.UserSettings?.IsLoggedin == true) ShiftExecute(AppSession.UserSettings.IsLoggedin);
             }
 
             InitShiftButtons();
@@ -420,7 +420,7 @@ namespace SELROZO.Anywhere.ViewModels
                 }
             });
 
-            ShiftButtonsExecute(AppSession.UserSettings.ShiftActive);
+            ShiftButtonsExecute(AppSession.UserSettings?.ShiftActive ?? false);
 
             IApplicationSettings appSettings = TinyIoCContainer.Current.Resolve<IApplicationSettings>();
             AppEnvironment = appSettings.Environment.ToString();
