@@ -44,6 +44,7 @@ namespace SELROZO.Anywhere.ViewModels
         private string _firstName;
         private string _lastName;
         private bool _isDeleteShiftUser;
+        private ShiftUser _userToDelete;
         private ObservableCollection<IStep> _drawerContents;
         private int _drawerStep;
         private Command<ShiftUser> _userSelectedCommand;
@@ -97,7 +98,7 @@ namespace SELROZO.Anywhere.ViewModels
             Cash = decimal.Zero;
             SelectedTime = DateTime.Now.TimeOfDay;
             var shiftUsers = _closeDayService.GetShiftUsers();
-            ShiftUsers = new ObservableCollection<ShiftUser>(shiftUsers?.OrderBy(x => x.Value));
+            ShiftUsers = new ObservableCollection<ShiftUser>(shiftUsers?.OrderBy(x => x.Value) ?? Enumerable.Empty<ShiftUser>());
             if (_currentShift != null && !AppSession.UserSettings.ShiftActive)
             {
                 Publish(new ShiftActiveMessage(this, true));
@@ -568,6 +569,8 @@ namespace SELROZO.Anywhere.ViewModels
                         IsLoginAdminCommandTapped = false;
                     }
                 }).Execute();
+            IsAddUserTapped = false;
+            IsLoginAdminCommandTapped = false;
             AdminUsername = Password = string.Empty;
         }
 
@@ -621,6 +624,7 @@ namespace SELROZO.Anywhere.ViewModels
                                                                                 OpenPopup = true;
                                                                                 DrawerContents[1] = new AdminAuthenticationStep();
                                                                                 DrawerStep = 1 ;
+                                                                                _userToDelete = selectedShiftUser;
                                                                                 IsDeleteShiftUser = true;
                                                                             }
 
@@ -648,7 +652,7 @@ namespace SELROZO.Anywhere.ViewModels
                     }
                     if (result != null && result.Result == (int)UpdateSessionResult.Success)
                     {
-                        ShiftUsers.Remove(SelectedUser);
+                        ShiftUsers.Remove(shiftUsert);
                         ShiftUsers = new ObservableCollection<ShiftUser>(ShiftUsers);
                         SelectedUser = null;
                         Name = string.Empty;
@@ -662,6 +666,8 @@ namespace SELROZO.Anywhere.ViewModels
                         await DialogService.AlertAsync(result.Message, "Error", "OK");
                     }
                 }).Execute();
+            IsDeleteTapped = false;
+            IsLoginAdminCommandTapped = false;
             AdminUsername = Password = string.Empty;
         }
 
@@ -680,7 +686,7 @@ namespace SELROZO.Anywhere.ViewModels
                                                                     IsLoginAdminCommandTapped=true;
                                                                     if (IsDeleteShiftUser)
                                                                     {
-                                                                        await DeleteShiftUserCommand(SelectedUser);
+                                                                        await DeleteShiftUserCommand(_userToDelete);
                                                                     }
                                                                     else
                                                                     {
