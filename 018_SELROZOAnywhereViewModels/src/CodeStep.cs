@@ -36,6 +36,7 @@ namespace SELROZO.Anywhere.ViewModels
             Verification.Code = string.Empty;
             RaisePropertyChanged(() => SelectedOption);
             RaisePropertyChanged(() => SubHeader);
+            RaisePropertyChanged(() => SubHeaderMaskedValue);
         }
     }
 }
