@@ -42,7 +42,7 @@ namespace SELROZO.Anywhere.ViewModels
             if (!(SelectedStockOption?.QuantityUnlimited ?? true))
             {
                 var productsInCart = TicketList?.OfType<ProductTicketListItem>().Except(new List<ProductTicketListItem> { ProductTicketListItem }).ToList();
-                var shareStockOptionsProd = productsInCart?.Where(x => x.StockOption.StockOptionID == SelectedStockOption.StockOptionID && x.Description == Product.Name).Sum(q => q.Quantity);
+                var shareStockOptionsProd = productsInCart?.Where(x => x.StockOption?.StockOptionID == SelectedStockOption.StockOptionID && x.Description == Product.Name).Sum(q => q.Quantity);
                 if (shareStockOptionsProd != null)
                 {
                     quantity = shareStockOptionsProd.Value + SelectedQuantity;
