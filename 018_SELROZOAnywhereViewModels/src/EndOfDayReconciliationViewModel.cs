@@ -251,13 +251,13 @@ namespace SELROZO.Anywhere.ViewModels
                                                           {
                                                               var deviceName = Persister.GetDeviceUniqueIdentifier();
                                                               var eodSetupStep = (EndOfDaySetupStep)Steps[0];
-                                                              // By default the sales window starts at today's UTC
+                                                              // By default the sales window starts at today's local
                                                               // date, formatted as yyyy-MM-dd. When closing out
                                                               // the whole day, this is replaced by the round-trip
                                                               // ("o") timestamp of the last closed-out "non shift
                                                               // user" shift, which CloseDayCommand creates at each
                                                               // full-day close.
-                                                              var startDate = DateTime.UtcNow.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                                                              var startDate = DateTime.Now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
 
                                                               //Closing out the entire day, use the last non-shift user
                                                               if (eodSetupStep.CloseoutAllShifts)
@@ -462,10 +462,9 @@ namespace SELROZO.Anywhere.ViewModels
 
                                                     }
 
-                                                    // Whenever the landing step is setup, including when
-                                                    // the exit prompt is declined, setup's starting cash
+                                                    // When stepping back onto setup, setup's starting cash
                                                     // is overwritten from step 2.
-                                                    if (Steps[Step] is EndOfDaySetupStep step1Item)
+                                                    if (step > 0 && Steps[Step] is EndOfDaySetupStep step1Item)
                                                     {
                                                         step1Item.StartingCash = ((EndOfDayBlindCountSummaryStep)Steps[1])?.StartingCash ?? 0.0M;
                                                     }
@@ -481,8 +480,8 @@ namespace SELROZO.Anywhere.ViewModels
         }
 
         /// <summary>
-        /// Builds the closed shift record from all four steps and sends it. Loading is cleared and
-        /// the page is left only inside the success callback.
+        /// Builds the closed shift record from all four steps and sends it. The page is left only
+        /// inside the success callback; loading is cleared once the call finishes.
         /// </summary>
         public IAsyncCommand CloseDayCommand => _closeDayCommand ?? (_closeDayCommand =
            new AsyncCommand(async () =>
@@ -533,12 +532,21 @@ namespace SELROZO.Anywhere.ViewModels
                                var builder = DoWorkAsync<ShiftStartEndResult>().Do(() => _shiftService.StartEndShift(shift))
                                    .ThenAsync(async (result) =>
                                    {
-                                        selectedShift = shift;
+                                        if (result != null)
+                                        {
+                                            selectedShift = shift;
+                                        }
                                    });
 
                                AsyncHelper.RunSync(() => builder.Execute());
                            }
                        }).Execute();
+
+                   if (selectedShift != shift)
+                   {
+                       CloseOutLoading = false;
+                       return;
+                   }
                }
                else
                {
@@ -601,6 +609,8 @@ namespace SELROZO.Anywhere.ViewModels
                        await NavigateBack();
                    })
                    .Execute();
+
+               CloseOutLoading = false;
 
            }));
 
