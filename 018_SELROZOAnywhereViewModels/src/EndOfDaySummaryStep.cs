@@ -166,6 +166,8 @@ namespace SELROZO.Anywhere.ViewModels
                 CoinValue = a.CoinValue
             }).ToList();
 
+            try
+            {
             await Task.Run(async () =>
             {
                 var userDetails = _authenticationService.GetUserDetails(_session.SessionToken);
@@ -204,8 +206,12 @@ namespace SELROZO.Anywhere.ViewModels
                     );
                 });
             });
-            PrintClicked = false;
-            RaisePropertyChanged("PrintClicked");
+            }
+            finally
+            {
+                PrintClicked = false;
+                RaisePropertyChanged("PrintClicked");
+            }
         }
         public System.Windows.Input.ICommand PreviewCommand
         {
