@@ -156,9 +156,9 @@ namespace SELROZO.Anywhere.ViewModels.Helpers
                             return _onError(exception);
 
                         }, _token)
-                        .ContinueWith(r =>
+                        .ContinueWith(async r =>
                         {
-                            T result = r.Result;
+                            T result = r.GetAwaiter().GetResult();
 
                             if (!faulted && !_token.IsCancellationRequested)
                             {
@@ -173,11 +173,13 @@ namespace SELROZO.Anywhere.ViewModels.Helpers
                             }
                             return r;
                         }, scheduler)
+                        .Unwrap()
                         .ContinueWith(f =>
                         {
                             _finallyAction?.Invoke();
                             SetLoading(false, "Loading...");
                             Log.Debug(() => "[" + ViewModel.GetType().Name + " " + callingMember + " Ended.]");
+                            if (f.IsFaulted) f.GetAwaiter().GetResult();
                         }, scheduler);
         }
 
