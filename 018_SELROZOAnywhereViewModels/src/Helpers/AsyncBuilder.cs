@@ -157,7 +157,7 @@ namespace SELROZO.Anywhere.ViewModels.Helpers
                             faulted = true;
                             _onError?.Invoke(exception);
                         }, _token)
-                        .ContinueWith(r =>
+                        .ContinueWith(async r =>
                         {
                             if (!faulted && !_token.IsCancellationRequested)
                             if (_asyncThenFunc == null)
@@ -168,13 +168,15 @@ namespace SELROZO.Anywhere.ViewModels.Helpers
                             {
                                 _asyncThenFunc?.Invoke();
                             }
-                            return r;
+                            await r;
                         }, scheduler)
+                        .Unwrap()
                         .ContinueWith(f =>
                         {
                             _finallyAction?.Invoke();
                             SetLoading(false, "Loading...");
                             Log.Debug(() => "[" + ViewModel.GetType().Name + " " + callingMember + " Ended.]");
+                            if (f.IsFaulted) f.GetAwaiter().GetResult();
                         }, scheduler);
         }
     }
