@@ -86,7 +86,8 @@ namespace SELROZO.Anywhere.ViewModels
 
         ~IPCMainViewModel()
         {
-            _hub.Unsubscribe<CheckoutPopupMessage>(_checkoutToken);
+            if (_hub != null && _checkoutToken != null)
+                _hub.Unsubscribe<CheckoutPopupMessage>(_checkoutToken);
         }
     }
 }
