@@ -218,6 +218,7 @@ namespace SELROZO.Anywhere.ViewModels
                                if (SelectedStudents?.Count > 5)
                                {
                                    student.Selected = false;
+                                   SelectedStudents.Remove(student);
                                    DialogService.Alert(
                                        "Maximum limit reached. Please select up to 5 students.",
                                        title: "Warning",
