@@ -172,7 +172,10 @@ namespace SELROZO.Anywhere.ViewModels
                     {
                         AppSession.MFAEnabled = IsMFAEnabled;
                         login = AuthenticationService.Login(Username, Password);
-                        Persister.SetBooleanValue("IsLoggedin", true);
+                        if (login != null)
+                        {
+                            Persister.SetBooleanValue("IsLoggedin", true);
+                        }
                         return HandleSessionAndSettings(login, login?.UserKey);
 
                     }).ContinueWith(async (t) =>
@@ -208,7 +211,7 @@ namespace SELROZO.Anywhere.ViewModels
                             EnableFlyout();
                             PublishPOSLocation(false);
                         }
-                    });
+                    }).Unwrap();
                 }));
             }
         }
@@ -278,7 +281,10 @@ namespace SELROZO.Anywhere.ViewModels
             await Task.Run(() =>
             {
                 login = AuthenticationService.LoginRememberMe(token, username, mfaSessionKey);
-                Persister.SetBooleanValue("IsLoggedin", true);
+                if (login != null)
+                {
+                    Persister.SetBooleanValue("IsLoggedin", true);
+                }
                 return HandleSessionAndSettings(login, login.UserKey);
             }).ContinueWith(async (t) =>
             {
@@ -312,7 +318,7 @@ namespace SELROZO.Anywhere.ViewModels
                     ShiftPopupOnLogin(true);
                     PublishPOSLocation(false);
                 }
-            });
+            }).Unwrap();
         }
 
         private void RedirectToParentApp()
