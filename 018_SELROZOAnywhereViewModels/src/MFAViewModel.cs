@@ -144,7 +144,7 @@ namespace SELROZO.Anywhere.ViewModels
                     }
                     var platformInfo = TinyIoCContainer.Current.Resolve<IPlatformInfo>();
                     var deviceDescription = $"{platformInfo.GetDeviceManufacturer()} {platformInfo.GetDeviceModel()} {platformInfo.GetOperatingSystem()} {platformInfo.GetOperatingSystemVersion()}";
-                    MfaResponse response = new MfaResponse();
+                    MfaResponse response = null;
                     await this.DoWorkAsync<MfaResponse>().Do(() =>
                         _mfaService.SendMfaCode(MFAUserName, MFAPassword, s.VerificationType.ToString(), deviceDescription))
                         .Then((result) =>
@@ -152,6 +152,8 @@ namespace SELROZO.Anywhere.ViewModels
                             _selectedOption = s;
                             response = result;
                         }).Execute();
+
+                    if (response == null) return;
 
                     if (!(Steps[1] is CodeStep c)) return;
 
@@ -181,7 +183,8 @@ namespace SELROZO.Anywhere.ViewModels
                             };
                         }
                         // Set the IsLoggedIn key to true.
-                        Persister.SetBooleanValue("IsLoggedin", true);
+                        if (mfaResponse?.Result == LoginStatus.Success)
+                            Persister.SetBooleanValue("IsLoggedin", true);
                         return HandleSessionAndSettings(mfalogin, this._loginparameters.Item2?.UserKey);
                     }).ContinueWith(async t =>
                     {
@@ -211,7 +214,7 @@ namespace SELROZO.Anywhere.ViewModels
                             PublishPOSLocation(false);
 
                         }
-                    });
+                    }).Unwrap();
             })
             };
 
