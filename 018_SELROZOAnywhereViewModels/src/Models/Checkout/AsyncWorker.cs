@@ -51,21 +51,18 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
             {
                 try
                 {
-                    await Task.Run(@do).ContinueWith(t =>
-                    {
-                        if (t.IsFaulted)
-                        {
-                            onError?.Invoke(t.Exception?.InnerException ?? t.Exception);
-                            @finally?.Invoke();
-                        }
-                        else
-                        {
-                            then?.Invoke(t.Result);
-                            @finally?.Invoke();
-                        }
-                    }, token);
+                    var result = await Task.Run(@do, token);
+                    token.ThrowIfCancellationRequested();
+                    then?.Invoke(result);
                 }
-                catch (Exception ) { }
+                catch (Exception exception)
+                {
+                    onError?.Invoke(exception);
+                }
+                finally
+                {
+                    @finally?.Invoke();
+                }
             }
         }
 
@@ -104,21 +101,18 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
             {
                 try
                 {
-                    await Task.Run(@do).ContinueWith(async t =>
-                    {
-                        if (t.IsFaulted)
-                        {
-                            onError?.Invoke(t.Exception?.InnerException ?? t.Exception);
-                            @finally?.Invoke();
-                        }
-                        else
-                        {
-                            await (then?.Invoke(t.Result) ?? Task.FromResult(default(T)));
-                            @finally?.Invoke();
-                        }
-                    }, token);
+                    var result = await Task.Run(@do, token);
+                    token.ThrowIfCancellationRequested();
+                    await (then?.Invoke(result) ?? Task.FromResult(default(T)));
                 }
-                catch (Exception ) { }
+                catch (Exception exception)
+                {
+                    onError?.Invoke(exception);
+                }
+                finally
+                {
+                    @finally?.Invoke();
+                }
             }
         }
 
