@@ -18,6 +18,10 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                 {
                     Amount = amount;
                 }
+                else
+                {
+                    Amount = decimal.Zero;
+                }
             }
         }
 
@@ -43,7 +47,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
             }
         }
 
-        public bool IsValid => Amount >= decimal.Zero && !string.IsNullOrEmpty(CheckNumber);
+        public bool IsValid => Amount > decimal.Zero && !string.IsNullOrEmpty(CheckNumber);
 
         public string Image => "checkout_check";
 
