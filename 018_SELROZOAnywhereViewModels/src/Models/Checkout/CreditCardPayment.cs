@@ -149,7 +149,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                 }
 
                 return (
-                    int.TryParse(data[0] ?? "", out var intMonth) 
+                    int.TryParse(data[0] ?? "", out var intMonth) && intMonth >= 1 && intMonth <= 12
                     && int.TryParse(data[1] ?? "", out var yearCheck) 
                     && int.TryParse(todaysDate.ToString("yy"), out var yearNumber) 
                     && (yearCheck > yearNumber || (yearCheck == yearNumber && intMonth >= todaysDate.Month)), 
@@ -185,7 +185,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
             }
         }
 
-        public string Mask => Masked ? (MaxLength == 16 ? "CCCC CCCC CCCC CCCC" : "9999 9999 9999 9999") : (MaxLength == 16 ? "9999 999999 99999" : "CCCC CCCCCC CCCCC");
+        public string Mask => Masked ? (MaxLength == 19 ? "CCCC CCCC CCCC CCCC" : "9999 9999 9999 9999") : (MaxLength == 19 ? "9999 999999 99999" : "CCCC CCCCCC CCCCC");
 
         public string DisplayCreditCard
         {
@@ -291,7 +291,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
         }
 
         public bool IsValid => IsFieldValid(NameField)
-                               && IsFieldValid(CodeField)
+                               && (_appSession?.EnableCreditCardCVV != true || IsFieldValid(CodeField))
                                && CvvIsValid
                                && IsFieldValid(ZipField)
                                && IsFieldValid(CreditCardField)
