@@ -64,7 +64,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
 
             await base.DoWork(state);
 
-            Observable.Interval(TimeSpan.FromSeconds(15)).Subscribe(l =>
+            using var slowProcessingTimer = Observable.Interval(TimeSpan.FromSeconds(15)).Subscribe(l =>
             {
                 ShowSlowProcessing = true;
             });
@@ -172,14 +172,14 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                         var match = new Regex("([\"'])(?:(?=(\\\\?))\\2.)*?\\1").Match(response.Error);
                         var value = !match.Success ? string.Empty : match.Groups[0].Value.Replace("'", "").Replace("=", "");
 
-                        _emvProvider.EmvProcessOnlineResult($"8A023130{value}");
+                        await _emvProvider.EmvProcessOnlineResult($"8A023130{value}");
                     }
 
                     var errorType = response.Error.ToLower().Contains("duplicate") ? PaymentErrorType.Duplicate : PaymentErrorType.Regular;
 
                     if (!isPartial)
                     {
-                        _emvProvider.EmvProcessOnlineResult("8A023135");
+                        await _emvProvider.EmvProcessOnlineResult("8A023135");
                     }
 
                     State.Error = new CheckoutError
@@ -351,7 +351,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                 }
                 else
                 {
-                    var firstOrderItem = response?.Items.FirstOrDefault();
+                    var firstOrderItem = response?.Items?.FirstOrDefault();
 
                     if (firstOrderItem is null)
                     {
