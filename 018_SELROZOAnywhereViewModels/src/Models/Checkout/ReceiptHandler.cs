@@ -175,8 +175,9 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                     {
                         return;
                     }
-                    Items[1].Text = response.Email;
-                    Items[0].Text = response.PhoneNumber;
+                    Items[IsAustralia ? 0 : 1].Text = response.Email;
+                    if (!IsAustralia)
+                        Items[0].Text = response.PhoneNumber;
                 });
             }
 
@@ -241,7 +242,7 @@ namespace SELROZO.Anywhere.ViewModels.Models.Checkout
                     });
 
                     if (string.IsNullOrEmpty(c.Value.CcKey)) return;
-                    _paymentService.UpdateReceiptContactInfo(c.Value.CcKey, Items[1].Text, Regex.Replace(Items[0].Text, "[^\\d+]", ""));
+                    _paymentService.UpdateReceiptContactInfo(c.Value.CcKey, Items[IsAustralia ? 0 : 1].Text, IsAustralia ? string.Empty : Regex.Replace(Items[0].Text ?? string.Empty, "[^\\d+]", ""));
                 });
 
                 MainThread.BeginInvokeOnMainThread(() => r.LayoutState = LayoutState.Success);
