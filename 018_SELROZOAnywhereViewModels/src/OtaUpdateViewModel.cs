@@ -87,7 +87,7 @@ namespace SELROZO.Anywhere.ViewModels
 
         private async Task RunUpdates()
         {
-            CancellationTokenSource cts = new CancellationTokenSource(TimeSpan.FromMinutes(20));
+            using var cts = new CancellationTokenSource(TimeSpan.FromMinutes(20));
             cts.Token.Register(() =>
             {
                 if(Finished)
