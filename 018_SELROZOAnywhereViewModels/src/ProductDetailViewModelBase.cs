@@ -166,7 +166,7 @@ namespace SELROZO.Anywhere.ViewModels
             {
                 if (StudentRequired)
                 {
-                    if (SelectedStudent?.FirstName == null)
+                    if (value?.FirstName == null)
                     {
                         StudentErrorMessage = "Student Required";
                         IsStudentError = true;
@@ -462,6 +462,7 @@ namespace SELROZO.Anywhere.ViewModels
             }
             finally
             {
+                stream?.Dispose();
                 RaisePropertyChanged(nameof(Product));
             }
         }, obj => AppSession.UserSettings.IsAdmin));
@@ -807,9 +808,9 @@ namespace SELROZO.Anywhere.ViewModels
                 {
                     SelectedStockOption.Barcode = barcode;
                     RaisePropertyChanged(nameof(SelectedStockOption));
+                    SaveBarcodeCommand.Execute(null);
                 }
 
-                SaveBarcodeCommand.Execute(null);
                 return;
             }
             if (Product?.PromptStudentName == PromptForStudentType.Optional)
