@@ -178,7 +178,7 @@ namespace SELROZO.Anywhere.ViewModels
         public IAsyncCommand SearchSchoolsCommand => _searchSchoolsCommand ??=
             new AsyncCommand(async () =>
             {
-                if (SchoolSearchText.Length > 2)
+                if (SchoolSearchText?.Length > 2)
                 {
                     ShowSchoolResults = true;
                     LoadingSchools = true;
@@ -477,7 +477,7 @@ namespace SELROZO.Anywhere.ViewModels
                     if (!_displayFeaturedItems && products != null)
                         products.Where(w => w.FeaturedItem).ForEach(s => s.FeaturedItem = false);
 
-                    Products = new ObservableCollection<ProductSummary>(products);
+                    Products = new ObservableCollection<ProductSummary>(products ?? new List<ProductSummary>());
 
                     ReorderCommandContext.Clear();
                 })
@@ -934,7 +934,7 @@ namespace SELROZO.Anywhere.ViewModels
                     .SetLoadingMessage("Loading Products...")
                     .Then(catalog =>
                     {
-                        Products = new ObservableCollection<ProductSummary>(catalog?.Products?.OrderBy(x => x.SortOrder));
+                        Products = new ObservableCollection<ProductSummary>((catalog?.Products ?? new List<ProductSummary>()).OrderBy(x => x.SortOrder));
                         ProductsCount = catalog?.Metadata?.Total ?? 0;
 
                         var sortDescriptors = new List<PropertySortDescriptor>
@@ -1050,6 +1050,12 @@ namespace SELROZO.Anywhere.ViewModels
 
                 var destinationIndex = Products.ToList().FindIndex(x => x.ProductKey == destinationItem.ProductKey);
 
+                if (destinationIndex == -1)
+                {
+                    Products.Insert(sourceIndex, source);
+                    continue;
+                }
+
                 if (c.Placement == ItemReorderPlacement.After)
                     destinationIndex++;
 
@@ -1081,10 +1087,10 @@ namespace SELROZO.Anywhere.ViewModels
             GradeFilters = new FilterItemsObservableCollection(filters.OrderBy(g => g.FilterName));
         }
 
-        protected override Task Refresh()
+        protected override async Task Refresh()
         {
-            ExecuteGroupsStores(true, true);
-            return RefreshProducts(false, true);
+            await ExecuteGroupsStores(true, true);
+            await RefreshProducts(false, true);
         }
 
         public void RegisterEvents()
