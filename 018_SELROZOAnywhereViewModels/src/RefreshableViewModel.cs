@@ -15,8 +15,14 @@ namespace SELROZO.Anywhere.ViewModels
                 return _refreshCommand ?? (_refreshCommand = new AsyncCommand(async () =>
                 {
                     IsRefreshing = true;
-                    await Refresh();
-                    IsRefreshing = false;
+                    try
+                    {
+                        await Refresh();
+                    }
+                    finally
+                    {
+                        IsRefreshing = false;
+                    }
                 }));
             }
         }
