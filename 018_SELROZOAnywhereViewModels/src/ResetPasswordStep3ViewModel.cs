@@ -39,7 +39,6 @@ namespace SELROZO.Anywhere.ViewModels
             get { return _username; }
             set
             {
-                value = Uri.UnescapeDataString(value);
                 SetProperty(ref _username, value);
             }
         }
