@@ -153,10 +153,12 @@ namespace SELROZO.Anywhere.ViewModels
                 switch (status)
                 {
                     case PasswordResetStatus.Success:
-                        await DialogService.AlertAsync("Password reset has been successful", "").ContinueWith(async (arg) => await Shell.Current.GoToAsync("Login"));
+                        await DialogService.AlertAsync("Password reset has been successful", "");
+                        await Shell.Current.GoToAsync("Login");
                         break;
                     case PasswordResetStatus.Locked:
-                        await DialogService.AlertAsync("Sorry, for security reasons your user profile is temporarily locked out due to multiple failed attempts. Please wait at least 10 minutes before trying again.", "Error").ContinueWith(async (arg) => await Shell.Current.GoToAsync("Login"));
+                        await DialogService.AlertAsync("Sorry, for security reasons your user profile is temporarily locked out due to multiple failed attempts. Please wait at least 10 minutes before trying again.", "Error");
+                        await Shell.Current.GoToAsync("Login");
                         break;
                     default:
                         await DialogService.AlertAsync("There was a problem resetting your password. Please try again.", "Error");
