@@ -575,8 +575,11 @@ namespace SELROZO.Anywhere.ViewModels
                     TinyIoCContainer.Current.TryResolve<IReaderProvider>(out var cardReader);
                     Devices.ForEach(d => { d.IsConnected = false; });
                     var index = Devices.IndexOf(device);
-                    Devices[index].IsConnected = true;
-                    Devices[index].Device = cardReader?.CurrentDevice ?? device?.Device;
+                    if (index >= 0)
+                    {
+                        Devices[index].IsConnected = true;
+                        Devices[index].Device = cardReader?.CurrentDevice ?? device?.Device;
+                    }
 
                     // The Bluetooth reader option is found by display name and switched to
                     // Bluetooth with this device's name, so saving picks it up.
@@ -828,15 +831,14 @@ namespace SELROZO.Anywhere.ViewModels
                     await PublishAsync(new TicketListUpdateMessage(this));
                     var currentItem = Shell.Current.CurrentItem;
                     // When the current shell item has several tabs, the app first moves to the
-                    // home route and pops each tab's stack to its root. These pops are not
-                    // awaited.
+                    // home route and pops each tab's stack to its root.
                     if (currentItem != null && currentItem.Items.Count > 1)
                     {
                         await Shell.Current.GoToAsync((ShellNavigationState) AppSession.UserSettings.PreferredHomeItem.Route);
 
                         foreach (var item in currentItem.Items)
                         {
-                            item.NavigationProxy.PopToRootAsync();
+                            await item.NavigationProxy.PopToRootAsync();
                         }
                     }
 
@@ -1042,6 +1044,8 @@ namespace SELROZO.Anywhere.ViewModels
                 // This runs on the main thread because it changes bound collections. The device
                 // name is written into whichever card reader option is currently selected.
                 Devices.ForEach(cr => { cr.IsSelected = false; });
+                if (cardReaderDevice == null)
+                    return;
                 cardReaderDevice.IsSelected = true;
                 var cr = CardReaderOptions.FirstOrDefault(x => x.IsSelected);
                 if (cr != null)
