@@ -129,7 +129,10 @@ namespace SELROZO.Anywhere.ViewModels
                 var value = OtherAmount;
                 var fund = FundAmount;
 
-                if (value.Equals(0) || fund == 0)
+                if (fund == 0)
+                    return false;
+
+                if (value.Equals(0))
                     return true;
 
                 if (AppSession?.CurrentDistrict?.MealPaymentModel?.MaxAmount == 0)
