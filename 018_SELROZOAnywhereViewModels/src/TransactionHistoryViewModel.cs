@@ -217,7 +217,7 @@ namespace SELROZO.Anywhere.ViewModels
             if (paymentMethod == "creditcard")
             {
                 List<string> cardTypes = new List<string> { "visa", "mastercard", "discover", "amex" };
-                return Transactions.Where(c => cardTypes.Contains(c.PaymentMethod)).Sum(c => IsAustralia ? c.SubTotal : c.Total);
+                return Transactions.Where(c => cardTypes.Contains(c.PaymentMethod, StringComparer.InvariantCultureIgnoreCase)).Sum(c => IsAustralia ? c.SubTotal : c.Total);
             }
 
             return Transactions
@@ -634,8 +634,8 @@ namespace SELROZO.Anywhere.ViewModels
 
                     if (_receiptPrinter == null)
                         return;
-                    var openDrawer = SelectedTransaction.PaymentMethod.ToLower().Equals(PaymentMethod.Cash.ToString().ToLower())
-                                        || SelectedTransaction.PaymentMethod.ToLower().Equals(PaymentMethod.Check.ToString().ToLower())
+                    var openDrawer = (SelectedTransaction.PaymentMethod.ToLower().Equals(PaymentMethod.Cash.ToString().ToLower())
+                                        || SelectedTransaction.PaymentMethod.ToLower().Equals(PaymentMethod.Check.ToString().ToLower()))
                                         && await _receiptPrinter.PrinterAvailable();
                     if (openDrawer)
                         await _receiptPrinter.OpenCashDrawer();
