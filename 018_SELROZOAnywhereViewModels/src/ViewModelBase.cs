@@ -802,7 +802,7 @@ namespace SELROZO.Anywhere.ViewModels
             {
                 foreach (var item in currentItem.Items)
                 {
-                    item.NavigationProxy.PopToRootAsync();
+                    await item.NavigationProxy.PopToRootAsync();
                 }
             }
 
@@ -1344,7 +1344,7 @@ namespace SELROZO.Anywhere.ViewModels
                     {
                         await HandleLoginResponse(t, response, true);
                         IsLoading = false;
-                    });
+                    }).Unwrap();
             }
             finally
             {
@@ -1465,7 +1465,7 @@ namespace SELROZO.Anywhere.ViewModels
                     var result = BasketService.PromoCodeValidation(TicketList, promoCode);
                     return result;
                 })
-                .Then(async result =>
+                .ThenAsync(async result =>
                 {
                     //Set Label for Invalid Promo Code
                     if (result?.Errors?.Any() == true)
@@ -1497,35 +1497,34 @@ namespace SELROZO.Anywhere.ViewModels
                                 {
                                     bool IsSameWebFormValue(ProductTicketListItem x) => x.WebFormValues.SequenceEqual(item.WebFormValues, new WebFormValuesComparer());
                                     bool IsSameSudent(ProductTicketListItem x) => !(string.IsNullOrEmpty(item.StudentKey)) ? x.Student?.StudentKey == item.StudentKey : true;
-                                    products.Where(x => x.Product.ProductKey == item.ProductRef &&
+                                    foreach (var product in products.Where(x => x.Product.ProductKey == item.ProductRef &&
                                         x.StockOption?.StockOptionID == item.StockOptionID &&
                                         IsSameWebFormValue(x) &&
-                                        IsSameSudent(x))?
-                                        .ToList()?.ForEach(async x =>
-                                        {
-                                            x.UnitPrice = item.UnitPrice;
-                                            x.PriceBeforePromoCode = item.UnitPriceBeforePromoCode;
-                                            await UpdateTicketListItem(x);
-                                        });
+                                        IsSameSudent(x)).ToList())
+                                    {
+                                        product.UnitPrice = item.UnitPrice;
+                                        product.PriceBeforePromoCode = item.UnitPriceBeforePromoCode;
+                                        await UpdateTicketListItem(product);
+                                    }
                                 }
                             }
                             if (meals!=null)
                             {
-                                meals.ForEach(async x =>
+                                foreach (var x in meals)
                                 {
                                     x.PriceBeforePromoCode = x.Price;
                                     x.UnitPrice = x.Price;
                                     await UpdateTicketListItem(x);
-                                });
+                                }
                             }
                             if (invoices!=null)
                             {
-                                invoices.ForEach(async x =>
+                                foreach (var x in invoices)
                                 {
                                     x.PriceBeforePromoCode = x.Price;
                                     x.UnitPrice = x.Price;
                                     await UpdateTicketListItem(x);
-                                });
+                                }
                             }                       
                         }
                     }
