@@ -50,12 +50,12 @@ namespace SELROZO.Anywhere.Views.Behaviors
                 switch (sender)
                 {
                     case Entry entry:
-                        // An invalid value loses only its last character, the one just typed; for
+                        // An invalid value loses only its invalid characters, wherever they were typed; for
                         // example "ab#" becomes "ab".
-                        entry.Text = isValid ? args.NewTextValue : args.NewTextValue.Remove(args.NewTextValue.Length - 1);
+                        entry.Text = isValid ? args.NewTextValue : Regex.Replace(args.NewTextValue, "[^0-9A-Za-z_-]", "");
                         break;
                     case RadEntry radEntry:
-                        radEntry.Text = isValid ? args.NewTextValue : args.NewTextValue.Remove(args.NewTextValue.Length - 1);
+                        radEntry.Text = isValid ? args.NewTextValue : Regex.Replace(args.NewTextValue, "[^0-9A-Za-z_-]", "");
                         break;
                 }
             }
