@@ -40,7 +40,7 @@ namespace SELROZO.Anywhere.Views.Behaviors
                 int.TryParse(e.NewTextValue, out int value);
 
                 // Example: "1" then "3" reverts to "1", while "1" then "2" gives "12/".
-                if (value > 12)
+                if (value > 12 || value < 1)
                 {
                     (sender as Entry).Text = e.OldTextValue;
                     return;
