@@ -52,10 +52,10 @@ namespace SELROZO.Anywhere.Views.Behaviors
                 //User typed something
                 case 1 when newTextValue.Length == 2:
                 {
-                    int.TryParse(newTextValue, out int value);
+                    bool parsed = int.TryParse(newTextValue, out int value);
 
                     // Example: "1" then "5" gives "15", so the text reverts to "1".
-                    if (value > 12)
+                    if (!parsed || value > 12 || value < 1)
                     {
                         ((RadEntry)sender).Text = oldTextValue;
                         return;
