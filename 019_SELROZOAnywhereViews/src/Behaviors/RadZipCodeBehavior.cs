@@ -38,14 +38,14 @@ namespace SELROZO.Anywhere.Views.Behaviors
             {
                 if (e.NewTextValue.Length > 3)
                 {
-                    if (e.OldTextValue.Length < e.NewTextValue.Length && !existingEntry.Text.Contains(" "))
+                    if ((e.OldTextValue?.Length ?? 0) < e.NewTextValue.Length && !existingEntry.Text.Contains(" "))
                     {
                         // On re-entry the text already contains the space, so it is never inserted
                         // twice.
                         existingEntry.Text = e.NewTextValue.Insert(3, " ");
                     }
 
-                    if (e.OldTextValue.Length > e.NewTextValue.Length && e.NewTextValue.Length < 5)
+                    if ((e.OldTextValue?.Length ?? 0) > e.NewTextValue.Length && e.NewTextValue.Length < 5)
                     {
                         // "K1A 0" backspaced to "K1A " has length 4, so the space is removed and
                         // "K1A" is left.
