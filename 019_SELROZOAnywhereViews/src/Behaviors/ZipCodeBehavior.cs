@@ -36,12 +36,12 @@ namespace SELROZO.Anywhere.Views.Behaviors
                 // "K1A".
                 if (e.NewTextValue.Length > 3)
                 {
-                    if (e.OldTextValue.Length < e.NewTextValue.Length && !existingEntry.Text.Contains(" "))
+                    if ((e.OldTextValue?.Length ?? 0) < e.NewTextValue.Length && !existingEntry.Text.Contains(" "))
                     {
                         existingEntry.Text = e.NewTextValue.Insert(3, " ");
                     }
 
-                    if (e.OldTextValue.Length > e.NewTextValue.Length && e.NewTextValue.Length < 5)
+                    if ((e.OldTextValue?.Length ?? 0) > e.NewTextValue.Length && e.NewTextValue.Length < 5)
                     {
                         existingEntry.Text = e.NewTextValue.Replace(" ", "");
                     }
@@ -52,7 +52,7 @@ namespace SELROZO.Anywhere.Views.Behaviors
                 // Past five characters, spaces are dropped and the rest cut to five. "12 345"
                 // becomes "12345", and "123456" becomes "12345".
                 if (e.NewTextValue.Length > 5)
-                    existingEntry.Text = e.NewTextValue.Replace(" ", "").Substring(0, 5);
+                    existingEntry.Text = e.NewTextValue.Replace(" ", "").Substring(0, System.Math.Min(5, e.NewTextValue.Replace(" ", "").Length));
             }
         }
 
