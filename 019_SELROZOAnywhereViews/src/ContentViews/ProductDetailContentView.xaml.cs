@@ -14,7 +14,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
     public partial class ProductDetailContentView : ContentView
     {
         public static readonly BindableProperty TicketButtonTextProperty =
-          BindableProperty.Create(propertyName: "TicketButtonText", typeof(string), typeof(ProductDetailContentView), defaultValue: "");
+          BindableProperty.Create(propertyName: "TicketButtonText", typeof(string), typeof(ProductDetailContentView), defaultValue: "",
+              propertyChanged: (bindable, oldValue, newValue) => ((ProductDetailContentView)bindable).TicketButton.Text = (string)newValue);
 
         public string TicketButtonText
         {
@@ -23,7 +24,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
         }
 
         public static readonly BindableProperty ShowTicketButtonProperty =
-          BindableProperty.Create(propertyName: "ShowTicketButton", typeof(bool), typeof(ProductDetailContentView), defaultValue: false);
+          BindableProperty.Create(propertyName: "ShowTicketButton", typeof(bool), typeof(ProductDetailContentView), defaultValue: false,
+              propertyChanged: (bindable, oldValue, newValue) => ((ProductDetailContentView)bindable).TicketButtonGrid.IsVisible = (bool)newValue);
 
         public bool ShowTicketButton
         {
