@@ -10,7 +10,7 @@ using SELROZO.Anywhere.Models;
 
 namespace SELROZO.Anywhere.Views.ContentViews {
     [XamlFilePath("ContentViews/ProductsPhoneView.xaml")]
-    public class ProductsPhoneView : ContentView {
+    public partial class ProductsPhoneView : ContentView {
     }
 
 }
