@@ -14,7 +14,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
         "TicketButtonText",
         typeof(string),
         typeof(StudentInvoiceContentView),
-        string.Empty);
+        string.Empty,
+        propertyChanged: OnTicketButtonTextChanged);
 
     public string TicketButtonText
     {
@@ -33,7 +34,8 @@ namespace SELROZO.Anywhere.Views.ContentViews
         "ShowTicketButton",
         typeof(bool),
         typeof(StudentInvoiceContentView),
-        false);
+        false,
+        propertyChanged: OnShowTicketButtonChanged);
 
     public bool ShowTicketButton
     {
@@ -89,10 +91,20 @@ namespace SELROZO.Anywhere.Views.ContentViews
     {
       base.OnParentSet();
 
-      // Both bindable values are read only here, when a parent is set, so changes made after that
-      // don't reach the button or its stack.
+      // Both bindable values are read here when a parent is set; later changes reach the button
+      // and its stack through the property changed callbacks.
       TicketButton.Text = TicketButtonText;
       ButtonStack.IsVisible = ShowTicketButton;
+    }
+
+    private static void OnTicketButtonTextChanged(BindableObject bindable, object oldValue, object newValue)
+    {
+      ((StudentInvoiceContentView)bindable).TicketButton.Text = (string)newValue;
+    }
+
+    private static void OnShowTicketButtonChanged(BindableObject bindable, object oldValue, object newValue)
+    {
+      ((StudentInvoiceContentView)bindable).ButtonStack.IsVisible = (bool)newValue;
     }
 	}
 }
