@@ -17,7 +17,7 @@ namespace SELROZO.Anywhere.Views.Effects
 
 		public static readonly BindableProperty AddDoneButtonProperty =
 			BindableProperty.CreateAttached("AddDoneButton", typeof(bool), typeof(ReturnKeyTypeEffect),
-				defaultValue: true, propertyChanged: OnHasKeyTypeChanged);
+				defaultValue: true);
 
 		/// <summary>
 		/// No change callback: this only stores the key type. Changing it adds or removes no
