@@ -12,6 +12,7 @@ namespace SELROZO.Anywhere.Views
         }
 
         public static readonly BindableProperty CardTitleProperty = BindableProperty.Create("HeaderTitle", typeof(string), typeof(HeaderTemplate), string.Empty, BindingMode.OneWay, null);
+        public static readonly BindableProperty HeaderTitleProperty = CardTitleProperty;
         public string HeaderTitle
         {
             get { return (string)GetValue(CardTitleProperty); }
