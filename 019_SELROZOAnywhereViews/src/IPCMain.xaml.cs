@@ -40,7 +40,7 @@ namespace SELROZO.Anywhere.Views
 
       private void WebView_OnNavigating(object s, WebNavigatingEventArgs e)
       {
-         if (e?.Url?.Contains("msbanywhere://") != true)
+         if (e?.Url?.StartsWith("msbanywhere://", StringComparison.OrdinalIgnoreCase) != true)
          {
             if (this._checkoutHost == null)
                this._checkoutHost = HostOf(e?.Url);
