@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace SELROZO.Anywhere.Views
 {
-    [XamlFilePath("MFA.xaml")]
     public partial class MFA : BaseContentPage<MFAViewModel>
     {
         public MFA()
