@@ -99,6 +99,7 @@ namespace SELROZO.Anywhere.Views {
                 FontFamily = "FontAwesomeSolid",
                 AutomationId = "RightArrowIcon"
             };
+            Grid.SetColumn(arrowLabel, 1);
             optionGrid.Children.Add(arrowLabel);
 
             border.Content = optionGrid;
