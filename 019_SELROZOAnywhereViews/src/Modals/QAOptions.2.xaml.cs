@@ -237,8 +237,8 @@ namespace SELROZO.Anywhere.Views.Modals
             LoadingIndicator = loadingIndicator;
 
             var rootLayout = new AbsoluteLayout();
-            rootLayout.Children.Add(mainLayout);
-            rootLayout.Children.Add(loadingIndicator);
+            rootLayout.Children.Add(mainLayout, new Rectangle(0, 0, 1, 1), AbsoluteLayoutFlags.All);
+            rootLayout.Children.Add(loadingIndicator, new Rectangle(0, 0, 1, 1), AbsoluteLayoutFlags.All);
 
             Content = rootLayout;
         }
