@@ -27,7 +27,7 @@ namespace SELROZO.Anywhere.Views
                     var currentParentLineItem = item.GetUuMaterialKitName();
                     var bookingUuMaterialKits = Model.Kits.Where(k => k.ParentLineItem == currentParentLineItem).ToList();
                     var bookingSubKitIndex    = 0;
-                    for (int i = currentLineItemIndex; i < orderLines.VisibleItems.ToList().Count; i++)
+                    for (int i = currentLineItemIndex; i < orderLines.VisibleItems.ToList().Count && bookingSubKitIndex < bookingUuMaterialKits.Count; i++)
                     {
                         if(orderLines.VisibleItems.ToList()[i].UUMaterial.ToString() == bookingUuMaterialKits[bookingSubKitIndex].UUMaterial)
                         {
