@@ -23,7 +23,7 @@ namespace SELROZO.Anywhere.Views
         protected override void OnSizeAllocated(double width, double height)
         {
             base.OnSizeAllocated(width, height);
-            if (Device.Idiom == TargetIdiom.Tablet) return;
+            if (Device.Idiom != TargetIdiom.Tablet) return;
 
             if (width > height)
             {
@@ -37,7 +37,7 @@ namespace SELROZO.Anywhere.Views
 
         private void CustomOnOrientationChanged(object sender, DeviceOrientationEventArgs e)
         {
-            if (Device.Idiom == TargetIdiom.Tablet) return;
+            if (Device.Idiom != TargetIdiom.Tablet) return;
 
             if (e.Orientation == DeviceOrientation.Horizontal)
             {
