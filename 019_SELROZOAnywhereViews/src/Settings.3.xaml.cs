@@ -36,6 +36,12 @@ namespace SELROZO.Anywhere.Views
 
         protected override void OnPropertyChanged(string propertyName = null)
         {
+            if (BindingContext == null)
+            {
+                base.OnPropertyChanged(propertyName);
+                return;
+            }
+
             BindingContext.BypassStudentClasses = _bypassClassesOption.IsOptionSelected;
             BindingContext.CaptureGuardian = _captureGuardianOption.IsOptionSelected;
             BindingContext.EnableStudentReceipt = _enableStudentReceiptOption.IsOptionSelected;
