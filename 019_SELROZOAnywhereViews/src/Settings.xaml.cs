@@ -19,6 +19,7 @@ namespace SELROZO.Anywhere.Views
 	public partial class Settings: BaseContentPage<SettingsViewModel>
 	{
 		private readonly ITinyMessengerHub _messenger;
+		private TinyMessageSubscriptionToken _locationPopupToken;
 		private readonly IAppSession _appSession;
 		public Settings ()
 		{
@@ -34,10 +35,27 @@ namespace SELROZO.Anywhere.Views
                 }
             };
 			TinyIoC.TinyIoCContainer.Current.TryResolve(out _messenger);
-			_messenger?.Subscribe<LocationPopupMessage>(ShowLocationPopup);
+			_locationPopupToken = _messenger?.Subscribe<LocationPopupMessage>(ShowLocationPopup);
 			_appSession = TinyIoC.TinyIoCContainer.Current.Resolve<IAppSession>();
 			AnimatePopup.IsVisible = _appSession.UserSettings.RecordLocationEnabled && _appSession.UserSettings.POSLocation == null;
         }
+
+		protected override void OnAppearing()
+		{
+			base.OnAppearing();
+			if (_locationPopupToken == null)
+				_locationPopupToken = _messenger?.Subscribe<LocationPopupMessage>(ShowLocationPopup);
+		}
+
+		protected override void OnDisappearing()
+		{
+			base.OnDisappearing();
+			if (_locationPopupToken != null)
+			{
+				_messenger?.Unsubscribe<LocationPopupMessage>(_locationPopupToken);
+				_locationPopupToken = null;
+			}
+		}
 
 		public void RadCheckBox_OnIsCheckedChanged(object sender, IsCheckedChangedEventArgs e)
 		{
