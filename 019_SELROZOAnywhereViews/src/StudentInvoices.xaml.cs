@@ -27,11 +27,13 @@ namespace SELROZO.Anywhere.Views
 
             RemainingAmountCheckBox.PropertyChanged += async (sender, e) =>
             {
+                if (e.PropertyName != "IsChecked") return;
                 ChangeEntryFocus(sender, e);
             };
 
             PartialAmountCheckBox.PropertyChanged += async (sender, e) =>
             {
+                if (e.PropertyName != "IsChecked") return;
                 ChangeEntryFocus(sender, e);
             };
 
