@@ -24,10 +24,11 @@ namespace SELROZO.Anywhere.Views.StyleControls
             if (string.IsNullOrEmpty(val))
             {
                 d.TheIcon1.IsVisible = false;
-                d.TheGrid.ColumnDefinitions = new ColumnDefinitionCollection
+                d.WatermarkGrid.ColumnDefinitions = new ColumnDefinitionCollection
                 {
                     new ColumnDefinition { Width = GridLength.Star }
                 };
+                d.TheWatermark.SetValue(Grid.ColumnProperty, 0);
                 return;
             }
             d.TheIcon1.Text = val;
