@@ -70,6 +70,11 @@ namespace SELROZO.Anywhere.Views.StyleControls
 				TextTransform.Default);
 
 		/// <summary>
+		/// The Icon changed handler, shared with the Icon position property
+		/// </summary>
+		private static BindableProperty.BindingPropertyChangedDelegate IconChanged;
+
+		/// <summary>
 		/// The Icon property
 		/// </summary>
 		public static readonly BindableProperty IconProperty = BindableProperty.Create(
@@ -79,7 +84,7 @@ namespace SELROZO.Anywhere.Views.StyleControls
 				string.Empty,
 				BindingMode.OneWay,
 				null,
-				(b, o, n) =>
+				IconChanged = (b, o, n) =>
 				{
 					if (!(b is Entry entry))
 					{
@@ -179,7 +184,8 @@ namespace SELROZO.Anywhere.Views.StyleControls
 						return;
 					}
 
-					entry.OnPropertyChanged(nameof(Icon));
+					var icon = entry.GetValue(IconProperty);
+					IconChanged?.Invoke(entry, icon, icon);
 				});
 
 		/// <summary>
