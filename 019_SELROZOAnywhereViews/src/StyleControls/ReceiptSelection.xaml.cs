@@ -60,7 +60,7 @@ namespace SELROZO.Anywhere.Views.StyleControls
                 var control = b as ReceiptSelection;
                 if (control == null || !bool.TryParse(n?.ToString(), out var val)) return;
                 RemoveGesture(control);
-                if (val && control.IsEnabled)
+                if (val && control.IsReceiptEnabled)
                     AddGesture(control);
             });
 
@@ -119,6 +119,8 @@ namespace SELROZO.Anywhere.Views.StyleControls
                if (!(control is {} && n is EntryMask value))
                    return;
                control.TheEntry?.Behaviors?.Clear();
+               control.TheEntry.Keyboard = Keyboard.Default;
+               control.TheEntry.MaxLength = control._defaultMaxLength;
                switch (value)
                {
                    case EntryMask.None:
@@ -234,9 +236,12 @@ namespace SELROZO.Anywhere.Views.StyleControls
             set => SetValue(EntryMaskProperty, value);
         }
 
+        private readonly int _defaultMaxLength;
+
         public ReceiptSelection()
         {
             InitializeComponent();
+            _defaultMaxLength = TheEntry.MaxLength;
 
             TheEntry.Focused += Entry_Focus;
             TheEntry.Unfocused += Entry_Focus;
