@@ -25,6 +25,7 @@ namespace SELROZO.Anywhere.Views
 
         protected override void OnAppearing()
         {
+            SyncButton.PropertyChanged -= SyncButton_PropertyChanged;
             SyncButton.PropertyChanged += SyncButton_PropertyChanged;
             base.OnAppearing();
         }
