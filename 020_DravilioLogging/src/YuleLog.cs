@@ -69,7 +69,6 @@ namespace Dravilio.Logging
             string msg = messageFunc();
 
             WriteMessage(YuleLogLevel.Debug, Message(YuleLogLevel.Debug, msg, callingMember), props);
-            Interlocked.Increment(ref _sequence);
         }
 
         public void Info(Func<string> messageFunc, Dictionary<string, string> props = null, [CallerMemberName]string callingMember = "")
@@ -82,7 +81,6 @@ namespace Dravilio.Logging
             string msg = messageFunc();
 
             WriteMessage(YuleLogLevel.Info, Message(YuleLogLevel.Info, msg, callingMember), props);
-            Interlocked.Increment(ref _sequence);
         }
 
         public void Warn(Func<string> messageFunc, Dictionary<string, string> props = null, [CallerMemberName]string callingMember = "")
@@ -95,7 +93,6 @@ namespace Dravilio.Logging
             string msg = messageFunc();
 
             WriteMessage(YuleLogLevel.Warn, Message(YuleLogLevel.Warn, msg, callingMember), props);
-            Interlocked.Increment(ref _sequence);
         }
 
         public void Error(Func<string> messageFunc, Exception ex, Dictionary<string, string> props = null, [CallerMemberName]string callingMember = "")
@@ -120,7 +117,6 @@ namespace Dravilio.Logging
             string msg = messageFunc();
 
             WriteMessage(YuleLogLevel.Fatal, Message(YuleLogLevel.Fatal, msg, callingMember), props);
-            Interlocked.Increment(ref _sequence);
         }
 
         public void Trace(Dictionary<string, string> props = null, [CallerMemberName]string callingMember = "")
@@ -131,7 +127,6 @@ namespace Dravilio.Logging
             }
 
             WriteMessage(YuleLogLevel.Trace, Message(YuleLogLevel.Trace, callingMember), props);
-            Interlocked.Increment(ref _sequence);
         }
 
         public void Trace(Func<string> messageFunc, Dictionary<string, string> props = null, [CallerMemberName]string callingMember = "")
@@ -144,7 +139,6 @@ namespace Dravilio.Logging
             string msg = messageFunc();
 
             WriteMessage(YuleLogLevel.Trace, Message(YuleLogLevel.Trace, msg, callingMember), props);
-            Interlocked.Increment(ref _sequence);
         }
 
         public void Instrument(Action<IYuleLog> action, Dictionary<string, string> props = null, [CallerMemberName]string callingMember = "")
@@ -157,7 +151,6 @@ namespace Dravilio.Logging
 
      
             WriteMessage(YuleLogLevel.Instrument, Message(YuleLogLevel.Instrument, "Started", callingMember), props);
-            Interlocked.Increment(ref _sequence);
 
             var sw = new Stopwatch();
             sw.Start();
@@ -167,7 +160,6 @@ namespace Dravilio.Logging
             sw.Stop();
 
             WriteMessage(YuleLogLevel.Instrument, Message(YuleLogLevel.Instrument, "Ended", callingMember, sw.Elapsed), null);
-            Interlocked.Increment(ref _sequence);
         }
 
         public T Instrument<T>(Func<IYuleLog, T> action, Dictionary<string, string> props = null, [CallerMemberName]string callingMember = "")
@@ -179,7 +171,6 @@ namespace Dravilio.Logging
 
            
             WriteMessage(YuleLogLevel.Instrument, Message(YuleLogLevel.Instrument, "Started", callingMember), props);
-            Interlocked.Increment(ref _sequence);
 
             var sw = new Stopwatch();
             sw.Start();
@@ -189,7 +180,6 @@ namespace Dravilio.Logging
             sw.Stop();
 
             WriteMessage(YuleLogLevel.Instrument, Message(YuleLogLevel.Instrument, "Ended", callingMember, sw.Elapsed), null);
-            Interlocked.Increment(ref _sequence);
 
             return retval;
         }
@@ -214,8 +204,8 @@ namespace Dravilio.Logging
                 MessageWithMember,
                 GetLevel(level),
                 Thread.CurrentThread.ManagedThreadId.ToString("D3"),
-                DateTime.Now.ToString("hh:mm:ss.fff"),
-                _sequence.ToString("D4"),
+                DateTime.Now.ToString("HH:mm:ss.fff"),
+                (Interlocked.Increment(ref _sequence) - 1).ToString("D4"),
                 $"{_typeName}.{callingMember}");
         }
 
@@ -225,8 +215,8 @@ namespace Dravilio.Logging
                 MessageWithMessage,
                 GetLevel(level),
                 Thread.CurrentThread.ManagedThreadId.ToString("D3"),
-                DateTime.Now.ToString("hh:mm:ss.fff"),
-                _sequence.ToString("D4"),
+                DateTime.Now.ToString("HH:mm:ss.fff"),
+                (Interlocked.Increment(ref _sequence) - 1).ToString("D4"),
                 $"{_typeName}.{callingMember}",
                 msg);
         }
@@ -237,8 +227,8 @@ namespace Dravilio.Logging
                 MessageWithElapsed,
                 GetLevel(level),
                 Thread.CurrentThread.ManagedThreadId.ToString("D3"),
-                DateTime.Now.ToString("hh:mm:ss.fff"),
-                _sequence.ToString("D4"),
+                DateTime.Now.ToString("HH:mm:ss.fff"),
+                (Interlocked.Increment(ref _sequence) - 1).ToString("D4"),
                 $"{_typeName}.{callingMember}",
                 msg,
                 ts.TotalSeconds.ToString("00.000"));
