@@ -44,13 +44,16 @@ namespace Com.Mivadex.Starioextension
             __args [3] = new JValue (p3);
             // The call goes to the Java object this invoker wraps, so the Java implementation
             // decides what is appended.
-            JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendQrCode_arrayBLcom_mivadex_starioextension_ICommandBuilder_QrCodeModel_Lcom_mivadex_starioextension_ICommandBuilder_QrCodeLevel_I, __args);
-            // The copy runs after the call so bytes Java wrote into its copy reach the caller's
-            // p0. The local reference is deleted only after that copy. A null p0 has nothing to
-            // copy back or delete.
-            if (p0 != null) {
-                JNIEnv.CopyArray (native_p0, p0);
-                JNIEnv.DeleteLocalRef (native_p0);
+            try {
+                JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendQrCode_arrayBLcom_mivadex_starioextension_ICommandBuilder_QrCodeModel_Lcom_mivadex_starioextension_ICommandBuilder_QrCodeLevel_I, __args);
+            } finally {
+                // The copy runs after the call so bytes Java wrote into its copy reach the caller's
+                // p0. The local reference is deleted only after that copy. A null p0 has nothing to
+                // copy back or delete.
+                if (p0 != null) {
+                    JNIEnv.CopyArray (native_p0, p0);
+                    JNIEnv.DeleteLocalRef (native_p0);
+                }
             }
         }
 
@@ -96,10 +99,13 @@ namespace Com.Mivadex.Starioextension
             __args [2] = new JValue (p2 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p2).Handle);
             __args [3] = new JValue (p3);
             __args [4] = new JValue (p4);
-            JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendQrCodeWithAbsolutePosition_arrayBLcom_mivadex_starioextension_ICommandBuilder_QrCodeModel_Lcom_mivadex_starioextension_ICommandBuilder_QrCodeLevel_II, __args);
-            if (p0 != null) {
-                JNIEnv.CopyArray (native_p0, p0);
-                JNIEnv.DeleteLocalRef (native_p0);
+            try {
+                JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendQrCodeWithAbsolutePosition_arrayBLcom_mivadex_starioextension_ICommandBuilder_QrCodeModel_Lcom_mivadex_starioextension_ICommandBuilder_QrCodeLevel_II, __args);
+            } finally {
+                if (p0 != null) {
+                    JNIEnv.CopyArray (native_p0, p0);
+                    JNIEnv.DeleteLocalRef (native_p0);
+                }
             }
         }
 
@@ -141,10 +147,13 @@ namespace Com.Mivadex.Starioextension
             __args [3] = new JValue (p3);
             // A null alignment wrapper is sent to Java as null.
             __args [4] = new JValue (p4 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p4).Handle);
-            JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendQrCodeWithAlignment_arrayBLcom_mivadex_starioextension_ICommandBuilder_QrCodeModel_Lcom_mivadex_starioextension_ICommandBuilder_QrCodeLevel_ILcom_mivadex_starioextension_ICommandBuilder_AlignmentPosition_, __args);
-            if (p0 != null) {
-                JNIEnv.CopyArray (native_p0, p0);
-                JNIEnv.DeleteLocalRef (native_p0);
+            try {
+                JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendQrCodeWithAlignment_arrayBLcom_mivadex_starioextension_ICommandBuilder_QrCodeModel_Lcom_mivadex_starioextension_ICommandBuilder_QrCodeLevel_ILcom_mivadex_starioextension_ICommandBuilder_AlignmentPosition_, __args);
+            } finally {
+                if (p0 != null) {
+                    JNIEnv.CopyArray (native_p0, p0);
+                    JNIEnv.DeleteLocalRef (native_p0);
+                }
             }
         }
 
@@ -213,11 +222,14 @@ namespace Com.Mivadex.Starioextension
             IntPtr native_p0 = JNIEnv.NewArray (p0);
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (native_p0);
-            JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendRaw_arrayB, __args);
-            // For a null p0 nothing was copied, so there is nothing to read back or delete.
-            if (p0 != null) {
-                JNIEnv.CopyArray (native_p0, p0);
-                JNIEnv.DeleteLocalRef (native_p0);
+            try {
+                JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendRaw_arrayB, __args);
+            } finally {
+                // For a null p0 nothing was copied, so there is nothing to read back or delete.
+                if (p0 != null) {
+                    JNIEnv.CopyArray (native_p0, p0);
+                    JNIEnv.DeleteLocalRef (native_p0);
+                }
             }
         }
 
@@ -389,10 +401,13 @@ namespace Com.Mivadex.Starioextension
             IntPtr native_p0 = JNIEnv.NewArray (p0);
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (native_p0);
-            JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendUnderLine_arrayB, __args);
-            if (p0 != null) {
-                JNIEnv.CopyArray (native_p0, p0);
-                JNIEnv.DeleteLocalRef (native_p0);
+            try {
+                JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendUnderLine_arrayB, __args);
+            } finally {
+                if (p0 != null) {
+                    JNIEnv.CopyArray (native_p0, p0);
+                    JNIEnv.DeleteLocalRef (native_p0);
+                }
             }
         }
 
@@ -430,10 +445,13 @@ namespace Com.Mivadex.Starioextension
             JValue* __args = stackalloc JValue [2];
             __args [0] = new JValue (native_p0);
             __args [1] = new JValue (p1);
-            JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendUnitFeed_arrayBI, __args);
-            if (p0 != null) {
-                JNIEnv.CopyArray (native_p0, p0);
-                JNIEnv.DeleteLocalRef (native_p0);
+            try {
+                JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_appendUnitFeed_arrayBI, __args);
+            } finally {
+                if (p0 != null) {
+                    JNIEnv.CopyArray (native_p0, p0);
+                    JNIEnv.DeleteLocalRef (native_p0);
+                }
             }
         }
 
