@@ -181,18 +181,21 @@ namespace Com.Mivadex.Starioextension
                 id_parse_arrayBI = JNIEnv.GetMethodID (class_ref, "parse", "([BI)Lcom/mivadex/starioextension/IPeripheralCommandParser$ParseResult;");
             // p0 is copied into a new Java array, and p1 is passed by value.
             IntPtr native_p0 = JNIEnv.NewArray (p0);
-            JValue* __args = stackalloc JValue [2];
-            __args [0] = new JValue (native_p0);
-            __args [1] = new JValue (p1);
-            // Java may write into the array it is given, so its contents are copied back into p0
-            // after the call, and the caller sees any change the parser made to the buffer. When
-            // p0 is null there is nothing to copy back.
-            var __ret = global::Java.Lang.Object.GetObject<global::Com.Mivadex.Starioextension.PeripheralCommandParserParseResult> (JNIEnv.CallObjectMethod (Handle, id_parse_arrayBI, __args), JniHandleOwnership.TransferLocalRef);
-            if (p0 != null) {
-                JNIEnv.CopyArray (native_p0, p0);
-                JNIEnv.DeleteLocalRef (native_p0);
+            try {
+                JValue* __args = stackalloc JValue [2];
+                __args [0] = new JValue (native_p0);
+                __args [1] = new JValue (p1);
+                // Java may write into the array it is given, so its contents are copied back into p0
+                // after the call, and the caller sees any change the parser made to the buffer. When
+                // p0 is null there is nothing to copy back.
+                var __ret = global::Java.Lang.Object.GetObject<global::Com.Mivadex.Starioextension.PeripheralCommandParserParseResult> (JNIEnv.CallObjectMethod (Handle, id_parse_arrayBI, __args), JniHandleOwnership.TransferLocalRef);
+                return __ret;
+            } finally {
+                if (p0 != null) {
+                    JNIEnv.CopyArray (native_p0, p0);
+                    JNIEnv.DeleteLocalRef (native_p0);
+                }
             }
-            return __ret;
         }
 
     }
