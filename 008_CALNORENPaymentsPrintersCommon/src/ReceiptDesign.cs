@@ -751,7 +751,7 @@ namespace CALNOREN.Payments.Printers.Common
                         }
                         else
                         {
-                            builder.AppendRasterFormat("\t{0}\n", line);
+                            builder.AppendRasterFormat("    {0}\n", line);
                         }
                     }
                     subtotal += mp.PaymentAmount;
