@@ -22,8 +22,11 @@ namespace SELROZO.Anywhere.Android
         {
             try
             {
-                _backingTcpClient.BeginConnect(address, port, null, null)
-                    .AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(4));
+                IAsyncResult connectResult = _backingTcpClient.BeginConnect(address, port, null, null);
+                if (connectResult.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(4)))
+                {
+                    _backingTcpClient.EndConnect(connectResult);
+                }
                 if (_backingTcpClient.Connected == false)
                 {
                     throw new TimeoutException();
