@@ -64,7 +64,7 @@ namespace SELROZO.Anywhere.Android.Common.Effects
                     textView.CompoundDrawablePadding = RequestToPixels(25);
                     textView.Gravity = GravityFlags.CenterVertical | GravityFlags.Right;
                     var drawable = GetDrawable(imgPath);
-                    textView.SetCompoundDrawables(null, null, drawable, null);
+                    textView.SetCompoundDrawablesWithIntrinsicBounds(null, null, drawable, null);
                 }
             }
         }
