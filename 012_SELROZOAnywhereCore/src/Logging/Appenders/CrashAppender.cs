@@ -12,7 +12,7 @@ namespace SELROZO.Anywhere.Core.Logging.Appenders
             // Only Critical and higher are reported, and lower levels are dropped.
             if (logLevel >= YuleLogLevel.Critical)
             {
-                Crashes.TrackError(ex, data);
+                Crashes.TrackError(ex ?? new Exception(message), data);
             }
         }
     }
