@@ -373,7 +373,7 @@ namespace SELROZO.Anywhere.Service
         {
             var validAmounts = new List<decimal>() { 12.25m, 5.43m, 3.25m, 4.86m, 7.00m, 6.50m, 8.50m, 9.25m, 10.00m };
 
-            var amount = validAmounts[_random.Next(0, 8)];
+            var amount = validAmounts[_random.Next(0, validAmounts.Count)];
 
             var quantity = _random.Next(7);
 
