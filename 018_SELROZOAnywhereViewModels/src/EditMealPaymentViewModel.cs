@@ -60,6 +60,7 @@ namespace SELROZO.Anywhere.ViewModels
         {
             await base.Initialize();
 
+            FundAmount = MealPaymentTicketListItem.Price;
             var key = MealPaymentTicketListItem.Price.ToString();
             if (!PaymentAmounts.ContainsKey(key))
             {
