@@ -678,7 +678,7 @@ namespace SELROZO.Anywhere.ViewModels
                         var stockOptions = result.StockOptions.First();
                         var quantityInCart = TicketList?.Where(tli => tli is ProductTicketListItem)
                             .Cast<ProductTicketListItem>().ToList()
-                            ?.Where(x => x.StockOption.StockOptionID == stockOptions.StockOptionID &&
+                            ?.Where(x => x.StockOption?.StockOptionID == stockOptions.StockOptionID &&
                                          x.Description == result.Name)
                             .Sum(q => q.Quantity) ?? 0;
 
