@@ -28,9 +28,9 @@ namespace SELROZO.Anywhere.Views.Behaviors
             if (string.IsNullOrWhiteSpace(e.NewTextValue)) return;
 
             var isValid = e.NewTextValue.ToCharArray().All(char.IsDigit);
-            // When a non-digit is found, only the last character is dropped, so "12a" becomes
-            // "12". The assignment re-raises this event with the shorter text.
-            radEntry.Text = isValid ? e.NewTextValue : e.NewTextValue.Remove(e.NewTextValue.Length - 1);
+            // When a non-digit is found, only the non-digits are dropped, wherever they were typed, so
+            // "1a2" becomes "12". The assignment re-raises this event with the clean text.
+            radEntry.Text = isValid ? e.NewTextValue : new string(e.NewTextValue.Where(char.IsDigit).ToArray());
         }
     }
 }
