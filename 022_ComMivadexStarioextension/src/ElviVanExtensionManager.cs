@@ -174,15 +174,22 @@ namespace Com.Mivadex.Starioextension
             JValue* __args = stackalloc JValue[2];
             __args[0] = new JValue(native_p0);
             __args[1] = new JValue(p1);
-            PeripheralCommandParserParseResult __ret = Java.Lang.Object.GetObject<PeripheralCommandParserParseResult>(JNIEnv.CallObjectMethod(Handle, id_parse_arrayBI, __args), JniHandleOwnership.TransferLocalRef);
-            // The copy-back and the delete run only for a non-null p0.
-            if (p0 != null)
+            PeripheralCommandParserParseResult __ret;
+            try
             {
-                // Java's parse may change the buffer in place, so its contents are copied back
-                // into the caller's array before the local reference is freed. Deleting first
-                // would leave nothing to copy from.
-                JNIEnv.CopyArray(native_p0, p0);
-                JNIEnv.DeleteLocalRef(native_p0);
+                __ret = Java.Lang.Object.GetObject<PeripheralCommandParserParseResult>(JNIEnv.CallObjectMethod(Handle, id_parse_arrayBI, __args), JniHandleOwnership.TransferLocalRef);
+            }
+            finally
+            {
+                // The copy-back and the delete run only for a non-null p0.
+                if (p0 != null)
+                {
+                    // Java's parse may change the buffer in place, so its contents are copied back
+                    // into the caller's array before the local reference is freed. Deleting first
+                    // would leave nothing to copy from.
+                    JNIEnv.CopyArray(native_p0, p0);
+                    JNIEnv.DeleteLocalRef(native_p0);
+                }
             }
             return __ret;
         }
@@ -362,14 +369,21 @@ namespace Com.Mivadex.Starioextension
             JValue* __args = stackalloc JValue[2];
             __args[0] = new JValue(native_p0);
             __args[1] = new JValue(p1);
-            PeripheralCommandParserParseResult __ret = Java.Lang.Object.GetObject<PeripheralCommandParserParseResult>(JNIEnv.CallObjectMethod(Handle, id_parse_arrayBI, __args), JniHandleOwnership.TransferLocalRef);
-            if (p0 != null)
+            PeripheralCommandParserParseResult __ret;
+            try
             {
-                // Same copy-back as the command parser. The caller's array ends up holding
-                // whatever the Java method wrote into it, and only then is the local reference
-                // released.
-                JNIEnv.CopyArray(native_p0, p0);
-                JNIEnv.DeleteLocalRef(native_p0);
+                __ret = Java.Lang.Object.GetObject<PeripheralCommandParserParseResult>(JNIEnv.CallObjectMethod(Handle, id_parse_arrayBI, __args), JniHandleOwnership.TransferLocalRef);
+            }
+            finally
+            {
+                if (p0 != null)
+                {
+                    // Same copy-back as the command parser. The caller's array ends up holding
+                    // whatever the Java method wrote into it, and only then is the local reference
+                    // released.
+                    JNIEnv.CopyArray(native_p0, p0);
+                    JNIEnv.DeleteLocalRef(native_p0);
+                }
             }
             return __ret;
         }

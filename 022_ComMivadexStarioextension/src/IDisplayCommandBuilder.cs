@@ -37,13 +37,16 @@ internal class IDisplayCommandBuilderInvoker : global::Java.Lang.Object, global:
 		IntPtr native_p0 = JNIEnv.NewArray (p0);
 		JValue* __args = stackalloc JValue [1];
 		__args [0] = new JValue (native_p0);
-		JNIEnv.CallVoidMethod (Handle, id_append_arrayB, __args);
-		// After the call, any in-place edits the Java method made to its array are copied back
-		// into p0, and then the local reference from NewArray is released. Both steps run only for
-		// a non-null p0.
-		if (p0 != null) {
-			JNIEnv.CopyArray (native_p0, p0);
-			JNIEnv.DeleteLocalRef (native_p0);
+		try {
+			JNIEnv.CallVoidMethod (Handle, id_append_arrayB, __args);
+		} finally {
+			// After the call, any in-place edits the Java method made to its array are copied back
+			// into p0, and then the local reference from NewArray is released. Both steps run only for
+			// a non-null p0.
+			if (p0 != null) {
+				JNIEnv.CopyArray (native_p0, p0);
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 	}
 
@@ -193,10 +196,13 @@ internal class IDisplayCommandBuilderInvoker : global::Java.Lang.Object, global:
 		__args [0] = new JValue (p0);
 		__args [1] = new JValue (p1);
 		__args [2] = new JValue (native_p2);
-		JNIEnv.CallVoidMethod (Handle, id_appendUserDefinedCharacter_IIarrayB, __args);
-		if (p2 != null) {
-			JNIEnv.CopyArray (native_p2, p2);
-			JNIEnv.DeleteLocalRef (native_p2);
+		try {
+			JNIEnv.CallVoidMethod (Handle, id_appendUserDefinedCharacter_IIarrayB, __args);
+		} finally {
+			if (p2 != null) {
+				JNIEnv.CopyArray (native_p2, p2);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
 		}
 	}
 
@@ -210,10 +216,13 @@ internal class IDisplayCommandBuilderInvoker : global::Java.Lang.Object, global:
 		__args [0] = new JValue (p0);
 		__args [1] = new JValue (p1);
 		__args [2] = new JValue (native_p2);
-		JNIEnv.CallVoidMethod (Handle, id_appendUserDefinedDbcsCharacter_IIarrayB, __args);
-		if (p2 != null) {
-			JNIEnv.CopyArray (native_p2, p2);
-			JNIEnv.DeleteLocalRef (native_p2);
+		try {
+			JNIEnv.CallVoidMethod (Handle, id_appendUserDefinedDbcsCharacter_IIarrayB, __args);
+		} finally {
+			if (p2 != null) {
+				JNIEnv.CopyArray (native_p2, p2);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
 		}
 	}
 
