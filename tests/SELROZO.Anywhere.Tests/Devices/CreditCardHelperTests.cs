@@ -9,6 +9,7 @@ public class CreditCardHelperTests
     [InlineData("4111111111111111", CardType.Visa)]
     [InlineData("4111FFFFFFFF1111", CardType.Visa)]        // reader mask F is read as a digit
     [InlineData("4111********1111", CardType.Visa)]        // other masks fall back to the prefix and length
+    [InlineData("4***********1111", CardType.Visa)]        // a masked second digit too
     [InlineData("5454********5454", CardType.MasterCard)]
     [InlineData("2221000000000009", CardType.MasterCard)]
     [InlineData("6011000990139424", CardType.Discover)]
@@ -17,6 +18,7 @@ public class CreditCardHelperTests
     [InlineData("378282246310005", CardType.AmericanExpress)]
     [InlineData("VISA", CardType.Visa)]
     [InlineData("", CardType.NotSupported)]
+    [InlineData("5", CardType.NotSupported)]
     [InlineData("9111111111111111", CardType.NotSupported)]
     [InlineData("41111111111111", CardType.NotSupported)]  // 14 digits
     public void Card_type_comes_from_the_number_prefix_and_length(string pan, CardType expected)

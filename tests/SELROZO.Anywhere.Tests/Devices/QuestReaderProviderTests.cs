@@ -41,8 +41,8 @@ public class QuestReaderProviderTests : IClassFixture<QuestReaderProviderTests.F
         Assert.True(await QuestReaderProvider.Instance.WaitForCard(120, 12.345m, "REF1"));
 
         var emv = Assert.IsType<EmvSwipeData>(swipe);
-        Assert.Equal(("JOHN ROE", "0928", "4444", CardType.MasterCard, "GW55", "OK123", EntryType.ContactChip, "VISA\nAID A0000000041010\nTC 1A2B3C"),
-            (emv.CardHolderName, emv.ExpiryDate, emv.PanLastFour, emv.CardType, emv.GatewayTxnId, emv.AuthCode, emv.EntryType, emv.Receipt));
+        Assert.Equal(("JOHN ROE", "0928", "4444", CardType.MasterCard, "GW55", "OK123", EntryType.ContactChip, "VISA\nAID A0000000041010\nTC 1A2B3C", "A0000000041010", "1A2B3C"),
+            (emv.CardHolderName, emv.ExpiryDate, emv.PanLastFour, emv.CardType, emv.GatewayTxnId, emv.AuthCode, emv.EntryType, emv.Receipt, emv.AID, emv.TC));
         Assert.Equal(new[] { "POST /transactions/terminals", "GET /transactions/terminals/TX1" }, Api.Requests.Select(r => r.Request));
         Assert.All(Api.Requests, r => Assert.Equal("KEY-1", r.ApiKey));
         Assert.True(Guid.TryParse(Api.Requests[0].Idempotency, out _));

@@ -71,7 +71,7 @@ public class AccountTests
         Assert.Contains("CartTotal: Total: $20.00", cart);
     }
 
-    // The district's limits are $5 to $200: an amount above them is refused, one within goes into the cart.
+    // The district's limits are $5 to $200: no amount or one above them is refused, one within goes into the cart.
     [Fact]
     public void A_custom_meal_amount_outside_the_limits_is_refused_and_one_within_goes_into_the_cart()
     {
@@ -79,6 +79,9 @@ public class AccountTests
         FindStudent(app, "MealsTab");
         app.ShowUntil("#2 $20.00");
 
+        app.Send("tap TicketButton"); // no amount chosen
+        app.WaitFor("min/max range");
+        app.Send("answer OK");
         app.Send("type CustomAmountEntry 500");
         app.Send("tap TicketButton");
         app.WaitFor("min/max range");

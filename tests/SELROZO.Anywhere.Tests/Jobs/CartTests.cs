@@ -57,13 +57,20 @@ public class CartTests
     }
 
     [Fact]
-    public void A_meal_payment_opened_from_the_cart_preview_is_saved_with_another_amount()
+    public void A_meal_payment_opened_from_the_cart_preview_keeps_its_amount_or_is_saved_with_another()
     {
         using var app = Start("Demo", "demo", "test12");
         AccountTests.FindStudent(app, "MealsTab");
         app.ShowUntil("#2 $20.00");
         app.Send("select MealAmountList 2");
         app.Send("tap TicketButton");
+        app.ShowUntil("Joe Smith |  (1) | $20.00");
+
+        // saved unchanged, it keeps its amount
+        app.Send("tap ItemDescription");
+        app.ShowUntil("button EditMealPaymentSaveButton");
+        app.Send("tap EditMealPaymentSaveButton");
+        app.WaitFor("Successfully Updated Meal Payment.");
         app.ShowUntil("Joe Smith |  (1) | $20.00");
 
         app.Send("tap ItemDescription");

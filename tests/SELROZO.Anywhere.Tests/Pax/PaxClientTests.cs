@@ -6,7 +6,8 @@ namespace SELROZO.Anywhere.Tests.Pax;
 
 public class PaxClientTests
 {
-    // A T01 reply framed the way the client frames its own requests: one FS between fields, empty fields left empty.
+    // A T01 reply framed the way the client frames its own requests: one FS between fields, empty fields left empty;
+    // the gateway reference carries base64 padding.
     internal static readonly string ApprovedSale =
         "0" + FS + "T01" + FS + "1.37" + FS + "000000" + FS + "OK"
         + FS + "00" + US + "APPROVAL" + US + "AUTH42" + US + "HOSTREF" + US + "7" + US + "3"
@@ -14,7 +15,7 @@ public class PaxClientTests
         + FS + "1234" + US + "0" + US + "0" + US + "0" + US + "0" + US + "0" + US + US
         + FS + "1111" + US + "4" + US + "1228" + US + US + US + US + "01" + US + "JANE DOE" + US + US + US
         + FS + "42" + US + "REF123" + US + "20250101120000" + US
-        + FS + FS + FS + FS + "HRef=GW789" + US + "AID=A0000000031010" + US + "TC=5D1E" + US + "APPLAB=VISA CREDIT" + US + "CVM=6";
+        + FS + FS + FS + FS + "HRef=R1c3ODk=" + US + "AID=A0000000031010" + US + "TC=5D1E" + US + "APPLAB=VISA CREDIT" + US + "CVM=6";
 
     public PaxClientTests() => PAXClientBase.RegisterSocketHandler<TcpSocketClient>();
 

@@ -33,7 +33,7 @@ public class PaxReaderProviderTests
 
         Assert.Equal("SN0001", provider.CurrentDevice.Identifier);
         var emv = Assert.IsType<EmvSwipeData>(swipe);
-        Assert.Equal((CardType.Visa, EntryType.Chip, "1111", "JANE DOE", "AUTH42", "GW789", "A0000000031010", "VISA CREDIT"),
+        Assert.Equal((CardType.Visa, EntryType.Chip, "1111", "JANE DOE", "AUTH42", "R1c3ODk=", "A0000000031010", "VISA CREDIT"),
             (emv.CardType, emv.EntryType, emv.PanLastFour, emv.CardHolderName, emv.AuthCode, emv.GatewayTxnId, emv.AID, emv.ApplicationLabel));
     }
 
