@@ -1,5 +1,5 @@
-// The loaders that ProcessCheckout.2's code-built InitializeComponent and the decompiled templates call by name
-// (Load*Template, BusyContentTemplateLoader, SpecializedAmountTemplate, AmountTemplate, bz, Create*Template, Pop):
+// The loaders that ProcessCheckout.InitializeComponent.cs's code-built InitializeComponent and the decompiled templates call by name
+// (Load*Template, BusyContentTemplateLoader, SpecializedAmountTemplate, AmountTemplate, ReceiptItemTemplate, Create*Template, Pop):
 // each hands on to the piece that holds its body. The payment-method step had no piece; its template is written here.
 using SELROZO.Anywhere.ViewModels.Models.Checkout;
 using Telerik.XamarinForms.DataControls.ListView;
@@ -27,7 +27,7 @@ namespace SELROZO.Anywhere.Views
 
         private object LoadProcessPaymentTemplate() => CreateProcessingPaymentTemplate().CreateContent();
 
-        private object LoadReceiptTemplate() => new bx { parentValues = new object[] { this }, root = this }.LoadDataTemplate();
+        private object LoadReceiptTemplate() => new ReceiptTemplate { parentValues = new object[] { this }, root = this }.LoadDataTemplate();
 
         private object LoadApplicationTemplate() => CreateApplicationSelectionTemplate().CreateContent();
 
@@ -97,7 +97,7 @@ namespace SELROZO.Anywhere.Views
             internal object LoadDataTemplate() => root.CreateCashAmountTemplate().CreateContent();
         }
 
-        private sealed class bz
+        private sealed class ReceiptItemTemplate
         {
             internal object[] parentValues;
             internal ProcessCheckout root;

@@ -4,7 +4,7 @@ using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Views {
     public partial class ProcessCheckout : global::SELROZO.Anywhere.Common.Pages.BaseContentPage<global::SELROZO.Anywhere.ViewModels.ProcessCheckoutViewModel> {
-        private sealed partial class bx {
+        private sealed partial class ReceiptTemplate {
             internal object[] parentValues;
             internal ProcessCheckout root;
 
@@ -136,7 +136,7 @@ namespace SELROZO.Anywhere.Views {
                 var itemsStack = new StackLayout { Spacing = 5d };
                 FlexLayout.SetGrow(itemsStack, 1f);
                 itemsStack.SetBinding(BindableLayout.ItemsSourceProperty, new Binding("Items"));
-                var itemTemplateLoader = new bz();
+                var itemTemplateLoader = new ReceiptItemTemplate();
                 var itemTemplate = new DataTemplate(itemTemplateLoader.LoadDataTemplate);
                 var templateParents = new object[parentValues.Length + 4];
                 Array.Copy(parentValues, 0, templateParents, 4, parentValues.Length);
