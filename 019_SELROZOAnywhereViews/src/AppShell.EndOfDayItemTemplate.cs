@@ -9,7 +9,7 @@ namespace SELROZO.Anywhere.Views
 {
     public partial class AppShell : ShellAppBase<AppShellViewModel>
     {
-        private sealed partial class m
+        private sealed partial class EndOfDayItemTemplate
         {
             internal object LoadDataTemplate()
             {
