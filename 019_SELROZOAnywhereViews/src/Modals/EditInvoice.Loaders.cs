@@ -1,4 +1,4 @@
-// The InvoiceTemplate loader EditInvoice.2's code-built InitializeComponent creates; its body is EditInvoice.3's
+// The InvoiceTemplate loader EditInvoice.InitializeComponent.cs's code-built InitializeComponent creates; its body is EditInvoice.StudentInvoiceTemplate.cs's
 // CreateStudentInvoiceTemplate.
 namespace SELROZO.Anywhere.Views.Modals
 {

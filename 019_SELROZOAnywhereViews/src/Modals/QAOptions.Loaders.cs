@@ -1,4 +1,4 @@
-// The loaders QAOptions.2's code-built InitializeComponent calls by name; the bodies are QAOptions.3's
+// The loaders QAOptions.InitializeComponent.cs's code-built InitializeComponent calls by name; the bodies are QAOptions.EnvironmentAndBusyTemplates.cs's
 // EnvironmentItemTemplate and BusyOverlayTemplate.
 namespace SELROZO.Anywhere.Views.Modals
 {

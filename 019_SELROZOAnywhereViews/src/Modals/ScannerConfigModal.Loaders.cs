@@ -1,6 +1,6 @@
-// The loaders ScannerConfigModal.2's code-built InitializeComponent and .5 call by name; each hands on to the piece
-// that holds the body: step 1 pairing barcode (.3), step 2 Bluetooth settings (.4), step 3 scanner status (.5),
-// the slide view's content presenter (.3) and the busy overlay (.6).
+// The loaders ScannerConfigModal.InitializeComponent.cs's code-built InitializeComponent and ScannerStatusView.cs call by name; each hands on to the piece
+// that holds the body: step 1 pairing barcode (BarcodeTemplate.cs), step 2 Bluetooth settings (BluetoothSettingsView.cs), step 3 scanner status (ScannerStatusView.cs),
+// the slide view's content presenter (BarcodeTemplate.cs) and the busy overlay (BusyIndicatorTemplates.cs).
 using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Views.Modals

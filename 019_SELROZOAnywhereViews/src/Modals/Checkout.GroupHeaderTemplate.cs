@@ -13,7 +13,7 @@ namespace SELROZO.Anywhere.Views.Modals
     
     public partial class Checkout : BaseContentPage<CheckoutViewModel>
     {
-        private sealed partial class du
+        private sealed partial class GroupHeaderTemplate
         {
             internal object LoadDataTemplate()
             {
