@@ -36,14 +36,14 @@ namespace SELROZO.Anywhere.Views.ContentViews
         public ProductDetailContentView()
         {
             InitializeComponent();
-            // gf is the numeric input's control template: its buttons run the input's Decrease/IncreaseCommand
-            QuantityView.ControlTemplate = new ControlTemplate(() => new gf { parentValues = new object[] { QuantityView, this } }.LoadDataTemplate());
+            // QuantityStepperTemplate is the numeric input's control template: its buttons run the input's Decrease/IncreaseCommand
+            QuantityView.ControlTemplate = new ControlTemplate(() => new QuantityStepperTemplate { parentValues = new object[] { QuantityView, this } }.LoadDataTemplate());
             AutocompleteRemoteSearch.SuggestionViewTemplate = new DataTemplate(() => new RecentStudentsTemplateLoader { parentValues = new object[] { AutocompleteRemoteSearch, this }, root = this }.LoadDataTemplate());
             BindableLayout.SetItemTemplateSelector(WebFormsList, new Templates.WebFormTemplateSelector
             {
                 BlankCellProperty = (DataTemplate)Resources["WebFormBlankTemplate"],
                 PhoneCellProperty = (DataTemplate)Resources["WebFormPhoneTemplate"],
-                RadioCellProperty = new DataTemplate(() => new fo { parentValues = new object[] { WebFormsList, this } }.LoadDataTemplate()),
+                RadioCellProperty = new DataTemplate(() => new RadioFieldTemplate { parentValues = new object[] { WebFormsList, this } }.LoadDataTemplate()),
                 TextCellProperty = new DataTemplate(() => new WebFormTextTemplate(this).LoadDataTemplate()),
                 ShortTextCellProperty = new DataTemplate(() => new WebFormTextTemplate(this).LoadDataTemplate()),
                 TextAreaCellProperty = TextAreaFieldTemplate,

@@ -18,9 +18,9 @@ namespace SELROZO.Anywhere.Views.ContentViews
         {
             InitializeComponent();
             ProductsList.ItemTemplate = new DataTemplate(CreateProductItemCell);
-            StoreList.ItemTemplate = new DataTemplate(() => new gl { parentValues = new object[] { StoreList, this } }.LoadDataTemplate());
-            CategoryList.ItemTemplate = new DataTemplate(() => new gm { parentValues = new object[] { CategoryList, this } }.LoadDataTemplate());
-            GradeFilterList.ItemTemplate = new DataTemplate(() => new gp { parentValues = new object[] { GradeFilterList, this } }.LoadDataTemplate());
+            StoreList.ItemTemplate = new DataTemplate(() => new StoreItemTemplate { parentValues = new object[] { StoreList, this } }.LoadDataTemplate());
+            CategoryList.ItemTemplate = new DataTemplate(() => new CategoryItemTemplate { parentValues = new object[] { CategoryList, this } }.LoadDataTemplate());
+            GradeFilterList.ItemTemplate = new DataTemplate(() => new GradeFilterItemTemplate { parentValues = new object[] { GradeFilterList, this } }.LoadDataTemplate());
             SchoolResult.ItemTemplate = LoadSchoolNameTemplate();
             BindableLayout.SetItemTemplate(SchoolFilterStack, new DataTemplate(LoadDataTemplate));
 

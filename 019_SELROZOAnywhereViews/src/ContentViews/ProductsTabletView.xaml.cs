@@ -30,10 +30,10 @@ namespace SELROZO.Anywhere.Views.ContentViews
         public ProductsTabletView()
         {
             InitializeComponent();
-            ProductsList.ItemTemplate = new DataTemplate(() => new gy { parentValues = new object[] { ProductsList, this } }.LoadDataTemplate());
-            StoreList.ItemTemplate = new DataTemplate(() => new gt().LoadDataTemplate());
+            ProductsList.ItemTemplate = new DataTemplate(() => new ProductItemTemplate { parentValues = new object[] { ProductsList, this } }.LoadDataTemplate());
+            StoreList.ItemTemplate = new DataTemplate(() => new StoreItemTemplate().LoadDataTemplate());
             CategoryList.ItemTemplate = LoadCategoryTemplate();
-            GradeFilterList.ItemTemplate = new DataTemplate(() => new gx { parentValues = new object[] { GradeFilterList, this } }.LoadDataTemplate());
+            GradeFilterList.ItemTemplate = new DataTemplate(() => new GradeFilterItemTemplate { parentValues = new object[] { GradeFilterList, this } }.LoadDataTemplate());
             SchoolResult.ItemTemplate = CreateSchoolItemTemplate();
             BindableLayout.SetItemTemplate(SchoolFilterStack, CreateSchoolFilterTemplate());
             LoadingIndicator.BusyContentTemplate = new ControlTemplate(LoadDataTemplate);

@@ -11,7 +11,7 @@ namespace SELROZO.Anywhere.Views.ContentViews {
 
     public partial class ProductsPhoneView : global::Xamarin.Forms.ContentView {
 
-        private sealed partial class gm {
+        private sealed partial class CategoryItemTemplate {
             internal object[] parentValues;
 
 

@@ -6,7 +6,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductDetailContentView : ContentView
     {
-        private sealed partial class fo
+        private sealed partial class RadioFieldTemplate
         {
             internal object[] parentValues;
 

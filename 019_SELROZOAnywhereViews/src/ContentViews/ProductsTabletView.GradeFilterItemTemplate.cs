@@ -1,13 +1,13 @@
-using System.Collections.Generic;
+using System;
 using Telerik.XamarinForms.DataControls.ListView;
 using Telerik.XamarinForms.Primitives;
 using Xamarin.Forms;
 
 namespace SELROZO.Anywhere.Views.ContentViews
 {
-    public partial class ProductsPhoneView : ContentView
+    public partial class ProductsTabletView : ContentView
     {
-        private sealed partial class gl
+        private sealed partial class GradeFilterItemTemplate
         {
             internal object[] parentValues;
 
@@ -18,7 +18,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 var border = new RadBorder
                 {
                     BorderColor = Color.FromHex("#E2E2E2"),
-                    BorderThickness = new Thickness(0d, 0d, 0d, 1d)
+                    BorderThickness = new Thickness(0, 0, 0, 1)
                 };
                 var borderTrigger = new DataTrigger(typeof(RadBorder))
                 {
@@ -28,14 +28,14 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 borderTrigger.Setters.Add(new Setter
                 {
                     Property = RadBorder.BorderColorProperty,
-                    Value = Color.FromHex("#9AD2FC")
+                    Value = Color.FromHex("#9ad2fc")
                 });
                 border.Triggers.Add(borderTrigger);
 
                 var grid = new Grid
                 {
                     BackgroundColor = Color.White,
-                    Padding = new Thickness(10d, 15d, 10d, 15d),
+                    Padding = new Thickness(10, 25, 10, 25),
                     VerticalOptions = LayoutOptions.FillAndExpand,
                     HorizontalOptions = LayoutOptions.FillAndExpand
                 };
@@ -53,40 +53,45 @@ namespace SELROZO.Anywhere.Views.ContentViews
                 grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Star });
                 grid.ColumnDefinitions.Add(new ColumnDefinition { Width = GridLength.Auto });
 
-                var storeNameLabel = new Label();
-                storeNameLabel.SetBinding(Label.TextProperty, "StoreName");
-                storeNameLabel.VerticalTextAlignment = TextAlignment.Center;
-                storeNameLabel.HorizontalOptions = LayoutOptions.StartAndExpand;
-                storeNameLabel.VerticalOptions = LayoutOptions.Center;
-                storeNameLabel.TextColor = Color.Black;
-                storeNameLabel.LineBreakMode = LineBreakMode.WordWrap;
-                storeNameLabel.FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont");
-                storeNameLabel.FontAttributes = FontAttributes.Bold;
-                storeNameLabel.FontSize = 14d;
-                storeNameLabel.AutomationId = "ProductSideDrawerStoreName";
-                var storeNameTrigger = new DataTrigger(typeof(Label))
+                var filterNameLabel = new Label
+                {
+                    VerticalTextAlignment = TextAlignment.Center,
+                    HorizontalOptions = LayoutOptions.StartAndExpand,
+                    VerticalOptions = LayoutOptions.Center,
+                    TextColor = Color.Black,
+                    LineBreakMode = LineBreakMode.WordWrap,
+                    FontFamily = (string)(OnPlatform<string>)FindResource("MediumFont"),
+                    FontAttributes = FontAttributes.Bold,
+                    FontSize = 19,
+                    AutomationId = "ProductSideDrawerFilterName"
+                };
+                filterNameLabel.SetBinding(Label.TextProperty, "FilterName");
+                var filterNameTrigger = new DataTrigger(typeof(Label))
                 {
                     Binding = new Binding("IsSelected"),
                     Value = "true"
                 };
-                storeNameTrigger.Setters.Add(new Setter
+                filterNameTrigger.Setters.Add(new Setter
                 {
                     Property = Label.TextColorProperty,
                     Value = FindResource("PrimaryBlueColor")
                 });
-                storeNameLabel.Triggers.Add(storeNameTrigger);
-                grid.Children.Add(storeNameLabel);
+                filterNameLabel.Triggers.Add(filterNameTrigger);
+                grid.Children.Add(filterNameLabel);
 
-                var selectIconLabel = new Label { Text = "\uF00C" };
+                var selectIconLabel = new Label
+                {
+                    Text = "\uF00C",
+                    FontFamily = (string)(OnPlatform<string>)FindResource("IconsFont"),
+                    VerticalTextAlignment = TextAlignment.Center,
+                    HorizontalOptions = LayoutOptions.End,
+                    VerticalOptions = LayoutOptions.Center,
+                    TextColor = (Color)FindResource("PrimaryBlueColor"),
+                    IsVisible = false,
+                    FontSize = 16,
+                    AutomationId = "ProductSideDrawerFilterSelectIcon"
+                };
                 Grid.SetColumn(selectIconLabel, 1);
-                selectIconLabel.FontFamily = (string)(OnPlatform<string>)FindResource("IconsFont");
-                selectIconLabel.VerticalTextAlignment = TextAlignment.Center;
-                selectIconLabel.HorizontalOptions = LayoutOptions.End;
-                selectIconLabel.VerticalOptions = LayoutOptions.Center;
-                selectIconLabel.TextColor = (Color)FindResource("PrimaryBlueColor");
-                selectIconLabel.IsVisible = false;
-                selectIconLabel.FontSize = 13d;
-                selectIconLabel.AutomationId = "ProductSideDrawerStoreSelectIcon";
                 var selectIconTrigger = new DataTrigger(typeof(Label))
                 {
                     Binding = new Binding("IsSelected"),
@@ -107,23 +112,14 @@ namespace SELROZO.Anywhere.Views.ContentViews
 
             private object FindResource(string key)
             {
-                if (parentValues != null)
+                foreach (object parent in parentValues)
                 {
-                    foreach (object parent in parentValues)
-                    {
-                        if (parent is VisualElement element && element.Resources != null && element.Resources.TryGetValue(key, out object value))
-                        {
-                            return value;
-                        }
-                    }
+                    if (parent is VisualElement element && element.Resources.TryGetValue(key, out object value))
+                        return value;
                 }
-
-                if (Application.Current != null && Application.Current.Resources != null && Application.Current.Resources.TryGetValue(key, out object appValue))
-                {
+                if (Application.Current != null && Application.Current.Resources.TryGetValue(key, out object appValue))
                     return appValue;
-                }
-
-                throw new KeyNotFoundException($"StaticResource not found for key {key}");
+                throw new ArgumentException($"StaticResource not found for key {key}", nameof(key));
             }
         }
     }

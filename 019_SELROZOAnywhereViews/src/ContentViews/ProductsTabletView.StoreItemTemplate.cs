@@ -7,7 +7,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
 	public partial class ProductsTabletView : ContentView
 	{
-		private sealed partial class gt
+		private sealed partial class StoreItemTemplate
 		{
 			internal object LoadDataTemplate()
 			{

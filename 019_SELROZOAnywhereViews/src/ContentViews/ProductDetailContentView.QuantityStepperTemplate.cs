@@ -10,7 +10,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
     public partial class ProductDetailContentView : ContentView
     {
-        private sealed partial class gf
+        private sealed partial class QuantityStepperTemplate
         {
             internal object[] parentValues;
 

@@ -7,7 +7,7 @@ namespace SELROZO.Anywhere.Views.ContentViews
 {
 	public partial class ProductsPhoneView : ContentView
 	{
-		private sealed partial class gp
+		private sealed partial class GradeFilterItemTemplate
 		{
 			internal object[] parentValues;
 

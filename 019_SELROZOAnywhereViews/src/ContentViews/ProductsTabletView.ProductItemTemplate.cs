@@ -7,7 +7,7 @@ using Xamarin.Forms.Xaml.Internals;
 namespace SELROZO.Anywhere.Views.ContentViews {
 
 public partial class ProductsTabletView : Xamarin.Forms.ContentView {
-	private sealed partial class gy {
+	private sealed partial class ProductItemTemplate {
 		internal object[] parentValues;
 
 		internal object LoadDataTemplate()
