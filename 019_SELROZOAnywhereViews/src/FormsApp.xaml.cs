@@ -42,8 +42,8 @@ namespace SELROZO.Anywhere.Views
             _tabChangeToken = _messenger?.Subscribe<TabChangeMessage>(HandleTabChange);
             _menuChangeToken = _messenger?.Subscribe<MenuChangeMessage>(HandleMenuChange);
             _logoutToken = _messenger?.Subscribe<LogoutMessage>((msg) => { 
-                if (MainThread.IsMainThread) { pp(); }
-                else { MainThread.BeginInvokeOnMainThread(pp); }
+                if (MainThread.IsMainThread) { ResetMainPage(); }
+                else { MainThread.BeginInvokeOnMainThread(ResetMainPage); }
             });
 
             
@@ -85,7 +85,7 @@ namespace SELROZO.Anywhere.Views
         {
         }
 
-        void pp()
+        void ResetMainPage()
         {
             MainPage = new AppShell();
         }
