@@ -1,5 +1,5 @@
-// The names MFA.2's code-built InitializeComponent uses and no piece declared: the MFAPage field and the template
-// loaders (VerificationTemplateLoader -> MFA.4, BusyContentTemplateLoader -> MFA.7). The code-entry step
+// The names MFA.InitializeComponent.cs's code-built InitializeComponent uses and no piece declared: the MFAPage field and the template
+// loaders (VerificationTemplateLoader -> MFA.VerificationTemplate.cs, BusyContentTemplateLoader -> MFA.BusyContentTemplate.cs). The code-entry step
 // (CodeTemplateLoader) had no piece; its template is written here from CodeStep and Verification.
 using SELROZO.Anywhere.ViewModels;
 using Xamarin.Forms;

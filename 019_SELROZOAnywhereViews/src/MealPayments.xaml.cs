@@ -8,7 +8,7 @@ namespace SELROZO.Anywhere.Views
 		public MealPayments()
 		{
 			InitializeComponent();
-			StudentList.ItemTemplate = new Xamarin.Forms.DataTemplate(() => new az { parentValues = new object[] { StudentList, this } }.LoadDataTemplate());
+			StudentList.ItemTemplate = new Xamarin.Forms.DataTemplate(() => new StudentItemTemplate { parentValues = new object[] { StudentList, this } }.LoadDataTemplate());
 			LoadingIndicator.BusyContentTemplate = CreateBusyIndicatorTemplate();
 
 			if (Xamarin.Forms.Device.RuntimePlatform == "iOS")

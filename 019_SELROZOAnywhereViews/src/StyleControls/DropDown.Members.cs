@@ -1,5 +1,5 @@
 // The part of DropDown that no file held: its constructor (it loads DropDown.xaml) and the CLR wrappers of its
-// bindable properties, which callers (EndOfDayReconciliation.3) and the property callbacks use.
+// bindable properties, which callers (EndOfDayReconciliation.SetupStepTemplate.cs) and the property callbacks use.
 using System.Collections;
 using SELROZO.Anywhere.Common.Enums;
 using Xamarin.Forms;

@@ -116,7 +116,7 @@ namespace SELROZO.Anywhere.Views
             var recordLocationLabel = new Label();
             recordLocationLabel.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.RecordLocationEnabled));
 
-            // Sales tag and receipts-to-print options (their row templates: Settings.9, Settings.10)
+            // Sales tag and receipts-to-print options (their row templates: Settings.SalesTagOptionTemplate.cs, Settings.AutoPrintOptionTemplate.cs)
             var salesTagList = new CollectionView { AutomationId = "SalesTagOptions", ItemTemplate = CreateSalesTagOptionTemplate() };
             salesTagList.SetBinding(VisualElement.IsVisibleProperty, nameof(SettingsViewModel.RecordLocationEnabled));
             salesTagList.SetBinding(ItemsView.ItemsSourceProperty, nameof(SettingsViewModel.SalesTagOptions));

@@ -7,7 +7,7 @@ namespace SELROZO.Anywhere.Views {
 	
 	public partial class MealPayments : global::SELROZO.Anywhere.Common.Pages.BaseContentPage<global::SELROZO.Anywhere.ViewModels.MealPaymentViewModel> {
 		
-		private sealed partial class az {
+		private sealed partial class StudentItemTemplate {
 			internal object[] parentValues;
 
 			
