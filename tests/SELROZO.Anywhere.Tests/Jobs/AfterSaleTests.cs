@@ -5,7 +5,7 @@ using Newtonsoft.Json.Linq;
 
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issue 12, after the sale, shifts and end of day, as a user does them in the host: the transaction history (J26), a
+// After the sale, shifts and end of day, as a user does them in the host: the transaction history (J26), a
 // refund (J27, against the back-end stand-in, which refuses to refund more than was paid), a receipt sent again
 // (J28), the cash drawer (J30), shift mode with its flyout button and app-bar clock and its prompts at checkout, log
 // out and login (J31/J32, and A7 of the access jobs), shift users (J33),

@@ -1,6 +1,6 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issues 9 and 10.11/10.14, the C2X/C3X reader stand-in through the host (Production against the back-end stand-in: the
+// The C2X/C3X reader stand-in through the host (Production against the back-end stand-in: the
 // Demo environment always registers No Reader): the reader is scanned for and connected in Settings, which offers its
 // update over the air; a swiped card is signed for on the signature pad, a dipped card with two applications asks
 // which to use, and the update shows its progress on the OtaUpdate page.

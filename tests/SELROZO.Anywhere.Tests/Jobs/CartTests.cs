@@ -1,6 +1,6 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issue 11.5-11.7 on a phone in the host: the cart preview under the pages (the ticket list the settings turn on) takes
+// On a phone in the host: the cart preview under the pages (the ticket list the settings turn on) takes
 // a promo code that lowers the total, and its lines open the invoice and meal payment edit pages, whose saves change
 // the line.
 public class CartTests

@@ -1,6 +1,6 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issues 11.8 and 11.9 through the host against the back-end stand-in: a hot dog ($3.25 with its store's tax) checked
+// Through the host against the back-end stand-in: a hot dog ($3.25 with its store's tax) checked
 // out by check at a typed location (its sales tag), its receipt texted and e-mailed from the receipt step; and by a card
 // keyed by hand, whose expired date the form refuses until a valid one is typed, after which the receipt options show and
 // the paid line leaves the cart.

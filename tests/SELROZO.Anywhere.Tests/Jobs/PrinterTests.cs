@@ -1,6 +1,6 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issue 10.12, the receipt printer set up in Settings (J12) as a user does it in the host: the printer type and
+// The receipt printer set up in Settings (J12) as a user does it in the host: the printer type and
 // auto-printing are saved for the user, read back at the next sign-in, and a sale then prints its receipt (the host's
 // printer stand-in writes receipts/*.txt) without Print being tapped.
 public class PrinterTests

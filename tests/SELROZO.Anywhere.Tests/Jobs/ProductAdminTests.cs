@@ -1,8 +1,8 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issue 11.4, product admin against the back-end stand-in: an admin sets a product's picture from the library
+// Product admin against the back-end stand-in: an admin sets a product's picture from the library
 // (Plugin.Media stand-in: the file MEDIA_PHOTO names) and its stock option's barcode, where a barcode that another
-// stock option carries is refused, and sets the sort order of a store's category by a drag and clears it. Issue 11.3:
+// stock option carries is refused, and sets the sort order of a store's category by a drag and clears it. And
 // the product page's quantity stepper sets the quantity put in the cart.
 public class ProductAdminTests
 {

@@ -1,11 +1,11 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issues 9 and 10.11, the Quest terminal through the host (Production against the back-end stand-in, both in the
+// The Quest terminal through the host (Production against the back-end stand-in, both in the
 // country Australia, where the app offers Quest and prices hold their tax, and the Quest API URL set to its stand-in):
-// the terminal id and API key are entered in Settings and saved through the reader's FactoryMethod; issue 18.6: a
+// the terminal id and API key are entered in Settings and saved through the reader's FactoryMethod; a
 // mistyped key is refused until it is corrected in Settings; a card sale is declined once at the terminal (the error
 // leads back to the payment methods), then approved for the amount due, which the server records and the receipt
-// shows (issue 18.2); the receipt is printed to its file. Issue 12.2's
+// shows; the receipt is printed to its file. The
 // terminal path: the history refunds a card through the terminal in Australia alone, whose terminal is Quest (elsewhere
 // a card is refunded by the server alone, as AfterSaleTests' refund).
 public class QuestTests

@@ -1,7 +1,7 @@
 
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issue 8, the app on its RemoteEndpoint (Production) against the back-end stand-in (stubs/Backend, its own process
+// The app on its RemoteEndpoint (Production) against the back-end stand-in (stubs/Backend, its own process
 // on a free port of 127.0.0.1): a clerk logs in and the settings list the server's own stores; a user with MFA gets
 // the verification step; a clerk sells by cash (a student the server marks with an outstanding invoice is not added,
 // a set price is typed) and the history shows the sale.

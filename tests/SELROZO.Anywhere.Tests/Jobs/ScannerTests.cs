@@ -1,6 +1,6 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issue 10.13 and 11.2: the Socket Mobile scanner set-up from Settings with the host's scanner stand-in (Bluetooth
+// The Socket Mobile scanner set-up from Settings with the host's scanner stand-in (Bluetooth
 // status, the paired scanners listed, the scanner registered, then forgotten), and a barcode from that scanner in the
 // store: its product opens, or the app says that none matches; the same by the camera's scanner view.
 public class ScannerTests

@@ -1,6 +1,6 @@
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issue 11, selling in the demo environment as a user does it in the host: browse the catalogue (J16), configure a
+// Selling in the demo environment as a user does it in the host: browse the catalogue (J16), configure a
 // product and add it to the cart (J18), edit the cart (J22), check out by cash with a short amount first (J23a) and
 // the receipt step that follows it with the cash drawer (J24).
 public class SellingTests

@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issue 10, signing in and setting up against the back-end stand-in (stubs/Backend on a free port of 127.0.0.1, whose
+// Signing in and setting up against the back-end stand-in (stubs/Backend on a free port of 127.0.0.1, whose
 // console shows the codes it "sends"), as a user does it in the host: MFA (J2), identity provider sign-in (J3),
 // automatic login (J4), password reset and its lock-outs (J5), the environment choice (J8), the first-time settings (J10).
 public class SetupTests

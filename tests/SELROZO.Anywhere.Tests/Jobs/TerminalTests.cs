@@ -1,10 +1,10 @@
 
 namespace SELROZO.Anywhere.Tests.Jobs;
 
-// Issues 9 and 10.11, the PAX EMV terminal through the host (Production against the back-end stand-in: the Demo
+// The PAX EMV terminal through the host (Production against the back-end stand-in: the Demo
 // environment always registers No Reader): the reader is set up in Settings and connects on save; a card sale is
 // declined once (the error leads back to the payment methods), then approved for the hot dog with its tax, which the
-// server records and the receipt shows (issue 18.2); the receipt is printed to its file and the history's Sync reads
+// server records and the receipt shows; the receipt is printed to its file and the history's Sync reads
 // the terminal's report. The back-end and the terminal run in processes of their own.
 public class TerminalTests
 {

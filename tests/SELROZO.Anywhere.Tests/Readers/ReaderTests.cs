@@ -10,7 +10,7 @@ using PaymentMethod = SELROZO.Anywhere.ViewModels.Models.Checkout.PaymentMethod;
 
 namespace SELROZO.Anywhere.Tests.Readers;
 
-// Issue 9, card readers through the checkout's handlers (Demo endpoint): a card payment of 3.50 taken by the C2X
+// Card readers through the checkout's handlers (Demo endpoint): a card payment of 3.50 taken by the C2X
 // reader stand-in, where a decline ends at the error step that leads back to the payment methods. The test puts back
 // what it changes in the process's shared state: the reader registrations, the settings, the checkout's wiring to the
 // reader (the checkout tests share them).
