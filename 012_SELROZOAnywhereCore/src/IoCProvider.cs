@@ -59,7 +59,7 @@ namespace SELROZO.Anywhere.Core
                 throw new MvvmSetupException($"The type '{type.Name}' does not contain a constructor whose parameters can be resolved.");
             }
             var constructorParameters = this.GetIoCParameterValues(type, firstConstructor, parameters).ToArray();
-            var result = firstConstructor?.Invoke(constructorParameters);
+            var result = firstConstructor.Invoke(constructorParameters);
 
             return SetProperties(result , parameters) ;
         }

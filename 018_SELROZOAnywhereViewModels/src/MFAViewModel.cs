@@ -157,7 +157,7 @@ namespace SELROZO.Anywhere.ViewModels
 
                     if (!(Steps[1] is CodeStep c)) return;
 
-                    c.Verification.RequestId = response?.RequestId;
+                    c.Verification.RequestId = response.RequestId;
                     c.Update(s);
                     SelectedStep = ++SelectedStep;
 
