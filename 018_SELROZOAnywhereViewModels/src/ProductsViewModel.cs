@@ -190,7 +190,7 @@ namespace SELROZO.Anywhere.ViewModels
                             SchoolSearchList = result;
                             SchoolSearchListHeight = result.Count() * 30;
                             NoSchoolsFound = !result.Any();
-                            ShowSchoolResults = !result.Any();
+                            ShowSchoolResults = result.Any();
                         })
                         .Finally(() => { LoadingSchools = false; })
                         .Execute();
